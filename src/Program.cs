@@ -1,0 +1,50 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SelroTro.Dane;
+using SelroTro.ObiektyDanych;
+using SelroTro.Ogolne;
+
+namespace SelroTro.DostawyZwroty
+{
+    /// <summary>
+    /// The start: the ERP's shell opened these windows. The first word picks the window, the
+    /// rest is what the shell would hand over, taken from the data store.
+    /// </summary>
+    internal static class Program
+    {
+        [STAThread]
+        private static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            CLUzytkownik.Uzytkownik = new CLUzytkownik(Baza.Tabela("uzytkownicy", "uzyt_id").Rows[0]["uzyt_id"].ToInt());
+            switch (args.Length > 0 ? args[0] : "")
+            {
+                case "dokumenty":
+                    var fmDokumenty = new FmListaDokumentow(Baza.Wiersz("kontrahenci", "kontr_id", args[1])["skrot"].ToString(), DokumentyPZ(args[1].ToInt()));
+                    if (fmDokumenty.ShowDialog() == DialogResult.OK)
+                        Console.WriteLine(fmDokumenty.ZwrocWybranyDokumentPZ()["numer"]);
+                    break;
+                case "rzo":
+                    Application.Run(new FmInfoRZO(File.ReadAllLines(args[3]), args[1], args[2]));
+                    break;
+                case "ceny":
+                    var fmCeny = new FmAktualizacjaCen();
+                    fmCeny.ShowDialog();
+                    Console.WriteLine(fmCeny.ZwrocAktualizacjaCenBazowychPZ() + " " + fmCeny.ZwrocAktualizacjeZamowien());
+                    break;
+            }
+        }
+
+        /// <summary>The contractor's PZ documents with the columns FmListaDokumentow reads.</summary>
+        internal static DataTable DokumentyPZ(int kontr_id)
+        {
+            var t = Baza.Tabela("dokumenty", "dok_id", "rodzaj", "numer", "kontr_id", "nr_fakt_dostawcy", "data_wystawienia", "uzyt_id").Clone();
+            foreach (DataRow r in Baza.Wiersze("dokumenty", "kontr_id", kontr_id).Where(r => r["rodzaj"].ToString() == "PZ"))
+                t.ImportRow(r);
+            return t;
+        }
+    }
+}

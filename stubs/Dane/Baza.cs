@@ -1,0 +1,60 @@
+// Stand-in for the ERP's database: one XML DataSet (dane.xml beside the exe), loaded once.
+// Every stand-in reads and writes its tables here; Zapisz() writes the file back.
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+
+namespace SelroTro.Dane
+{
+    public static class Baza
+    {
+        private static DataSet _dane;
+
+        public static string Plik => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dane.xml");
+
+        public static DataSet Dane
+        {
+            get
+            {
+                if (_dane == null)
+                {
+                    _dane = new DataSet("dane");
+                    if (File.Exists(Plik)) _dane.ReadXml(Plik);
+                }
+                return _dane;
+            }
+        }
+
+        /// <summary>The table, created with any of the named columns it lacks (all values are kept as text).</summary>
+        public static DataTable Tabela(string nazwa, params string[] kolumny)
+        {
+            DataTable t = Dane.Tables[nazwa] ?? Dane.Tables.Add(nazwa);
+            foreach (string k in kolumny.Where(k => !t.Columns.Contains(k))) t.Columns.Add(k);
+            return t;
+        }
+
+        public static DataRow[] Wiersze(string tabela, string kolumna, object wartosc)
+        {
+            DataTable t = Tabela(tabela, kolumna);
+            string w = Convert.ToString(wartosc, System.Globalization.CultureInfo.InvariantCulture);
+            return t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && r[kolumna].ToString() == w).ToArray();
+        }
+
+        public static DataRow Wiersz(string tabela, string kolumna, object wartosc) => Wiersze(tabela, kolumna, wartosc).FirstOrDefault();
+
+        /// <summary>Next free number of an id column.</summary>
+        public static int NoweId(string tabela, string kolumna)
+        {
+            DataTable t = Tabela(tabela, kolumna);
+            return t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted)
+                .Select(r => { int i; int.TryParse(r[kolumna].ToString(), out i); return i; }).DefaultIfEmpty(0).Max() + 1;
+        }
+
+        public static void Zapisz()
+        {
+            Dane.AcceptChanges();
+            Dane.WriteXml(Plik);
+        }
+    }
+}

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using SelroTro.Ogolne;
-using SelroTro.MotoDB.MainModule.Models;
 using SelroTro.Komponenty;
 using SelroTro.Komponenty.TreeList;
 using SelroTro.ObiektyDanych;
@@ -13,26 +12,18 @@ using SelroTro.ModulBazowy;
 using SelroTro.Kontrahenci;
 using SelroTro.Artykuly;
 using SelroTro.FormatkiOgolne;
-using SelroTro.Drukowanie;
 using SelroTro.UslugiZewnetrzne;
 using SelroTro.UslugiZewnetrzne.InboundWebApi.Infrastructure;
-using SelroTro.UslugiZewnetrzne.InboundWebApi.Services.Models;
 using SelroTro.MotoCls;
-using SelroTro.Stanowiska;
 using SelroTro.Ogolne.ListaMagazynow;
 using SelroTro.DostawyZwroty.ManageInboundSupply.Contracts;
-using SelroTro.Ogolne.Security.Model;
-using SelroTro.DostawyZwroty.ManageInboundSupply.Services;
 using SelroTro.MotoDB.InboundManagement.Models;
 
-using UsersDB = SelroTro.MotoDB.Users;
 
 namespace SelroTro.DostawyZwroty
     {
     public partial class FmDostawaBezSkanMP : Form
         {
-        private bool _tylkoPlusy;
-
         private ContainerListViewItem ZbudujWiersz(CLPozycjaDostawy pozDost, ContainerListViewItem it)
             {
             var inboundSupply = GetCommentAndAction(pozDost);
@@ -46,25 +37,25 @@ namespace SelroTro.DostawyZwroty
             it.Tag = pozDost;
             it.Id = pozDost.Poz_id;
 
-            it.SubItems[(int)ListaColumn.Lp].Text = pozDost.Lp.ToString();
-            it.SubItems[(int)ListaColumn.Prefix].Text = pozDost.Artykul.Prefiks;
-            it.SubItems[(int)ListaColumn.Index].Text = pozDost.Artykul.Indeks;
-            it.SubItems[(int)ListaColumn.Nazwa].Text = pozDost.Artykul.Nazwa;
-            it.SubItems[(int)ListaColumn.Zamow].Text = pozDost.IloscZDokumentu.ToString ();
-            it.SubItems[(int)ListaColumn.Dost].Text = pozDost.IloscWDostawie.ToString ();
-            it.SubItems[(int)ListaColumn.Cena].Text = pozDost.CenaNetto.ToString("### ### ##0.00");
-            it.SubItems[(int)ListaColumn.Wartosc].Text = pozDost.WartoscNetto.ToString("### ### ##0.00");
-            it.SubItems[(int)ListaColumn.WartoscPLN].Text = pozDost.WartoscNettoPLN.ToString("### ### ##0.00");
-            it.SubItems[(int)ListaColumn.VAT].Text = pozDost.WartoscVat.ToString("### ### ##0.00");
-            it.SubItems[(int)ListaColumn.WartoscBrutto].Text = pozDost.WartoscBruttoPLN.ToString("### ### ##0.00");
-            it.SubItems[(int)ListaColumn.NumerPZ].Text = pozDost.NumerPZ;
-            it.SubItems[(int)ListaColumn.Opis].Text = pozDost.Artykul.Opis;
-            it.SubItems[(int)ListaColumn.Rodzaj].Text = pozDost.Artykul.Rodzaj.ToString();
+            it.SubItems[(int)KolumnyDostawyZwroty.Lp].Text = pozDost.Lp.ToString();
+            it.SubItems[(int)KolumnyDostawyZwroty.Prefiks].Text = pozDost.Artykul.Prefiks;
+            it.SubItems[(int)KolumnyDostawyZwroty.Indeks].Text = pozDost.Artykul.Indeks;
+            it.SubItems[(int)KolumnyDostawyZwroty.Nazwa].Text = pozDost.Artykul.Nazwa;
+            it.SubItems[(int)KolumnyDostawyZwroty.IloscDok].Text = pozDost.IloscZDokumentu.ToString ();
+            it.SubItems[(int)KolumnyDostawyZwroty.IloscDost].Text = pozDost.IloscWDostawie.ToString ();
+            it.SubItems[(int)KolumnyDostawyZwroty.Netto].Text = pozDost.CenaNetto.ToString("### ### ##0.00");
+            it.SubItems[(int)KolumnyDostawyZwroty.Wartosc].Text = pozDost.WartoscNetto.ToString("### ### ##0.00");
+            it.SubItems[(int)KolumnyDostawyZwroty.WartoscPLN].Text = pozDost.WartoscNettoPLN.ToString("### ### ##0.00");
+            it.SubItems[(int)KolumnyDostawyZwroty.VatPLN].Text = pozDost.WartoscVat.ToString("### ### ##0.00");
+            it.SubItems[(int)KolumnyDostawyZwroty.BruttoPLN].Text = pozDost.WartoscBruttoPLN.ToString("### ### ##0.00");
+            it.SubItems[(int)KolumnyDostawyZwroty.NumerPZ].Text = pozDost.NumerPZ;
+            it.SubItems[(int)KolumnyDostawyZwroty.OpisArtykulu].Text = pozDost.Artykul.Opis;
+            it.SubItems[(int)KolumnyDostawyZwroty.RodzajTowaru].Text = pozDost.Artykul.Rodzaj.ToString();
             // Assumes the lookup returns at least one item to save; an empty list throws here.
-            it.SubItems[(int)ListaColumn.Comment].Text = inboundSupply.ItemsToSaves[0].Comments;
-            it.SubItems[(int)ListaColumn.DiffAction].Text = DiffActionLabel.DiffActionPL(inboundSupply.ItemsToSaves[0].DiffAction);
-            it.SubItems[(int)ListaColumn.Min].Text = pozDost.Art_stan_minimalny.ToString();
-            it.SubItems[(int)ListaColumn.Rotacja].Text = pozDost.Artykul.Rotacja.ToString();
+            it.SubItems[(int)KolumnyDostawyZwroty.Komentarz].Text = inboundSupply.ItemsToSaves[0].Comments;
+            it.SubItems[(int)KolumnyDostawyZwroty.Akcja].Text = DiffActionLabel.DiffActionPL(inboundSupply.ItemsToSaves[0].DiffAction);
+            it.SubItems[(int)KolumnyDostawyZwroty.StanMinimalny].Text = pozDost.Art_stan_minimalny.ToString();
+            it.SubItems[(int)KolumnyDostawyZwroty.Rotacja].Text = pozDost.Artykul.Rotacja.ToString();
             if (pozDost.UstalonaCenaZbytu != decimal.Zero)
                 {
                 // A user-set selling price overrides the article's basic selling price in memory
@@ -90,17 +81,17 @@ namespace SelroTro.DostawyZwroty
             if (pozDost.UstalonaCenaBazowa != decimal.Zero && pozDost.ObliczanieOdCenyBazowej)
                     Marza = (pozDost.Artykul.PodstawowaCenaZbytu*kursDetaliczny* przePrze - pozDost.UstalonaCenaBazowa*_dokumentDostawy.Kurs) / (pozDost.Artykul.PodstawowaCenaZbytu*kursDetaliczny* przePrze) * 100;
 
-            it.SubItems[(int)ListaColumn.MarzaNr].Text = MakrokSrednia.ToString("##0.00");
-            it.SubItems[(int)ListaColumn.Marza].Text = Marza.ToString("##0.00");
+            it.SubItems[(int)KolumnyDostawyZwroty.Odchylenie].Text = MakrokSrednia.ToString("##0.00");
+            it.SubItems[(int)KolumnyDostawyZwroty.Marza].Text = Marza.ToString("##0.00");
             if (Marza < decimal.Zero)
                 {
-                it.SubItems[(int)ListaColumn.Marza].ForeColor = Color.Red;
+                it.SubItems[(int)KolumnyDostawyZwroty.Marza].ForeColor = Color.Red;
                 // The flag is only ever set here, never cleared, so one negative-margin row keeps
                 // it true until something outside this method resets it.
                 _ujemnaMarza = true;
                 }
             else
-                it.SubItems[(int)ListaColumn.Marza].ForeColor = Color.Black;
+                it.SubItems[(int)KolumnyDostawyZwroty.Marza].ForeColor = Color.Black;
 
             // zamawiana ilość = 0
             if (pozDost.IloscZDokumentu == decimal.Zero)
@@ -120,14 +111,14 @@ namespace SelroTro.DostawyZwroty
                 }
             if (pozDost.IloscZDokumentu > pozDost.IloscWDostawie)
                 {
-                it.SubItems[(int)ListaColumn.Dost].ForeColor = Color.Red;
+                it.SubItems[(int)KolumnyDostawyZwroty.IloscDost].ForeColor = Color.Red;
                 }
             else if (pozDost.IloscZDokumentu < pozDost.IloscWDostawie)
                 {
-                it.SubItems[(int)ListaColumn.Dost].ForeColor = Color.Green;
+                it.SubItems[(int)KolumnyDostawyZwroty.IloscDost].ForeColor = Color.Green;
                 }
             else
-                it.SubItems[(int)ListaColumn.Dost].ForeColor = it.ForeColor;
+                it.SubItems[(int)KolumnyDostawyZwroty.IloscDost].ForeColor = it.ForeColor;
 
             // Brown for rows already posted to a receipt document overrides the grey set above;
             // the quantity colour was already copied from the earlier row colour.
@@ -136,7 +127,7 @@ namespace SelroTro.DostawyZwroty
 
             UstawCheckeBox(it);
 
-            it.SubItems[(int)ListaColumn.Lokalizacja].Text = pozDost.Artykul.Magazyny[pozDost.Artykul.NrMagazynu].Lokalizacja;
+            it.SubItems[(int)KolumnyDostawyZwroty.Lokalizacja].Text = pozDost.Artykul.Magazyny[pozDost.Artykul.NrMagazynu].Lokalizacja;
             return it;
             }
         private void UstawCheckeBox(ContainerListViewItem lvi)
@@ -336,7 +327,7 @@ namespace SelroTro.DostawyZwroty
 #endregion
 
             var ff = new FmWlasciwosciPozycji(null, null, art, reg, decimal.Parse(edKurs.Text), (int)cBWaluta.SelectedValue, _kontrId, false,
-                                    default(CLDostawyZwroty.RodzajDokumentu), chbVatExport.Checked,false, null,
+                                    CLDostawyZwroty.RodzajDokumentu.Dostawa, chbVatExport.Checked,false, null,
                                     _dokumentDostawy.DostSpecjalna, false, false
                                     , false,false, magazynDocelowy, false);
              
@@ -530,7 +521,7 @@ namespace SelroTro.DostawyZwroty
                 {
                 // The first row whose delivered quantity is below the ordered one stops the check,
                 // so the document is not closed.
-                if ((decimal)item.SubItems[(int)ListaColumn.Dost].Text.ToDecimal() < item.SubItems[(int)ListaColumn.Zamow].Text.ToDecimal())
+                if ((decimal)item.SubItems[(int)KolumnyDostawyZwroty.IloscDost].Text.ToDecimal() < item.SubItems[(int)KolumnyDostawyZwroty.IloscDok].Text.ToDecimal())
                     {
                     sprawdzonoWszystko = false;
                     break;

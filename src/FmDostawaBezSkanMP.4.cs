@@ -7,27 +7,14 @@ using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
 using SelroTro.DostawyZwroty.Helpers;
-using SelroTro.DostawyZwroty.ManageInboundSupply.ExternalSoftware.Managers;
 using SelroTro.DostawyZwroty.ManageInboundSupply.Helpers;
-using SelroTro.DostawyZwroty.ManageInboundSupply.Managers;
-using SelroTro.DostawyZwroty.ManageInboundSupply.StaticData;
-using SelroTro.DostawyZwroty.ManageInboundSupply.StaticData.RelatedFieldsSettings;
-using SelroTro.Dokumenty.WebServiceDruk;
-using SelroTro.Dokumenty.LogicSettoings;
-using SelroTro.DostawyZwroty.FormBezSkan.Helpers;
 using SelroTro.Komponenty.TreeList;
-using SelroTro.Magazyn;
 using SelroTro.ObiektyDanych;
 using SelroTro.Ogolne;
-using SelroTro.Ogolne.LogWriter;
 using SelroTro.Zwrotnica;
-using SelroTro.ObiektyDanych.Rejestry;
 using SelroTro.FormatkiOgolne;
 using SelroTro.WydrukEtykiet;
 using SelroTro.UslugiZewnetrzne.InboundWebApi.Models;
-using SelroTro.UslugiZewnetrzne.InboundWebApi.WebApiData;
-using SelroTro.Dostawy.Helpers;
-using SelroTro.DostawyZwroty.ManageInboundSupply.ExternalSoftware;
 using System.Linq;
 
 namespace SelroTro.DostawyZwroty
@@ -125,7 +112,7 @@ namespace SelroTro.DostawyZwroty
             }
             // decimal.Parse throws if edKurs holds text that is not a number in the current
             // culture.
-            FmWlasciwosciPozycji fmWlasciwosciPozycji = new FmWlasciwosciPozycji(clpozycjaDostawy2, clpozycjaDostawy, null, null, decimal.Parse(edKurs.Text), (int)cBWaluta.SelectedValue, _kontrId, trybBrakow, CLDostawyZwroty.RodzajDokumentu.Dostawa_sp, chbVatExport.Checked, false, null, _dokumentDostawy.DostSpecjalna, false, trybBrakowPodlg, priceReadOnly, _dokumentDostawy.DostSprawdzonaCalkowicie, magazynDocelowy, _trybFormatki == FmDostawaBezSkanMP.Tryb.PRZYJECIE_PODCZAS_SPRAWDZANIA, 0m);
+            FmWlasciwosciPozycji fmWlasciwosciPozycji = new FmWlasciwosciPozycji(clpozycjaDostawy2, clpozycjaDostawy, null, null, decimal.Parse(edKurs.Text), (int)cBWaluta.SelectedValue, _kontrId, trybBrakow, CLDostawyZwroty.RodzajDokumentu.Dostawa, chbVatExport.Checked, false, null, _dokumentDostawy.DostSpecjalna, false, trybBrakowPodlg, priceReadOnly, _dokumentDostawy.DostSprawdzonaCalkowicie, magazynDocelowy, _trybFormatki == FmDostawaBezSkanMP.Tryb.PRZYJECIE_PODCZAS_SPRAWDZANIA, 0m);
 			if (fmWlasciwosciPozycji.ShowDialog() != DialogResult.OK)
 			{
 				return;

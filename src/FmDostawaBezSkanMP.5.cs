@@ -1,9 +1,6 @@
-using MotoCls;
 using SelroTro.DostawyZwroty.ManageInboundSupply;
 using SelroTro.DostawyZwroty.ManageInboundSupply.Contracts;
 using SelroTro.DostawyZwroty.ManageInboundSupply.Helpers;
-using SelroTro.DostawyZwroty.ManageInboundSupply.RestFactory;
-using SelroTro.DostawyZwroty.ManageInboundSupply.RestFactory.Contracts;
 using SelroTro.DostawyZwroty.ManageInboundSupply.Validation;
 using SelroTro.Komponenty.TreeList;
 using System;
@@ -13,16 +10,13 @@ using System.Linq;
 using System.Windows.Forms;
 using SelroTro.DostawyZwroty;
 using SelroTro.DostawyZwroty.Helpers;
-using MotoCls.Log;
 using SelroTro.Artykuly;
 using SelroTro.Dokumenty;
 using SelroTro.Kontrahenci;
 using SelroTro.ObiektyDanych;
 using SelroTro.UslugiZewnetrzne;
-using SelroTro.UslugiZewnetrzne.ProfilWebServices;
 using SelroTro.WydrukEtykiet;
 using SelroTro.UslugiZewnetrzne.InboundWebApi.Models;
-using SelroTro.DostawyZwroty.ManageInboundSupply.ObiektyDanych;
 
 namespace SelroTro.DostawyZwroty
 {

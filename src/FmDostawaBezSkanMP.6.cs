@@ -1,21 +1,6 @@
-using ADOX;
-using Akcesoria;
-using Artykuly;
-using Ewidencje;
-using FormatkiOgolne;
-using Komponenty;
-using Kontrahenci;
-using modulbazowy;
-using MotoCls;
-using MotoDB;
-using Ogolne;
-using Seal.Komponenty;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Xml.XPath;
-using ucArtykul;
-using UslugiZewnetrzne;
-using Zwrotnica;
 
 namespace SelroTro.DostawyZwroty
 {

@@ -1,5 +1,4 @@
 using Microsoft.Win32;
-using MotoLog;
 using SelroTro.Artykuly;
 using SelroTro.Dokumenty;
 using SelroTro.DostawyZwroty.Formatki;
@@ -7,8 +6,6 @@ using SelroTro.FormatkiOgolne;
 using SelroTro.ModulBazowy;
 using SelroTro.MotoDB.InboundManagement;
 using SelroTro.MotoDB.InboundManagement.Models;
-using SelroTro.MotoDB.Models.Admin.InboundSupplyWindow;
-using SelroTro.MotoDB.Models.Admin.PositionAllocationWindow;
 using SelroTro.ObiektyDanych;
 using SelroTro.Ogolne;
 using SelroTro.UslugiZewnetrzne;
@@ -340,12 +337,12 @@ namespace SelroTro.DostawyZwroty
             // This parses the exchange-rate text without checking it, so text that is not a number
             // throws here.
             var wlaszPoz = new FmWlasciwosciPozycji(null, null, art, regeneracja, decimal.Parse(edKurs.Text)
-                                                   , (int)cBWaluta.SelectedValue, _kontrId, czyCrossDocking: false,
-                                                   dokumentTyp: CLDostawyZwroty.RodzajDokumentu.ZWYKLY,
-                                                   czyExportVat: chbVatExport.Checked, czyWalutaWlasciwosci: false,
-                                                   dostSpecjalna: _dokumentDostawy.DostSpecjalna, czyOkCancel: false,
-                                                   modyfIlosciPZD: false, czyZwrotyPMT: false, czyWydrukEtyk: false,
-                                                   magDocelowy: magazynDocelowy, dostepnoscHala: false, ilosc: edIloscSkan.Value);
+                                                   , (int)cBWaluta.SelectedValue, _kontrId, tylko_braki: false,
+                                                   rodzDok: CLDostawyZwroty.RodzajDokumentu.Dostawa,
+                                                   vatExp: chbVatExport.Checked, zwrMM: false, listaTabKursow: null,
+                                                   pzSpec: _dokumentDostawy.DostSpecjalna, kompensacja: false,
+                                                   tylko_podglad: false, pzCzesc: false, dost_sprawdz: false,
+                                                   nrMagazynu: magazynDocelowy, przyjmowaniePodczasSkanowania: false, iloscDokStart: edIloscSkan.Value);
 
             if (wlaszPoz.ShowDialog() != DialogResult.OK) return;
             btAnuluj.Enabled = false;
@@ -563,7 +560,7 @@ namespace SelroTro.DostawyZwroty
                 // A newly added position has no row yet, so one is created and selected.
                 if (!znalezionoWWstazie && pozycjaPrzyj != null)
                 {
-                    ZbudujWiersz(pozycjaPrzyj).ZaznaczItem();
+                    ZbudujWiersz(pozycjaPrzyj, null).ZaznaczItem();
                 }
 
                 // Labels are offered only for manual selections ('R') and only to users with the

@@ -8,7 +8,6 @@ using SelroTro.ObiektyDanych;
 using SelroTro.Ogolne;
 using SelroTro.Ogolne.Dto;
 using SelroTro.Ogolne.Dto.ZwrotyPH;
-using SelroTro.UslugiZewnetrzne.InboundWebApi.Client;
 using SelroTro.UslugiZewnetrzne.InboundWebApi.Infrastructure;
 using SelroTro.UslugiZewnetrzne.InboundWebApi.Services;
 using SelroTro.UslugiZewnetrzne.InboundWebApi.Services.Contracts;
@@ -19,7 +18,6 @@ using SelroTro.Zwrotnica;
 using SelroTro.Zwrotnica.Interfaces;
 using System.Collections.Generic;
 using SelroTro.Dokumenty;
-using SelroTro.ObiektyDanych.CLUzytkownik;
 using System.Collections;
 
 namespace SelroTro.DostawyZwroty

@@ -22,6 +22,12 @@ namespace SelroTro.DostawyZwroty
             CLUzytkownik.Uzytkownik = new CLUzytkownik(Baza.Tabela("uzytkownicy", "uzyt_id").Rows[0]["uzyt_id"].ToInt());
             switch (args.Length > 0 ? args[0] : "")
             {
+                case "":
+                    Application.Run(new FmDostawaBezSkanMP());
+                    break;
+                case "dostawa":
+                    Application.Run(OknoDostawy(args));
+                    break;
                 case "dokumenty":
                     var fmDokumenty = new FmListaDokumentow(Baza.Wiersz("kontrahenci", "kontr_id", args[1])["skrot"].ToString(), DokumentyPZ(args[1].ToInt()));
                     if (fmDokumenty.ShowDialog() == DialogResult.OK)
@@ -36,6 +42,19 @@ namespace SelroTro.DostawyZwroty
                     Console.WriteLine(fmCeny.ZwrocAktualizacjaCenBazowychPZ() + " " + fmCeny.ZwrocAktualizacjeZamowien());
                     break;
             }
+        }
+
+        /// <summary>
+        /// dostawa ID [ART_ID] [komis] [pwm] [sprawdzanie]: the delivery window on document ID, on
+        /// the article's position when ART_ID is given.
+        /// </summary>
+        internal static FmDostawaBezSkanMP OknoDostawy(string[] args)
+        {
+            int artId;
+            bool komis = args.Contains("komis");
+            if (args.Length > 2 && int.TryParse(args[2], out artId))
+                return new FmDostawaBezSkanMP(args[1].ToInt(), artId, komis);
+            return new FmDostawaBezSkanMP(args[1].ToInt(), komis, args.Contains("pwm"), args.Contains("sprawdzanie"));
         }
 
         /// <summary>The contractor's PZ documents with the columns FmListaDokumentow reads.</summary>

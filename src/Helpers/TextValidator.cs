@@ -29,7 +29,7 @@ namespace SelroTro.DostawyZwroty.Helpers
 		/// <param name="text">Text for manipulation</param>
 		/// <param name="characters">Characters to remove</param>
 		/// <returns>A string without the specified characters provided</returns>
-		public static string RemoveCharacters(string text, char[] characters)
+		public static string RemoveCharacters(this string text, char[] characters)
 		{
 			// Removes every occurrence of each character in turn; an empty character array returns
 			// the text unchanged.

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using SelroTro.Artykuly.KartyArtykulow.Dialog;
 using SelroTro.ModulBazowy;
 using SelroTro.ObiektyDanych;
 using SelroTro.Ogolne;

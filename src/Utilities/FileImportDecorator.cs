@@ -1,4 +1,3 @@
-using SelroTro.Ogolne.Converters;
 using SelroTro.Ogolne.DataReaders;
 using SelroTro.ObiektyDanych.DostawyZwroty;
 

@@ -17,5 +17,10 @@ namespace SelroTro.Ogolne
         }
 
         public static int ToInt(this object o) => (int)ToDecimal(o);
+
+        public static bool IsNotEmpty(this string s) => !string.IsNullOrEmpty(s);
+
+        /// <summary>A quantity without trailing zeros: 2.000 shows as 2, 2.500 as 2.5.</summary>
+        public static string ToStringIlosc(this decimal d) => (d / 1.000000000000000000000000000000000m).ToString();
     }
 }

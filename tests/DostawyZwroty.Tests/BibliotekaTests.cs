@@ -15,7 +15,7 @@ namespace SelroTro.DostawyZwroty.Tests
             string wpis = "AUTOPART|638000000000000000|33|pilne|Kowalski Jan|2,5";
             var f = new FmInfoRZO(new[] { wpis, "EUROPARTS|638100000000000000|16|brak|Nowak Anna|1" }, "AB", "123");
             string schowek = null;
-            Okna.Kolejno(fm =>
+            Okna.Odpowiedz(fm =>
             {
                 Okna.Kliknij(fm, "btSchowek");
                 schowek = Clipboard.GetText();
@@ -38,7 +38,7 @@ namespace SelroTro.DostawyZwroty.Tests
             var f = new FmListaDokumentow("AUTOPART", Program.DokumentyPZ(10));
             var clv = Okna.Kontrolka<ContainerListView>(f, "clvPZ");
             bool otwartaBezWyboru = false;
-            Okna.Kolejno(fm =>
+            Okna.Odpowiedz(fm =>
             {
                 Okna.Kliknij(fm, "btWybierz");
                 otwartaBezWyboru = fm.Visible && fm.DialogResult == DialogResult.None;
@@ -56,7 +56,7 @@ namespace SelroTro.DostawyZwroty.Tests
         public void AktualizacjaCen_ReturnsTheChoices()
         {
             var f = new FmAktualizacjaCen();
-            Okna.Kolejno(fm =>
+            Okna.Odpowiedz(fm =>
             {
                 Okna.Kontrolka<CheckBox>(fm, "chbCenyBazowe").Checked = true;
                 Okna.Kontrolka<CheckBox>(fm, "chbAktualizacjaZamowien").Checked = true;

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SelroTro.Dane;
 using SelroTro.ObiektyDanych;
@@ -11,42 +13,69 @@ using Xunit;
 namespace SelroTro.DostawyZwroty.Tests
 {
     /// <summary>
-    /// Test helper: a fresh copy of the seed data, the first user signed in as the start does,
-    /// and answers to modal windows given on a WinForms timer.
+    /// Test helper: a fresh copy of the seed data with the first user signed in, as the start
+    /// does, and answers to the modal windows a test's action opens.
     /// </summary>
     internal static class Okna
     {
-        static Okna()
+        private static readonly string Seed = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/data/dane.xml"));
+
+        /// <summary>Each test starts from the seed data.</summary>
+        public static void Przygotuj()
         {
-            string seed = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/data/dane.xml"));
-            File.Copy(seed, Baza.Plik, true);
+            File.Copy(Seed, Baza.Plik, true);
+            typeof(Baza).GetField("_dane", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             CLUzytkownik.Uzytkownik = new CLUzytkownik(1);
         }
 
-        public static void Przygotuj() { }
-
         /// <summary>
-        /// Each step, in turn, acts on the newest open form once it is shown (and usually closes it).
+        /// Each step, in turn, acts on the next window shown after this call (and closes it);
+        /// a step may open further windows that the next steps answer.
         /// </summary>
-        public static void Kolejno(params Action<Form>[] kroki)
+        public static void Odpowiedz(params Action<Form>[] kroki)
         {
+            var znane = new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f.Visible));
             int krok = 0;
-            Form ostatni = null;
-            var timer = new Timer { Interval = 150 };
+            var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible);
-                if (f == null || f == ostatni) return;
-                timer.Stop();
-                ostatni = f;
-                kroki[krok++](f);
-                if (krok < kroki.Length) timer.Start(); else timer.Dispose();
+                var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && !znane.Contains(x));
+                if (f == null) return;
+                znane.Add(f);
+                if (++krok == kroki.Length) { timer.Stop(); timer.Dispose(); }
+                kroki[krok - 1](f);
             };
             timer.Start();
         }
 
+        /// <summary>Shows a window modelessly and lets its Load and Shown handlers run.</summary>
+        public static T Pokaz<T>(T f) where T : Form
+        {
+            f.Show();
+            for (int i = 0; i < 20; i++) Application.DoEvents();
+            return f;
+        }
+
+        public static T Pole<T>(object o, string nazwa) =>
+            (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+
+        public static object Wywolaj(object o, string metoda, params object[] argumenty) =>
+            o.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, argumenty);
+
         public static T Kontrolka<T>(Form f, string nazwa) where T : Control => (T)f.Controls.Find(nazwa, true).Single();
 
-        public static void Kliknij(Form f, string przycisk) => Kontrolka<Button>(f, przycisk).PerformClick();
+        public static void Kliknij(Form f, string przycisk)
+        {
+            var c = f.Controls.Find(przycisk, true).SingleOrDefault();
+            if (c is Button b) b.PerformClick();
+            else Pole<ToolStripItem>(f, przycisk).PerformClick();
+        }
+
+        /// <summary>Answers a message box or question with its result.</summary>
+        public static Action<Form> Wynik(DialogResult wynik, List<string> teksty = null) => f =>
+        {
+            teksty?.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+            f.DialogResult = wynik;
+        };
     }
 }

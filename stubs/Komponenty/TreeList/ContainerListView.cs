@@ -207,7 +207,9 @@ namespace SelroTro.Komponenty.TreeList
         public string Text { get { return Naglowek.Text; } set { Naglowek.Text = value; } }
         public int Width { get { return _width; } set { _width = value; if (_visible) Naglowek.Width = value; } }
         public bool Visible { get { return _visible; } set { _visible = value; Naglowek.Width = value ? _width : 0; } }
-        public int DisplayIndex { get; set; }
+        private int? _displayIndex;
+        /// <summary>The position the column is shown at; its own index unless set.</summary>
+        public int DisplayIndex { get { return _displayIndex ?? Index; } set { _displayIndex = value; } }
         public int MinimumWidth { get; set; }
         public int MaximumWidth { get; set; }
         public SortDataType SortDataType { get; set; }
@@ -311,15 +313,18 @@ namespace SelroTro.Komponenty.TreeList
             set { _backColor = value; Wiersz.BackColor = value; }
         }
 
+        /// <summary>The view shows Checked ticked; Unchecked and Indeterminate (a locked row) show empty.</summary>
         public CheckState CheckBoxState
         {
             get { return _stan; }
-            set { _stan = value; Wiersz.Checked = value != CheckState.Unchecked; }
+            set { _stan = value; _ustawiany = true; Wiersz.Checked = value == CheckState.Checked; _ustawiany = false; }
         }
+
+        private bool _ustawiany;
 
         internal void StanZListy(bool zaznaczony)
         {
-            if (zaznaczony != (_stan != CheckState.Unchecked)) _stan = zaznaczony ? CheckState.Checked : CheckState.Unchecked;
+            if (!_ustawiany) _stan = zaznaczony ? CheckState.Checked : CheckState.Unchecked;
         }
 
         public bool Selected { get { return Wiersz.Selected; } set { Wiersz.Selected = value; } }

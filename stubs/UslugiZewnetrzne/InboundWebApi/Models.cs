@@ -19,4 +19,17 @@ namespace SelroTro.UslugiZewnetrzne.InboundWebApi.Models
         public string DocumentNumber { get; set; }
         public bool Confirmed { get; set; }
     }
+
+    public class ConfirmDocument
+    {
+        public string DocumentNumber { get; set; }
+    }
+
+    public enum ConfirmResopnse { CompleteConfirmation, AlreadyConfirmed, CriticalFailed, ReceiverError }
+
+    public class DeliveryConfirmDraftResponse
+    {
+        /// <summary>Empty when the draft was accepted.</summary>
+        public string ErrorMessage { get; set; } = "";
+    }
 }

@@ -40,7 +40,7 @@ namespace SelroTro.Dane
             foreach (var w in _wiersze)
             {
                 var teksty = w.Skip(1).Select(x => x?.ToString() ?? "").ToArray();
-                if (Filtr.Text != "" && !teksty.Any(t => t.IndexOf(Filtr.Text, System.StringComparison.CurrentCultureIgnoreCase) >= 0)) continue;
+                if (Filtr.Text != "" && !teksty.Concat(new[] { string.Concat(teksty) }).Any(t => t.IndexOf(Filtr.Text, System.StringComparison.CurrentCultureIgnoreCase) >= 0)) continue;
                 Lista.Items.Add(new ListViewItem(teksty) { Tag = w[0] });
             }
             if (Lista.Items.Count > 0) Lista.Items[0].Selected = true;

@@ -43,8 +43,6 @@ namespace SelroTro.ObiektyDanych
                 poz.Dokument = this;
                 Lista_Pozycji[poz.Poz_id] = poz;
             }
-            Podsumowanie = new CLPodsumowanieDokumentu();
-            PrzeliczDokument(out _, out _);
         }
 
         /// <summary>A new, empty delivery of the branch, numbered SP/n/year.</summary>
@@ -115,7 +113,23 @@ namespace SelroTro.ObiektyDanych
         public bool Aktualizacja_zamowien { internal get; set; }
 
         public Dictionary<int, CLPozycjaDostawy> Lista_Pozycji { get; set; }
-        public CLPodsumowanieDokumentu Podsumowanie { get; private set; }
+        /// <summary>Totals of the positions as they are now.</summary>
+        public CLPodsumowanieDokumentu Podsumowanie
+        {
+            get
+            {
+                var pozycje = Lista_Pozycji.Values.ToList();
+                return new CLPodsumowanieDokumentu
+                {
+                    NettoWal = pozycje.Sum(p => p.WartoscNetto),
+                    NettoPLN = pozycje.Sum(p => p.WartoscNettoPLN),
+                    VatPLN = pozycje.Sum(p => p.WartoscVat),
+                    BruttoPLN = pozycje.Sum(p => p.WartoscBruttoPLN),
+                    Ilosc = pozycje.Sum(p => p.IloscWDostawie),
+                    LiczbaPozycji = pozycje.Count
+                };
+            }
+        }
 
         /// <summary>Saves the header.</summary>
         public bool Edytuj()
@@ -194,22 +208,13 @@ namespace SelroTro.ObiektyDanych
             return nowa;
         }
 
-        /// <summary>Totals of the positions; tells whether a position or a regeneration position has no price.</summary>
+        /// <summary>Tells whether a position or a regeneration position has no price (the totals follow the positions by themselves).</summary>
         public void PrzeliczDokument(out bool zerowaCena, out bool zerowaCenaReg)
         {
             var pozycje = Lista_Pozycji.Values.ToList();
             bool Reg(CLPozycjaDostawy p) => pozycje.Any(x => x.Regeneracja_id == p.Poz_id);
             zerowaCena = pozycje.Any(p => !Reg(p) && p.CenaNetto == 0);
             zerowaCenaReg = pozycje.Any(p => Reg(p) && p.CenaNetto == 0);
-            Podsumowanie = new CLPodsumowanieDokumentu
-            {
-                NettoWal = pozycje.Sum(p => p.WartoscNetto),
-                NettoPLN = pozycje.Sum(p => p.WartoscNettoPLN),
-                VatPLN = pozycje.Sum(p => p.WartoscVat),
-                BruttoPLN = pozycje.Sum(p => p.WartoscBruttoPLN),
-                Ilosc = pozycje.Sum(p => p.IloscWDostawie),
-                LiczbaPozycji = pozycje.Count
-            };
         }
 
         /// <summary>Export deliveries take the 0% rate; otherwise each article's own rate.</summary>

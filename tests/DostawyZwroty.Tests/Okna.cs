@@ -20,13 +20,22 @@ namespace SelroTro.DostawyZwroty.Tests
     {
         private static readonly string Seed = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/data/dane.xml"));
 
-        /// <summary>Each test starts from the seed data.</summary>
+        private static readonly List<Timer> Oczekujace = new List<Timer>();
+
+        /// <summary>Each test starts from the seed data, with no window or answer left from another test.</summary>
         public static void Przygotuj()
         {
+            Oczekujace.ForEach(t => t.Dispose());
+            Oczekujace.Clear();
+            foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             File.Copy(Seed, Baza.Plik, true);
-            typeof(Baza).GetField("_dane", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            Przeladuj();
             CLUzytkownik.Uzytkownik = new CLUzytkownik(1);
         }
+
+        /// <summary>Reads the data file again, as a later start would.</summary>
+        public static void Przeladuj() =>
+            typeof(Baza).GetField("_dane", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
         /// <summary>
         /// Each step, in turn, acts on the next window shown after this call (and closes it);
@@ -35,14 +44,17 @@ namespace SelroTro.DostawyZwroty.Tests
         public static void Odpowiedz(params Action<Form>[] kroki)
         {
             var znane = new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f.Visible));
+            var widziane = new HashSet<Form>();
             int krok = 0;
             var timer = new Timer { Interval = 100 };
+            Oczekujace.Add(timer);
             timer.Tick += (s, e) =>
             {
                 var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && !znane.Contains(x));
-                if (f == null) return;
+                // A window is answered on the tick after it was first seen, once it has settled.
+                if (f == null || widziane.Add(f)) return;
                 znane.Add(f);
-                if (++krok == kroki.Length) { timer.Stop(); timer.Dispose(); }
+                if (++krok == kroki.Length) { timer.Stop(); Oczekujace.Remove(timer); }
                 kroki[krok - 1](f);
             };
             timer.Start();
@@ -74,7 +86,8 @@ namespace SelroTro.DostawyZwroty.Tests
         /// <summary>Answers a message box or question with its result.</summary>
         public static Action<Form> Wynik(DialogResult wynik, List<string> teksty = null) => f =>
         {
-            teksty?.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+            var tekst = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f);
+            teksty?.Add(tekst as string ?? string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
             f.DialogResult = wynik;
         };
     }

@@ -1,0 +1,210 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using SelroTro.Dane;
+using SelroTro.Komponenty.TreeList;
+using SelroTro.ObiektyDanych;
+using Xunit;
+
+namespace SelroTro.DostawyZwroty.Tests
+{
+    /// <summary>The delivery window's everyday jobs (D1-D8), opened as the start opens it.</summary>
+    public class DostawaTests : IDisposable
+    {
+        private FmDostawaBezSkanMP _okno;
+
+        public DostawaTests() { Okna.Przygotuj(); }
+
+        public void Dispose() { _okno?.Dispose(); }
+
+        private FmDostawaBezSkanMP Otworz(params string[] args) =>
+            _okno = Okna.Pokaz(args.Length == 0 ? new FmDostawaBezSkanMP() : Program.OknoDostawy(new[] { "dostawa" }.Concat(args).ToArray()));
+
+        private ContainerListView Pozycje => Okna.Pole<ContainerListView>(_okno, "clvPozycje");
+        private CLDokumentDostawy Dokument => Okna.Pole<CLDokumentDostawy>(_okno, "_dokumentDostawy");
+        private string Pole(string nazwa) => Okna.Pole<Control>(_okno, nazwa).Text.Trim();
+
+        /// <summary>Picks the row whose first column starts with the text and closes the picker with Wybierz.</summary>
+        private static Action<Form> Wybierz(string tekst) => f =>
+        {
+            var lista = Okna.Kontrolka<ListView>(f, "lvLista");
+            lista.Items.Cast<ListViewItem>().First(i => i.Text == tekst).Selected = true;
+            Okna.Kliknij(f, "btWybierz");
+        };
+
+        private static Action<Form> Pozycja(decimal iloscDok, decimal iloscDost, string cena) => f =>
+        {
+            Okna.Kontrolka<NumericUpDown>(f, "edIloscDok").Value = iloscDok;
+            Okna.Kontrolka<NumericUpDown>(f, "edIloscDostawy").Value = iloscDost;
+            Okna.Kontrolka<TextBox>(f, "edCenaZakupu").Text = cena;
+            Okna.Kliknij(f, "btZapisz");
+        };
+
+        [Fact]
+        public void D1_OpensTheDeliveryWithHeaderRowsAndTotals_AndOnTheArticlesPosition()
+        {
+            Otworz("200");
+            Assert.Equal(21, Pozycje.Columns.Count);
+            Assert.Equal(new[] { "Filtr oleju", "Klocki hamulcowe", "Świeca zapłonowa" }, Pozycje.Items.Cast<ContainerListViewItem>().Select(i => i.SubItems[1].Text));
+            Assert.Equal("FV/2026/0101", Pole("edNumerFakDost"));
+            Assert.Contains("AUTOPART", _okno.Text);
+            Assert.Equal("465.00", Pole("edNettoPLN"));
+            Assert.Equal("571.95", Pole("edBruttoPLN"));
+            _okno.Dispose();
+
+            Otworz("200", "3");
+            Assert.Equal("2001", Pozycje.SelectedItems[0].SubItems[3].Text);
+            _okno.Dispose();
+
+            Otworz();
+            Assert.Equal(0, Pozycje.Items.Count);
+            Assert.Null(Dokument);
+        }
+
+        [Fact]
+        public void D2_ChoosingTheSupplierSetsTitleCurrencyPaymentAndVatExport()
+        {
+            Otworz();
+            Okna.Odpowiedz(Wybierz("EUROPARTS"));
+            Okna.Kliknij(_okno, "btKontrahent");
+            Assert.Contains("EUROPARTS", _okno.Text);
+            Assert.Equal(2, Okna.Pole<ComboBox>(_okno, "cBWaluta").SelectedValue);
+            Assert.Equal("4.2512", Pole("edKurs").Trim());
+            Assert.Equal(1, Okna.Pole<ComboBox>(_okno, "cbSposobPlatnosciDostawa").SelectedValue);
+            Assert.True(Okna.Pole<CheckBox>(_okno, "chbVatExport").Checked);
+        }
+
+        [Fact]
+        public void D3_AddingAnArticleCreatesTheDocumentAndAddsARow()
+        {
+            Otworz("200");
+            Okna.Odpowiedz(Wybierz("CD"), Pozycja(5, 5, "7.50"));
+            Okna.Kliknij(_okno, "btArtykul");
+            Assert.Equal(4, Pozycje.Items.Count);
+            Assert.Equal("502.50", Pole("edNettoPLN"));
+            Assert.Equal(4, new CLDokumentDostawy(200).Lista_Pozycji.Count);
+            _okno.Dispose();
+
+            Otworz();
+            Okna.Odpowiedz(Wybierz("AB"), Pozycja(2, 2, "12.00"));
+            Okna.Kliknij(_okno, "btArtykul");
+            Assert.Equal(1, Pozycje.Items.Count);
+            Assert.Equal("24.00", Pole("edNettoPLN"));
+            Assert.Equal(1, new CLDokumentDostawy(Dokument.DokDost_id).Lista_Pozycji.Count);
+        }
+
+        [Fact]
+        public void D4_EditingAPositionChangesItsRowAndTheTotals()
+        {
+            Otworz("200");
+            Pozycje.Items[1].Selected = true;
+            Okna.Odpowiedz(Pozycja(4, 4, "80.00"));
+            Okna.Kliknij(_okno, "btEdytuj");
+            Assert.Equal("4", Pozycje.Items[1].SubItems[5].Text);
+            Assert.Equal("320.00", Pozycje.Items[1].SubItems[7].Text.Trim());
+            Assert.Equal("445.00", Pole("edNettoPLN"));
+            Assert.Equal(80m, new CLDokumentDostawy(200).Lista_Pozycji[2].CenaNetto);
+        }
+
+        [Fact]
+        public void D5_DeletesTheSelectedPositionAfterTheQuestion_AndAllPositions()
+        {
+            Otworz("200");
+            Pozycje.Items[0].Selected = true;
+            Okna.Odpowiedz(Okna.Wynik(DialogResult.No));
+            Okna.Kliknij(_okno, "btUsun");
+            Assert.Equal(3, Pozycje.Items.Count);
+            Okna.Odpowiedz(Okna.Wynik(DialogResult.Yes));
+            Okna.Kliknij(_okno, "btUsun");
+            Assert.Equal(new[] { "1002", "2001" }, Pozycje.Items.Cast<ContainerListViewItem>().Select(i => i.SubItems[3].Text));
+            Assert.Equal(2, new CLDokumentDostawy(200).Lista_Pozycji.Count);
+
+            Okna.Odpowiedz(Okna.Wynik(DialogResult.Yes));
+            Okna.Kliknij(_okno, "btUsunWszystko");
+            Assert.Equal(0, Pozycje.Items.Count);
+            Assert.Empty(new CLDokumentDostawy(200).Lista_Pozycji);
+        }
+
+        [Fact]
+        public void D6_OpensTheArticleCardOnTheSelectedArticle()
+        {
+            Otworz("200");
+            Pozycje.Items[1].Selected = true;
+            string[] pokazane = null;
+            Okna.Odpowiedz(f =>
+            {
+                pokazane = Okna.Kontrolka<ListView>(f, "lvLista").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                f.Close();
+            });
+            Okna.Kliknij(_okno, "btOtworzArtykul");
+            Assert.Equal(new[] { "1002" }, pokazane);
+        }
+
+        [Fact]
+        public void D7_SaveRefusesABadHeader_SavesAGoodOne_AndAnEmptyNewDocumentIsDeleted()
+        {
+            Otworz("200");
+            var teksty = new List<string>();
+            Okna.Pole<DateTimePicker>(_okno, "edTerminPlatnosci").Value = new DateTime(2026, 12, 1);
+            Okna.Odpowiedz(Okna.Wynik(DialogResult.OK, teksty));
+            Okna.Kliknij(_okno, "btZapisz");
+            Assert.Contains("1909", teksty.Single());
+            Assert.True(_okno.Visible);
+
+            Okna.Pole<DateTimePicker>(_okno, "edTerminPlatnosci").Value = new DateTime(2026, 12, 31);
+            Okna.Pole<TextBox>(_okno, "edUwagi").Text = "pilne";
+            Okna.Kliknij(_okno, "btZapisz");
+            Assert.Equal(DialogResult.OK, _okno.DialogResult);
+            Okna.Przeladuj();
+            Assert.Equal("pilne", new CLDokumentDostawy(200).Uwagi);
+            Assert.Equal(new DateTime(2026, 12, 31), new CLDokumentDostawy(200).Termin_Platnosci.Date);
+
+            Otworz();
+            Okna.Odpowiedz(Wybierz("AB"), Pozycja(1, 1, "1.00"));
+            Okna.Kliknij(_okno, "btArtykul");
+            int id = Dokument.DokDost_id;
+            teksty.Clear();
+            Okna.Odpowiedz(Okna.Wynik(DialogResult.No, teksty));
+            Okna.Kliknij(_okno, "btZapisz");
+            Assert.Contains("628", teksty.Single());
+            Assert.True(_okno.Visible);
+            Okna.Odpowiedz(Wybierz("AUTOPART"));
+            Okna.Kliknij(_okno, "btKontrahent");
+            Pozycje.Items[0].Selected = true;
+            Okna.Odpowiedz(Okna.Wynik(DialogResult.Yes));
+            Okna.Kliknij(_okno, "btUsun");
+            Okna.Kliknij(_okno, "btZapisz");
+            Assert.False(_okno.Visible);
+            Assert.Null(Baza.Wiersz("dokumenty", "dok_id", id));
+        }
+
+        [Fact]
+        public void D8_CurrencyPaymentVatExportAndTheInvoiceNumberCheck()
+        {
+            Otworz("200");
+            Okna.Pole<ComboBox>(_okno, "cBWaluta").SelectedValue = 2;
+            Assert.Equal(4.2512m, Dokument.Kurs);
+            Assert.Equal("1 976.81", Pole("edNettoPLN"));
+
+            Okna.Pole<ComboBox>(_okno, "cbSposobPlatnosciDostawa").SelectedValue = 2;
+            Assert.Equal(DateTime.Today, Okna.Pole<DateTimePicker>(_okno, "edTerminPlatnosci").Value.Date);
+
+            Okna.Odpowiedz(Okna.Wynik(DialogResult.Yes));
+            Okna.Wywolaj(_okno, "chbVatExport_Click", null, EventArgs.Empty);
+            Assert.Equal("0.00", Pole("edVatPLN"));
+
+            string[] wczesniejsze = null;
+            Okna.Odpowiedz(f =>
+            {
+                wczesniejsze = Okna.Kontrolka<ContainerListView>(f, "clvDostawy").Items.Cast<ContainerListViewItem>().Select(i => i.SubItems[0].Text).ToArray();
+                f.Close();
+            });
+            var numer = Okna.Pole<TextBox>(_okno, "edNumerFakDost");
+            numer.Text = "FV/2026/0007\t";
+            Okna.Wywolaj(_okno, "edNumerFakDost_Leave", null, EventArgs.Empty);
+            Assert.Equal("FV/2026/0007", numer.Text);
+            Assert.Equal(new[] { "SP/2/2026" }, wczesniejsze);
+        }
+    }
+}

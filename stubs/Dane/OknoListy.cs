@@ -28,6 +28,8 @@ namespace SelroTro.Dane
             Lista.DoubleClick += (s, e) => Wybierz.PerformClick();
             Lista.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Wybierz.PerformClick(); };
             Filtr.TextChanged += (s, e) => Pokaz();
+            Filtr.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Wybierz.PerformClick(); };
+            Shown += (s, e) => Filtr.Focus();
         }
 
         /// <summary>Rows: the first value is kept as the row's Tag, the others are the columns.</summary>

@@ -375,7 +375,7 @@ namespace SelroTro.DostawyZwroty
 				{
 					// The price column is added only for users allowed to see purchase prices,
 					// matching the header.
-					text2 = text2 + "\";" + clpozycjaDostawy.CenaNetto.ToString();
+					text2 = text2 + ";" + clpozycjaDostawy.CenaNetto.ToString();
 				}
 				streamWriter.WriteLine(text2);
 			}
@@ -406,11 +406,12 @@ namespace SelroTro.DostawyZwroty
 						"\";=\"",
 						clpozycjaDostawy.Artykul.Indeks,
 						"\";=\"",
-						(clpozycjaDostawy.IloscWDostawie - clpozycjaDostawy.IloscZDokumentu).ToString()
+						(clpozycjaDostawy.IloscWDostawie - clpozycjaDostawy.IloscZDokumentu).ToString(),
+						"\""
 					});
 					if (SprawdzUprawnienieCenZakupu())
 					{
-						text2 = text2 + "\";" + clpozycjaDostawy.CenaNetto.ToString();
+						text2 = text2 + ";" + clpozycjaDostawy.CenaNetto.ToString();
 					}
 					streamWriter.WriteLine(text2);
 				}

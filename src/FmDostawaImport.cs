@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using SelroTro.DostawyZwroty.MvpImportFa;
 
 namespace SelroTro.DostawyZwroty
 {
@@ -43,9 +44,19 @@ namespace SelroTro.DostawyZwroty
             DialogResult = DialogResult.OK;
         }
 
+        /// <summary>
+        /// The advanced import maps the file's columns and the supplier's symbols; its result is
+        /// handed on as the lines to import.
+        /// </summary>
         private void btZaawansowany_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            var presenter = new ImportFAPresenter(_kontrId);
+            if (presenter.PokazView() != DialogResult.OK)
+                return;
+            DaneDoImportu = presenter.ZwrocDaneDoImportu();
+            SciezkaDoPliku = presenter.ZwrocSciezkeDoPliku();
+            _wynik = EWynik.Zaawansowany;
+            DialogResult = DialogResult.OK;
         }
 
         private void InitializeComponent()

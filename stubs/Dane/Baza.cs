@@ -21,6 +21,7 @@ namespace SelroTro.Dane
                 {
                     _dane = new DataSet("dane");
                     if (File.Exists(Plik)) _dane.ReadXml(Plik);
+                    _dane.AcceptChanges();
                 }
                 return _dane;
             }
@@ -32,6 +33,18 @@ namespace SelroTro.Dane
             DataTable t = Dane.Tables[nazwa] ?? Dane.Tables.Add(nazwa);
             foreach (string k in kolumny.Where(k => !t.Columns.Contains(k))) t.Columns.Add(k);
             return t;
+        }
+
+        /// <summary>Adds a row given as column/value pairs ("kolumna", wartosc, ...).</summary>
+        public static DataRow Dodaj(string tabela, params object[] pary)
+        {
+            var kolumny = Enumerable.Range(0, pary.Length / 2).Select(i => (string)pary[2 * i]).ToArray();
+            DataTable t = Tabela(tabela, kolumny);
+            DataRow w = t.NewRow();
+            for (int i = 0; i < kolumny.Length; i++)
+                w[kolumny[i]] = Convert.ToString(pary[2 * i + 1], System.Globalization.CultureInfo.InvariantCulture);
+            t.Rows.Add(w);
+            return w;
         }
 
         public static DataRow[] Wiersze(string tabela, string kolumna, object wartosc)

@@ -1,5 +1,6 @@
 // Stand-in for the maker's SelroTro.FormatkiOgolne change-log window: lists the stored changes of a
-// record (table "historia": tabela, id, pole, wartosc, data, uzyt_id), naming fields by the given dictionary.
+// record (table "historia": tabela, id, pole, earlier value, data, uzyt_id) beside each field's
+// current value from the given dictionary.
 using System.Collections.Generic;
 using System.Linq;
 using SelroTro.Dane;
@@ -10,13 +11,13 @@ namespace SelroTro.FormatkiOgolne
 {
     public class FmHistoria : OknoListy
     {
-        public FmHistoria(string tabela, int id, Dictionary<string, string> slownik) : base("Historia zmian", "Data", "Pole", "Wartość", "Użytkownik")
+        public FmHistoria(string tabela, int id, Dictionary<string, string> slownik) : base("Historia zmian", "Data", "Pole", "Wartość poprzednia", "Wartość obecna", "Użytkownik")
         {
             Wybierz.Visible = false;
             var uzytkownicy = Uzytkownicy.ZwrocUzytkownikow();
             Wypelnij(Slownik.Wiersze("historia", "tabela", "id", "pole", "wartosc", "data", "uzyt_id")
                 .Where(r => r["tabela"].ToString() == tabela && r["id"].ToInt() == id)
-                .Select(r => new object[] { null, r["data"], slownik.TryGetValue(r["pole"].ToString(), out var p) ? p : r["pole"], r["wartosc"],
+                .Select(r => new object[] { null, r["data"], r["pole"], r["wartosc"], slownik.TryGetValue(r["pole"].ToString(), out var p) ? p : "",
                     uzytkownicy.TryGetValue(r["uzyt_id"].ToInt(), out var u) ? u : "" }).ToArray());
         }
     }

@@ -104,7 +104,7 @@ namespace SelroTro.ObiektyDanych
         public bool DodajKodKreskowy(string kod)
         {
             if (Baza.Wiersz("kody_kreskowe", "kod", kod) != null) return false;
-            Baza.Tabela("kody_kreskowe", "kod", "art_id").Rows.Add(kod, Art_id);
+            Baza.Dodaj("kody_kreskowe", "kod", kod, "art_id", Art_id);
             Baza.Zapisz();
             return true;
         }

@@ -134,6 +134,7 @@ namespace SelroTro.ObiektyDanych
         /// <summary>Saves the header.</summary>
         public bool Edytuj()
         {
+            ZapiszHistorie("DOKUMENT_SP", DokDost_id, _w, PolaHistorii.ToDictionary(p => p, p => p));
             Baza.Zapisz();
             return true;
         }
@@ -170,7 +171,8 @@ namespace SelroTro.ObiektyDanych
             {
                 poz.Poz_id = Baza.NoweId("pozycje", "poz_id");
                 poz.Lp = Lista_Pozycji.Values.Select(p => p.Lp).DefaultIfEmpty(0).Max() + 1;
-                Baza.Tabela("pozycje", CLPozycjaDostawy.Kolumny).Rows.Add(poz.Poz_id, DokDost_id);
+                Baza.Tabela("pozycje", CLPozycjaDostawy.Kolumny);
+                Baza.Dodaj("pozycje", "poz_id", poz.Poz_id, "dok_id", DokDost_id);
             }
             poz.Zapisz();
             Lista_Pozycji[poz.Poz_id] = poz;
@@ -229,13 +231,19 @@ namespace SelroTro.ObiektyDanych
             Baza.Zapisz();
         }
 
-        /// <summary>Names of the header fields for the change log.</summary>
-        public Dictionary<string, string> ZwrocSlownikPoleWartosc() => new Dictionary<string, string>
+        private static readonly string[] PolaHistorii = { "nr_fakt_dostawcy", "data_transakcji", "termin_platnosci", "sposob_platnosci", "nr_waluty", "kurs", "uwagi", "wartosc_fak_dost" };
+
+        /// <summary>The header fields of the change log with their current values.</summary>
+        public Dictionary<string, string> ZwrocSlownikPoleWartosc() => PolaHistorii.ToDictionary(p => p, p => Tekst(p));
+
+        /// <summary>Writes the earlier value of each field that changed since the last save to the change log ("historia").</summary>
+        internal static void ZapiszHistorie(string tabela, int id, DataRow w, IEnumerable<KeyValuePair<string, string>> pola)
         {
-            { "nr_fakt_dostawcy", "Numer faktury dostawcy" }, { "data_transakcji", "Data wystawienia faktury" },
-            { "termin_platnosci", "Termin płatności" }, { "sposob_platnosci", "Sposób płatności" },
-            { "nr_waluty", "Waluta" }, { "kurs", "Kurs" }, { "uwagi", "Uwagi" }, { "wartosc_fak_dost", "Wartość faktury" }
-        };
+            if (w.RowState != DataRowState.Modified) return;
+            foreach (var pole in pola.Where(p => w[p.Value, DataRowVersion.Original].ToString() != w[p.Value].ToString()).ToList())
+                Baza.Dodaj("historia", "tabela", tabela, "id", id, "pole", pole.Key, "wartosc", w[pole.Value, DataRowVersion.Original],
+                    "data", Data(DateTime.Now), "uzyt_id", CLUzytkownik.Uzytkownik?.Uzyt_id ?? 0);
+        }
 
         /// <summary>True while a position has a delivered quantity and no PZ yet.</summary>
         public bool SprawdzCzyJestPZDoWystawienia() => Lista_Pozycji.Values.Any(p => p.NumerPZ == "" && p.IloscWDostawie > 0);
@@ -348,10 +356,12 @@ namespace SelroTro.ObiektyDanych
         internal void Zapisz()
         {
             var w = Baza.Wiersz("pozycje", "poz_id", Poz_id);
-            string T(decimal d) => d.ToString(CultureInfo.InvariantCulture);
+            string T(decimal d) => (d / 1.000000000000000000000000000000000m).ToString(CultureInfo.InvariantCulture);
             w["lp"] = Lp; w["art_id"] = Artykul.Art_id; w["ilosc_dok"] = T(IloscZDokumentu); w["ilosc_dost"] = T(IloscWDostawie);
             w["cena_netto"] = T(CenaNetto); w["nr_stawki_vat"] = Stawka_vat_nr; w["numer_pz"] = NumerPZ; w["cena_zbytu"] = T(UstalonaCenaZbytu);
             w["cena_bazowa"] = T(UstalonaCenaBazowa); w["cena_od_bazowej"] = ObliczanieOdCenyBazowej ? "T" : "N"; w["regeneracja_id"] = Regeneracja_id;
+            CLDokumentDostawy.ZapiszHistorie("POZYCJA", Poz_id, w, new Dictionary<string, string>
+                { { "ilosc", "ilosc_dok" }, { "ilosc_w_dostawie", "ilosc_dost" }, { "cena", "cena_netto" }, { "nr_stawki_vat", "nr_stawki_vat" } });
         }
     }
 }

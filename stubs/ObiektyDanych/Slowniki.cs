@@ -109,7 +109,7 @@ namespace SelroTro.ObiektyDanych
         public char ZapiszPrefiks(CLUzytkownik uzytkownik)
         {
             if (Baza.Wiersz("prefiksy", "prefiks", _prefiks) != null) return 'b';
-            Baza.Tabela("prefiksy", "id", "prefiks", "marza", "przelicznik").Rows.Add(_id > 0 ? _id : Baza.NoweId("prefiksy", "id"), _prefiks, Marza, 1);
+            Baza.Dodaj("prefiksy", "id", _id > 0 ? _id : Baza.NoweId("prefiksy", "id"), "prefiks", _prefiks, "marza", Marza, "przelicznik", 1);
             Baza.Zapisz();
             return 'o';
         }

@@ -21,7 +21,7 @@ namespace SelroTro.Ogolne
                 return d.ShowDialog() == DialogResult.OK ? d.FileName : null;
         }
 
-        /// <summary>Writes every table of the data sets, one after another, as ';'-separated text with a title line each.</summary>
+        /// <summary>Writes every table of the data sets, one after another, as tab-separated text (which spreadsheets open) with a title line each.</summary>
         public void ExportExcel(DataSet[] dane, string nazwa, bool otworz, string rozszerzenie)
         {
             string plik = Export_SciezkaCSV(nazwa, true);
@@ -31,8 +31,8 @@ namespace SelroTro.Ogolne
             foreach (DataTable t in dane.SelectMany(d => d.Tables.Cast<DataTable>()))
             {
                 sb.AppendLine(t.TableName);
-                sb.AppendLine(string.Join(";", t.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
-                foreach (DataRow r in t.Rows) sb.AppendLine(string.Join(";", r.ItemArray));
+                sb.AppendLine(string.Join("\t", t.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
+                foreach (DataRow r in t.Rows) sb.AppendLine(string.Join("\t", r.ItemArray));
                 sb.AppendLine();
             }
             File.WriteAllText(plik, sb.ToString(), Encoding.UTF8);

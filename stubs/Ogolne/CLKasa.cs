@@ -29,10 +29,10 @@ namespace SelroTro.Ogolne
         public static void WystawDokumentKW(int dokDost_id, string numerFaktury, decimal kwota, int uzyt_id, int kontr_id, bool a, bool b)
         {
             int filia = CLOgolne.AktualnieWybranaFilia;
-            var kasa = Baza.Wiersz("kasa", "filia_id", filia) ?? Baza.Tabela("kasa", "filia_id", "stan").Rows.Add(filia, "0");
+            var kasa = Baza.Wiersz("kasa", "filia_id", filia) ?? Baza.Dodaj("kasa", "filia_id", filia, "stan", 0);
             kasa["stan"] = (kasa["stan"].ToDecimal() - kwota).ToString(System.Globalization.CultureInfo.InvariantCulture);
-            Baza.Tabela("kasa_kw", "id", "dok_id", "numer_faktury", "kwota", "uzyt_id", "kontr_id", "data")
-                .Rows.Add(Baza.NoweId("kasa_kw", "id"), dokDost_id, numerFaktury, kwota.ToString(System.Globalization.CultureInfo.InvariantCulture), uzyt_id, kontr_id, DateTime.Now.ToString("s"));
+            Baza.Dodaj("kasa_kw", "id", Baza.NoweId("kasa_kw", "id"), "dok_id", dokDost_id, "numer_faktury", numerFaktury, "kwota", kwota,
+                "uzyt_id", uzyt_id, "kontr_id", kontr_id, "data", DateTime.Now.ToString("s"));
             Baza.Zapisz();
         }
     }

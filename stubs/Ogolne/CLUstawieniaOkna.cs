@@ -18,7 +18,7 @@ namespace SelroTro.Ogolne
 
         public static void ZapiszOkno(Form okno)
         {
-            var w = Baza.Wiersz("okna", "nazwa", okno.Name) ?? Baza.Tabela("okna", "nazwa", "x", "y", "szer", "wys").Rows.Add(okno.Name);
+            var w = Baza.Wiersz("okna", "nazwa", okno.Name) ?? Baza.Dodaj("okna", "nazwa", okno.Name, "x", 0, "y", 0, "szer", 0, "wys", 0);
             var b = okno.WindowState == FormWindowState.Normal ? okno.Bounds : okno.RestoreBounds;
             w["x"] = b.X; w["y"] = b.Y; w["szer"] = b.Width; w["wys"] = b.Height;
             Baza.Zapisz();

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using SelroTro.Dane;
 using SelroTro.MotoDB.InboundManagement.Models;
@@ -100,12 +101,82 @@ namespace SelroTro.Zwrotnica
                 ? s : GetSinglePostionByPositionID(s)).ToList();
         #endregion
 
-        public void UstawMarzeDlaDOstawy(decimal marza, int doksp_id) => throw new NotImplementedException();
-        public DataTable ZwrocBrakiWDostawie(int doksp_id) => throw new NotImplementedException();
-        public DataTable ZwrocPlusyWDostawie(int doksp_id) => throw new NotImplementedException();
-        public DataTable ZwrocPlusyWDostawieInne(int doksp_id) => throw new NotImplementedException();
-        public void ZapiszMapowaniePojedyncze(int kontr_id, int art_id, string symbol) => throw new NotImplementedException();
-        public string ZwrocArtykulNaPodstawieSymbolu(int kontr_id, string symbol) => throw new NotImplementedException();
+        /// <summary>Sets every position's sale price so that it earns the margin (in percent of the sale price) on its purchase price in PLN.</summary>
+        public void UstawMarzeDlaDOstawy(decimal marza, int doksp_id)
+        {
+            decimal kurs = new CLDokumentDostawy(doksp_id).Kurs;
+            foreach (var p in Baza.Wiersze("pozycje", "dok_id", doksp_id))
+                p["cena_zbytu"] = Liczba(marza >= 100 ? 0 : Math.Round(p["cena_netto"].ToDecimal() * kurs / (1 - marza / 100), 2));
+            Baza.Zapisz();
+        }
+
+        private static string Liczba(decimal d) => (d / 1.000000000000000000000000000000000m).ToString(CultureInfo.InvariantCulture);
+
+        /// <summary>
+        /// The delivery's positions that pass the test of ordered against delivered quantity, with
+        /// prefiks, indeks, ilosc (ordered), ilosc_w_dostawie, tirpaleta, stan_mag2, NR_FAKT_DOSTAWCY and numer (PZ).
+        /// </summary>
+        private static DataTable Roznice(int doksp_id, Func<decimal, decimal, bool> warunek)
+        {
+            var wynik = new DataTable();
+            foreach (var k in new[] { "prefiks", "indeks", "ilosc", "ilosc_w_dostawie", "tirpaleta", "stan_mag2", "NR_FAKT_DOSTAWCY", "numer" }) wynik.Columns.Add(k);
+            string faktura = Baza.Wiersz("dokumenty", "dok_id", doksp_id)?["nr_fakt_dostawcy"].ToString() ?? "";
+            foreach (var p in Baza.Wiersze("pozycje", "dok_id", doksp_id).OrderBy(p => p["lp"].ToInt()))
+            {
+                decimal ilosc = p["ilosc_dok"].ToDecimal(), dost = p["ilosc_dost"].ToDecimal();
+                if (!warunek(ilosc, dost)) continue;
+                var a = Baza.Wiersz("artykuly", "art_id", p["art_id"]);
+                var mag2 = Baza.Wiersze("magazyny_art", "art_id", p["art_id"]).FirstOrDefault(m => m["nr_magazynu"].ToInt() == 2);
+                wynik.Rows.Add(a["prefiks"], a["indeks"], Liczba(ilosc), Liczba(dost), "", mag2?["stan"] ?? "0", faktura, p["numer_pz"]);
+            }
+            return wynik;
+        }
+
+        public DataTable ZwrocBrakiWDostawie(int doksp_id) => Roznice(doksp_id, (ilosc, dost) => dost < ilosc);
+
+        public DataTable ZwrocPlusyWDostawie(int doksp_id) => Roznice(doksp_id, (ilosc, dost) => ilosc > 0 && dost > ilosc);
+
+        /// <summary>Delivered articles that are not on the supplier's document at all: opis, ilosc.</summary>
+        public DataTable ZwrocPlusyWDostawieInne(int doksp_id)
+        {
+            var wynik = new DataTable();
+            wynik.Columns.Add("opis");
+            wynik.Columns.Add("ilosc");
+            foreach (DataRow r in Roznice(doksp_id, (ilosc, dost) => ilosc == 0 && dost > 0).Rows)
+                wynik.Rows.Add(r["prefiks"] + " " + r["indeks"], r["ilosc_w_dostawie"]);
+            return wynik;
+        }
+
+        #region supplier symbols
+        /// <summary>Maps the supplier's symbols to articles, replacing earlier mappings of the same symbols.</summary>
+        public void ZapiszMapowania(int kontr_id, MotoDB.Dtos.DostawcaArtMapDto[] mapowania)
+        {
+            foreach (var m in mapowania) Mapuj(kontr_id, m.ArtId, m.Symbol);
+            Baza.Zapisz();
+        }
+
+        public void ZapiszMapowaniePojedyncze(int kontr_id, int art_id, string symbol)
+        {
+            Mapuj(kontr_id, art_id, symbol);
+            Baza.Zapisz();
+        }
+
+        private static void Mapuj(int kontr_id, int art_id, string symbol)
+        {
+            var w = Baza.Wiersze("mapowania", "symbol", symbol).FirstOrDefault(r => r["kontr_id"].ToInt() == kontr_id)
+                ?? Baza.Dodaj("mapowania", "kontr_id", kontr_id, "symbol", symbol, "art_id", art_id);
+            w["art_id"] = art_id;
+        }
+
+        /// <summary>"prefiks|indeks" of the article mapped to the supplier's symbol, null when there is none.</summary>
+        public string ZwrocArtykulNaPodstawieSymbolu(int kontr_id, string symbol)
+        {
+            var m = Baza.Wiersze("mapowania", "symbol", symbol).FirstOrDefault(r => r["kontr_id"].ToInt() == kontr_id);
+            var a = m == null ? null : Baza.Wiersz("artykuly", "art_id", m["art_id"]);
+            return a == null ? null : a["prefiks"] + "|" + a["indeks"];
+        }
+        #endregion
+
         public void ZakonczPrzyjmowanieWTrakcieDostawy(int dokDost_id) => throw new NotImplementedException();
         public void SkasujPozycjeBraki_WZD(int dokBraki_id, int dokDost_id, int pozZr_id, int sposobPodsumowania, int uzyt_id, bool a, string s, out MotoCls.LokalizacjaZwroty[] lokalizacje) => throw new NotImplementedException();
         public string[] SkanujPozycjeDostawy(string prefiks, string indeks, string kodKreskowy, decimal ilosc, int doksp_id, int uzyt_id, bool a = false, bool b = false) => throw new NotImplementedException();

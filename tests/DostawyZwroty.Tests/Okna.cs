@@ -21,6 +21,11 @@ namespace SelroTro.DostawyZwroty.Tests
         private static readonly string Seed = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/data/dane.xml"));
 
         private static readonly List<Timer> Oczekujace = new List<Timer>();
+        private static readonly HashSet<Form> Znane = new HashSet<Form>();
+        private static readonly Dictionary<Form, DateTime> Widziane = new Dictionary<Form, DateTime>();
+
+        /// <summary>Windows nobody answered; the watchdog closed them after a few seconds so the test cannot hang.</summary>
+        public static readonly List<string> Nieoczekiwane = new List<string>();
 
         /// <summary>Each test starts from the seed data, with no window or answer left from another test.</summary>
         public static void Przygotuj()
@@ -28,6 +33,25 @@ namespace SelroTro.DostawyZwroty.Tests
             Oczekujace.ForEach(t => t.Dispose());
             Oczekujace.Clear();
             foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            Znane.Clear();
+            Widziane.Clear();
+            Nieoczekiwane.Clear();
+            var straznik = new Timer { Interval = 500 };
+            Oczekujace.Add(straznik);
+            straznik.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && !Znane.Contains(x)).ToList())
+                {
+                    if (!Widziane.ContainsKey(f)) Widziane[f] = DateTime.Now;
+                    else if (DateTime.Now - Widziane[f] > TimeSpan.FromSeconds(4))
+                    {
+                        Nieoczekiwane.Add(f.GetType().Name + ": " + f.Text);
+                        Znane.Add(f);
+                        f.Close();
+                    }
+                }
+            };
+            straznik.Start();
             File.Copy(Seed, Baza.Plik, true);
             Przeladuj();
             CLUzytkownik.Uzytkownik = new CLUzytkownik(1);
@@ -41,11 +65,17 @@ namespace SelroTro.DostawyZwroty.Tests
         /// Each step, in turn, acts on the next window shown after this call (and closes it);
         /// a step may open further windows that the next steps answer.
         /// </summary>
-        public static void Odpowiedz(params Action<Form>[] kroki)
+        public static void Odpowiedz(params Action<Form>[] kroki) =>
+            Odpowiedz(new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f.Visible)), kroki, 0);
+
+        /// <summary>
+        /// One timer a step: a timer does not tick again while its own step waits in a window
+        /// the step opened, so the next step gets a timer of its own before this one runs.
+        /// </summary>
+        private static void Odpowiedz(HashSet<Form> znane, Action<Form>[] kroki, int krok)
         {
-            var znane = new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f.Visible));
+            if (krok == kroki.Length) return;
             var widziane = new HashSet<Form>();
-            int krok = 0;
             var timer = new Timer { Interval = 100 };
             Oczekujace.Add(timer);
             timer.Tick += (s, e) =>
@@ -53,9 +83,13 @@ namespace SelroTro.DostawyZwroty.Tests
                 var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && !znane.Contains(x));
                 // A window is answered on the tick after it was first seen, once it has settled.
                 if (f == null || widziane.Add(f)) return;
+                timer.Stop();
+                Oczekujace.Remove(timer);
                 znane.Add(f);
-                if (++krok == kroki.Length) { timer.Stop(); Oczekujace.Remove(timer); }
-                kroki[krok - 1](f);
+                Znane.Add(f);
+                Odpowiedz(znane, kroki, krok + 1);
+                try { kroki[krok](f); }
+                catch (Exception ex) { Nieoczekiwane.Add(f.GetType().Name + ": " + ex); f.Close(); }
             };
             timer.Start();
         }
@@ -63,6 +97,7 @@ namespace SelroTro.DostawyZwroty.Tests
         /// <summary>Shows a window modelessly and lets its Load and Shown handlers run.</summary>
         public static T Pokaz<T>(T f) where T : Form
         {
+            Znane.Add(f);
             f.Show();
             for (int i = 0; i < 20; i++) Application.DoEvents();
             return f;
@@ -82,6 +117,15 @@ namespace SelroTro.DostawyZwroty.Tests
             if (c is Button b) b.PerformClick();
             else Pole<ToolStripItem>(f, przycisk).PerformClick();
         }
+
+        /// <summary>Answers a file dialog with the path.</summary>
+        public static Action<Form> Plik(string sciezka) => f =>
+        {
+            Wszystkie(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = sciezka;
+            ((Button)f.AcceptButton).PerformClick();
+        };
+
+        private static IEnumerable<Control> Wszystkie(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Wszystkie(x)));
 
         /// <summary>Answers a message box or question with its result.</summary>
         public static Action<Form> Wynik(DialogResult wynik, List<string> teksty = null) => f =>

@@ -21,7 +21,7 @@ namespace SelroTro.ObiektyDanych.Config
 
         public void SaveSetting(CheckBox control)
         {
-            var w = Baza.Wiersz("ustawienia_formularzy", "klucz", Klucz(control)) ?? Baza.Tabela("ustawienia_formularzy", "klucz", "wartosc").Rows.Add(Klucz(control));
+            var w = Baza.Wiersz("ustawienia_formularzy", "klucz", Klucz(control)) ?? Baza.Dodaj("ustawienia_formularzy", "klucz", Klucz(control), "wartosc", "");
             w["wartosc"] = control.Checked ? "T" : "N";
             Baza.Zapisz();
         }

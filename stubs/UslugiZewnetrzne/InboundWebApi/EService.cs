@@ -55,7 +55,6 @@ namespace SelroTro.UslugiZewnetrzne.InboundWebApi.Services
 {
     public partial class EService : IEService
     {
-        private static readonly string[] Kolumny = { "kontr_id", "numer_dok", "prefiks", "indeks", "ilosc", "komentarz", "akcja", "potwierdzony" };
         private readonly IRestManagementClient _client;
         private readonly EndpointData _endpoint;
 
@@ -79,9 +78,9 @@ namespace SelroTro.UslugiZewnetrzne.InboundWebApi.Services
             if (Draft(doc.DocumentNumber).Any(r => r["potwierdzony"].ToString() == "T"))
                 return new DeliveryConfirmDraftResponse { ErrorMessage = "Dokument " + doc.DocumentNumber + " jest już potwierdzony" };
             foreach (var r in Draft(doc.DocumentNumber)) r.Delete();
-            var t = Baza.Tabela("eserwis", Kolumny);
             foreach (var i in doc.ItemsToSaves)
-                t.Rows.Add(_endpoint.Kontr_id, doc.DocumentNumber, i.Prefix, i.Index, i.ConfirmedQuantity.ToString(CultureInfo.InvariantCulture), i.Comments, i.DiffAction.ToString(), "N");
+                Baza.Dodaj("eserwis", "kontr_id", _endpoint.Kontr_id, "numer_dok", doc.DocumentNumber, "prefiks", i.Prefix, "indeks", i.Index,
+                    "ilosc", i.ConfirmedQuantity, "komentarz", i.Comments, "akcja", i.DiffAction, "potwierdzony", "N");
             Baza.Zapisz();
             return new DeliveryConfirmDraftResponse();
         }

@@ -17,6 +17,7 @@ using SelroTro.ObiektyDanych;
 using SelroTro.UslugiZewnetrzne;
 using SelroTro.WydrukEtykiet;
 using SelroTro.UslugiZewnetrzne.InboundWebApi.Models;
+using SelroTro.MotoDB.InboundManagement.Models;
 
 namespace SelroTro.DostawyZwroty
 {
@@ -103,7 +104,7 @@ namespace SelroTro.DostawyZwroty
 			// Columns 17 and 18 hold the comment and the action, so the selected row needs at
 			// least 19 sub-items.
 			i.SubItems[17].Text = input.Comments;
-			i.SubItems[18].Text = input.Action.ToString();
+			i.SubItems[18].Text = DiffActionLabel.DiffActionPL(input.Action);
 		}
 		#endregion
 

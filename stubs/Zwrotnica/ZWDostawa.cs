@@ -40,7 +40,7 @@ namespace SelroTro.Zwrotnica
         private static InboundSupply.DraftItemsToSave Pozycja(DataRow r) => new InboundSupply.DraftItemsToSave
         {
             PositionId = r["poz_id"].ToInt(), Prefix = r["prefiks"].ToString(), Index = r["indeks"].ToString(), Comments = r["komentarz"].ToString(),
-            DiffAction = r["akcja"].ToString().GetDiffAction(), ConfirmedQuantity = (double)r["ilosc"].ToDecimal()
+            DiffAction = (DiffAction)Enum.Parse(typeof(DiffAction), r["akcja"].ToString()), ConfirmedQuantity = (double)r["ilosc"].ToDecimal()
         };
 
         private static void Wpisz(DataRow r, InboundSupply doc, InboundSupply.DraftItemsToSave p)

@@ -14,20 +14,20 @@ namespace SelroTro.MotoDB.InboundManagement
 namespace SelroTro.MotoDB.InboundManagement.Models
 {
     /// <summary>What is to happen with a delivery line whose counted quantity differs from the document.</summary>
-    public enum DiffAction { None, STD }
+    public enum DiffAction { None, STD, DOSLANIE, KOREKTA, ZWROT }
 
     public static class DiffActionLabel
     {
         private static readonly Dictionary<DiffAction, string> Etykiety = new Dictionary<DiffAction, string>
         {
-            { DiffAction.None, "" }, { DiffAction.STD, "STD" }
+            { DiffAction.None, "" }, { DiffAction.STD, "STD" }, { DiffAction.DOSLANIE, "Dosłanie towaru" },
+            { DiffAction.KOREKTA, "Korekta faktury" }, { DiffAction.ZWROT, "Zwrot do dostawcy" }
         };
 
         public static string DiffActionPL(DiffAction action) => Etykiety[action];
 
-        /// <summary>The action shown under this label (or named so); None for any other text.</summary>
-        public static DiffAction GetDiffAction(this string label) =>
-            Etykiety.FirstOrDefault(e => e.Value == label || e.Key.ToString() == label).Key;
+        /// <summary>The action shown under this label; None for any other text.</summary>
+        public static DiffAction GetDiffAction(this string label) => Etykiety.FirstOrDefault(e => e.Value == label).Key;
     }
 
     /// <summary>A delivery's comments, actions and quantities as stored in the inbound history.</summary>

@@ -66,9 +66,16 @@ namespace SelroTro.DostawyZwroty
         private void WypelnijDaneDostawy()
         {
             _dokumentDostawy = new CLDokumentDostawy(_dokSpId);
+            if (_czyDokumentPwM)
+            {
+                magazynDocelowy = _dokumentDostawy.MagazynDocelowy;
+                gbMagazynDocelowyPwM.Visible = true;
+                lbMagazynDocelowy.Text = MagazynyDlaFilii.ZwrocMagazynyNazwa(_dokumentDostawy.FiliaId)[(int)magazynDocelowy];
+            }
             WypelnijDaneZNaglowka();
             UstawPanelDostawaSprawdzona();
             pBraki.Visible = _dokumentDostawy.DokBraki_id != 0;
+            pPZ.Visible = _dokumentDostawy.Status == 'W';
             WypelnijListePozycji();
         }
 

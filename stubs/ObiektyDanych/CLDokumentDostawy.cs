@@ -27,7 +27,7 @@ namespace SelroTro.ObiektyDanych
             "data_wystawienia", "data_transakcji", "termin_platnosci", "sposob_platnosci", "nr_waluty", "kurs", "tabela_kursow_id", "tabela_kursow",
             "uwagi", "drukowanie_uwag", "stawka_vat_exp", "wartosc_fak_dost", "filia_id", "nr_magazynu", "status", "elektroniczny", "uzyt_id",
             "dost_specjalna", "przyjmowanie_w_trakcie", "dok_braki_id", "numer_braki", "dok_pz_id", "importowa", "pz_reklamowa",
-            "spr_mag", "spr_data_mag", "spr_uzyt_mag", "spr_pm", "spr_data_pm", "spr_uzyt_pm" };
+            "spr_mag", "spr_data_mag", "spr_uzyt_mag", "spr_pm", "spr_data_pm", "spr_uzyt_pm", "magazyn_docelowy" };
 
         private readonly DataRow _w;
 
@@ -79,7 +79,7 @@ namespace SelroTro.ObiektyDanych
         public int DokBraki_id => _w["dok_braki_id"].ToInt();
         public string Numer_Braki => Tekst("numer_braki");
         public int DokPz_id => _w["dok_pz_id"].ToInt();
-        public bool DostSprawdzonaCalkowicie => Tak("spr_mag") && Tak("spr_pm");
+        public bool DostSprawdzonaCalkowicie => SprawdzonaMag == "M";
         public string SprawdzonaMag => Tekst("spr_mag");
         public DateTime SprawdzonaDataMag => Data("spr_data_mag");
         public string SprawdzonaUzytMag => Uzytkownik(Tekst("spr_uzyt_mag"));
@@ -258,11 +258,11 @@ namespace SelroTro.ObiektyDanych
             Baza.Zapisz();
         }
 
-        /// <summary>Marks the delivery as checked: "M" by the warehouse, otherwise by the purchase department.</summary>
+        /// <summary>Marks the delivery as checked: "M" by the warehouse, otherwise ("S") by the purchase department.</summary>
         public bool UstawDostawaSprawdzona(string rodzaj, string uwagi)
         {
             string k = rodzaj == "M" ? "mag" : "pm";
-            Ustaw("spr_" + k, "T");
+            Ustaw("spr_" + k, rodzaj);
             Ustaw("spr_data_" + k, DateTime.Now);
             Ustaw("spr_uzyt_" + k, CLUzytkownik.Uzytkownik.Uzyt_id);
             Baza.Zapisz();
@@ -279,11 +279,65 @@ namespace SelroTro.ObiektyDanych
             return true;
         }
 
-        public CLKasaKomunikat CanCreate() => throw new NotImplementedException();
+        /// <summary>The cash check of a final PZ paid in cash: the branch's cash desk must hold the gross total.</summary>
+        public CLKasaKomunikat CanCreate()
+        {
+            CLSposobPlatnosci sposob;
+            if (!SposobPlatnosci.ZwrocSposobPlatnosci().TryGetValue(SposobPlatnosci_Numer, out sposob) || sposob.Gotowka != 'T')
+                return new CLKasaKomunikat(true, "");
+            return CLKasa.SprawdzCzyKwNieSpowodujeStanuUjemnegoKasy(FiliaId, Podsumowanie.BruttoPLN);
+        }
 
-        public char UtworzCzesciowePZ(bool zakonczPz, string uwagi, char drukowanieUwag, bool komis, bool dostawaWTrakciePrzyjecia) => throw new NotImplementedException();
+        /// <summary>The warehouse a PwM document receives into.</summary>
+        public int? MagazynDocelowy => Tekst("magazyn_docelowy") == "" ? (int?)null : _w["magazyn_docelowy"].ToInt();
 
-        public void UtworzPZzPwm(int magazynDocelowy) => throw new NotImplementedException();
+        /// <summary>
+        /// Makes a PZ of the delivered quantities not yet received: the positions marked for it, or
+        /// all of them for a final PZ, which also closes the delivery (status 'W') unless receiving
+        /// goes on during checking (status 'C'). 'o' made, 'd' a final PZ with nothing left to
+        /// receive, 'c' nothing marked.
+        /// </summary>
+        public char UtworzCzesciowePZ(bool zakonczPz, string uwagi, char drukowanieUwag, bool komis, bool dostawaWTrakciePrzyjecia)
+        {
+            var doPZ = Lista_Pozycji.Values.Where(p => p.NumerPZ == "" && p.IloscWDostawie > 0 && (zakonczPz || p.ZaznaczoneDoPZ)).ToList();
+            if (doPZ.Count > 0)
+                UtworzPZ(doPZ, Nr_magazynu, uwagi, drukowanieUwag);
+            else if (!zakonczPz)
+                return 'c';
+            Ustaw("status", zakonczPz && !PrzyjmowanieWTrakcieDostawy ? "W" : "C");
+            Baza.Zapisz();
+            return doPZ.Count > 0 ? 'o' : 'd';
+        }
+
+        /// <summary>Receives every delivered position of a PwM document into the target warehouse and closes it.</summary>
+        public void UtworzPZzPwm(int magazynDocelowy)
+        {
+            var doPZ = Lista_Pozycji.Values.Where(p => p.NumerPZ == "" && p.IloscWDostawie > 0).ToList();
+            if (doPZ.Count > 0) UtworzPZ(doPZ, magazynDocelowy, Uwagi, Drukowanie_Uwag);
+            Ustaw("status", "W");
+            Baza.Zapisz();
+        }
+
+        private void UtworzPZ(List<CLPozycjaDostawy> pozycje, int nrMagazynu, string uwagi, char drukowanieUwag)
+        {
+            int id = Baza.NoweId("dokumenty", "dok_id");
+            string numer = "PZ/" + (Baza.Wiersze("dokumenty", "rodzaj", "PZ").Count() + 1) + "/" + DateTime.Now.Year;
+            Baza.Dodaj("dokumenty", "dok_id", id, "rodzaj", "PZ", "numer", numer, "kontr_id", Kontr_id, "nr_fakt_dostawcy", Numer_FaktDost,
+                "numer_ksef", NumerKsef, "data_wystawienia", Data(DateTime.Now), "uzyt_id", CLUzytkownik.Uzytkownik.Uzyt_id, "nr_magazynu", nrMagazynu,
+                "uwagi", uwagi, "drukowanie_uwag", drukowanieUwag, "filia_id", FiliaId, "dok_dost_id", DokDost_id);
+            foreach (var p in pozycje)
+            {
+                p.NumerPZ = numer;
+                p.Zapisz();
+                var stan = Baza.Wiersze("magazyny_art", "art_id", p.Artykul.Art_id).FirstOrDefault(m => m["nr_magazynu"].ToInt() == nrMagazynu)
+                    ?? Baza.Dodaj("magazyny_art", "art_id", p.Artykul.Art_id, "nr_magazynu", nrMagazynu, "lokalizacja", "", "stan", 0, "stan_rez", 0, "stan_wz", 0, "cena_zakupu", 0);
+                decimal cenaPLN = Math.Round(p.CenaNetto * Kurs, 2);
+                stan["stan"] = Convert.ToString(stan["stan"].ToDecimal() + p.IloscWDostawie, CultureInfo.InvariantCulture);
+                if (Aktualizacja_cenZak) stan["cena_zakupu"] = Convert.ToString(cenaPLN, CultureInfo.InvariantCulture);
+                if (Aktualizacja_cenBazowych) Baza.Wiersz("artykuly", "art_id", p.Artykul.Art_id)["cena_bazowa"] = Convert.ToString(cenaPLN, CultureInfo.InvariantCulture);
+            }
+            Ustaw("dok_pz_id", id);
+        }
     }
 
     public class CLPozycjaDostawy

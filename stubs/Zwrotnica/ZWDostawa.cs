@@ -177,7 +177,12 @@ namespace SelroTro.Zwrotnica
         }
         #endregion
 
-        public void ZakonczPrzyjmowanieWTrakcieDostawy(int dokDost_id) => throw new NotImplementedException();
+        /// <summary>Ends receiving during checking of the delivery.</summary>
+        public void ZakonczPrzyjmowanieWTrakcieDostawy(int dokDost_id)
+        {
+            Baza.Wiersz("dokumenty", "dok_id", dokDost_id)["przyjmowanie_w_trakcie"] = "N";
+            Baza.Zapisz();
+        }
         public void SkasujPozycjeBraki_WZD(int dokBraki_id, int dokDost_id, int pozZr_id, int sposobPodsumowania, int uzyt_id, bool a, string s, out MotoCls.LokalizacjaZwroty[] lokalizacje) => throw new NotImplementedException();
         public string[] SkanujPozycjeDostawy(string prefiks, string indeks, string kodKreskowy, decimal ilosc, int doksp_id, int uzyt_id, bool a = false, bool b = false) => throw new NotImplementedException();
         public void ZapiszSkanowaniePozycji(int poz_id, decimal ilosc, char typ, int uzyt_id) => throw new NotImplementedException();

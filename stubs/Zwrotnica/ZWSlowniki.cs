@@ -12,10 +12,24 @@ namespace SelroTro.Zwrotnica
         public string[] ZwrocKursyWalut(int tabelaKursow_id) =>
             Baza.Wiersze("kursy_nbp", "tabela_id", tabelaKursow_id).Select(r => r["nr_waluty"] + "|" + r["kurs"]).ToArray();
 
-        public void SetDocumentGTUValues(List<int> kodyGTU, int dok_id, string rodzaj, int uzyt_id) => throw new NotImplementedException();
+        /// <summary>The GTU codes of a document (table "dokument_gtu").</summary>
+        public void SetDocumentGTUValues(List<int> kodyGTU, int dok_id, string rodzaj, int uzyt_id) => Zapisz("dokument_gtu", dok_id, kodyGTU);
 
-        public void UpdateDokId(int dokDost_id, int dokPz_id) => throw new NotImplementedException();
+        /// <summary>Links the delivery to the PZ that closed it.</summary>
+        public void UpdateDokId(int dokDost_id, int dokPz_id)
+        {
+            Baza.Wiersz("dokumenty", "dok_id", dokDost_id)["dok_pz_id"] = dokPz_id;
+            Baza.Zapisz();
+        }
 
-        public void ZapiszDodatkoweProceduryDokumentZak(int dok_id, List<int> procedury, int uzyt_id) => throw new NotImplementedException();
+        /// <summary>The extra VAT procedures of a purchase document (table "dokument_procedury").</summary>
+        public void ZapiszDodatkoweProceduryDokumentZak(int dok_id, List<int> procedury, int uzyt_id) => Zapisz("dokument_procedury", dok_id, procedury);
+
+        private static void Zapisz(string tabela, int dok_id, List<int> kody)
+        {
+            foreach (var r in Baza.Wiersze(tabela, "dok_id", dok_id)) r.Delete();
+            foreach (var k in kody) Baza.Dodaj(tabela, "dok_id", dok_id, "kod", k);
+            Baza.Zapisz();
+        }
     }
 }

@@ -28,6 +28,9 @@ namespace SelroTro.DostawyZwroty
                 case "dostawa":
                     Application.Run(OknoDostawy(args));
                     break;
+                case "protokoly":
+                    Application.Run(new FmProtokolyZwrotow(CLKontrahent.ZaladujKontrahenta(args[1].ToInt())));
+                    break;
                 case "dokumenty":
                     var fmDokumenty = new FmListaDokumentow(Baza.Wiersz("kontrahenci", "kontr_id", args[1])["skrot"].ToString(), DokumentyPZ(args[1].ToInt()));
                     if (fmDokumenty.ShowDialog() == DialogResult.OK)

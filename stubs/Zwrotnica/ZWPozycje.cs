@@ -7,7 +7,7 @@ using SelroTro.Ogolne;
 
 namespace SelroTro.Zwrotnica
 {
-    public class ZWPozycje
+    public partial class ZWPozycje
     {
         /// <summary>The shortage document's positions with the delivery positions they come from (pozzr_id, poz_id).</summary>
         public DataTable ZaladujZrodlaPozycjiDokumentu(int dok_id) => throw new NotImplementedException();

@@ -31,6 +31,14 @@ namespace SelroTro.DostawyZwroty
                 case "protokoly":
                     Application.Run(new FmProtokolyZwrotow(CLKontrahent.ZaladujKontrahenta(args[1].ToInt())));
                     break;
+                case "zwrot":
+                    Application.Run(new FmImportDostawaZwrot(args[1].ToInt(), new CLDokumentWZZwrotu(args[1].ToInt()), false));
+                    break;
+                case "zwrotpoz":
+                    var fmPozycja = OknoPozycjiZwrotu(args[1].ToInt(), args[2].ToInt());
+                    if (fmPozycja.ShowDialog() == DialogResult.OK)
+                        Console.WriteLine(fmPozycja.dokDostNumer + " " + fmPozycja.iloscDok + " " + fmPozycja.cenaZakupu);
+                    break;
                 case "dokumenty":
                     var fmDokumenty = new FmListaDokumentow(Baza.Wiersz("kontrahenci", "kontr_id", args[1])["skrot"].ToString(), DokumentyPZ(args[1].ToInt()));
                     if (fmDokumenty.ShowDialog() == DialogResult.OK)
@@ -58,6 +66,18 @@ namespace SelroTro.DostawyZwroty
             if (args.Length > 2 && int.TryParse(args[2], out artId))
                 return new FmDostawaBezSkanMP(args[1].ToInt(), artId, komis);
             return new FmDostawaBezSkanMP(args[1].ToInt(), komis, args.Contains("pwm"), args.Contains("sprawdzanie"));
+        }
+
+        /// <summary>
+        /// A new return line of the article in the contractor's return document, as the ERP's
+        /// return window opens it (in the main warehouse of the selected branch).
+        /// </summary>
+        internal static FmWlasciwosciPozycji OknoPozycjiZwrotu(int kontr_id, int art_id)
+        {
+            int magazyn = CLListaFilii.ZwrocSlownikIdFilia()[CLOgolne.AktualnieWybranaFilia].ZwrocMagazynGlowny().NrMagazynu;
+            var art = CLArtykul.ZwrocArtykul(art_id, kontr_id, CLOgolne.WalutaDomyslna, true, magazyn);
+            return new FmWlasciwosciPozycji(null, null, art, null, 1, CLOgolne.WalutaDomyslna, kontr_id, false, CLDostawyZwroty.RodzajDokumentu.Zwrot,
+                false, false, null, false, false, false, false, false, magazyn);
         }
 
         /// <summary>The contractor's PZ documents with the columns FmListaDokumentow reads.</summary>

@@ -42,6 +42,9 @@ namespace SelroTro.Ogolne
             Baza.Tabela("magazyny", "nr_magazynu", "terminale").Rows.Cast<System.Data.DataRow>()
                 .ToDictionary(r => r["nr_magazynu"].ToInt(), r => r["terminale"].ToString() == "T");
 
+        /// <summary>The text shown for a return line's target code; the stand-in shows the code itself.</summary>
+        public static string ZwrocDocelowoTekst(string docelowo, CLKomunikaty teksty) => docelowo;
+
         /// <summary>
         /// Checks the GS1 (mod 10) check digit of a barcode, the last digit; leading letters (the
         /// shop's own MP and PBR prefixes) are not part of the digits checked.

@@ -178,6 +178,32 @@ namespace SelroTro.Zwrotnica
         #endregion
 
         /// <summary>Ends receiving during checking of the delivery.</summary>
+        /// <summary>
+        /// Adds the returned quantity of the article to the return document, taken from the
+        /// contractor's deliveries oldest first (only the invoice's, when one is given). Answers
+        /// "O|prefiks|indeks|ilosc|faktura" for each delivery used, "B|D|..." when the article was
+        /// not delivered and "B|S|..." when less than the quantity can be returned.
+        /// </summary>
+        public string[] ImportujArtykulDoZwrotu(string prefiks, string indeks, decimal ilosc, string faDost, int kontr_id, int nrMagazynu, int dok_id, int uzyt_id, bool zwrotMM)
+        {
+            string reszta = prefiks + "|" + indeks + "|" + Liczba(ilosc);
+            int art_id = new ZWArtykul().ZwrocArtId(prefiks, indeks);
+            var dostawy = new ZWDokument().ZwrocDokumentyPZDoZwrotu(art_id, kontr_id, nrMagazynu, false, zwrotMM).Rows.Cast<DataRow>()
+                .Where(d => string.IsNullOrEmpty(faDost) || d["nr_fakt_dostawcy"].ToString() == faDost).ToList();
+            if (dostawy.Count == 0) return new[] { "B|D|" + reszta };
+            if (dostawy.Sum(d => (decimal)d["ilosc_na_stanie"]) < ilosc) return new[] { "B|S|" + reszta };
+            var wynik = new List<string>();
+            foreach (var d in dostawy.Where(d => (decimal)d["ilosc_na_stanie"] > 0))
+            {
+                decimal ile = Math.Min(ilosc, (decimal)d["ilosc_na_stanie"]);
+                Baza.Dodaj("zwroty_pozycje", "poz_id", Baza.NoweId("zwroty_pozycje", "poz_id"), "dok_id", dok_id, "poz_zr_id", d["poz_id"], "art_id", art_id, "ilosc", ile, "faktura", d["nr_fakt_dostawcy"], "uzyt_id", uzyt_id);
+                wynik.Add("O|" + prefiks + "|" + indeks + "|" + Liczba(ile) + "|" + d["nr_fakt_dostawcy"]);
+                if ((ilosc -= ile) == 0) break;
+            }
+            Baza.Zapisz();
+            return wynik.ToArray();
+        }
+
         public void ZakonczPrzyjmowanieWTrakcieDostawy(int dokDost_id)
         {
             Baza.Wiersz("dokumenty", "dok_id", dokDost_id)["przyjmowanie_w_trakcie"] = "N";

@@ -210,8 +210,52 @@ namespace SelroTro.Zwrotnica
             Baza.Zapisz();
         }
         public void SkasujPozycjeBraki_WZD(int dokBraki_id, int dokDost_id, int pozZr_id, int sposobPodsumowania, int uzyt_id, bool a, string s, out MotoCls.LokalizacjaZwroty[] lokalizacje) => throw new NotImplementedException();
-        public string[] SkanujPozycjeDostawy(string prefiks, string indeks, string kodKreskowy, decimal ilosc, int doksp_id, int uzyt_id, bool a = false, bool b = false) => throw new NotImplementedException();
-        public void ZapiszSkanowaniePozycji(int poz_id, decimal ilosc, char typ, int uzyt_id) => throw new NotImplementedException();
-        public DataTable AktualizujListeZeskanowanychPozycjiDostawy(int art_id, int doksp_id) => throw new NotImplementedException();
+        #region scans
+        /// <summary>
+        /// Records a scan of the article (by prefix and index, or by barcode) on its delivery
+        /// position and adds the quantity to the delivered one. Answers {art_id, poz_id};
+        /// {"-2", "0"} for an unknown barcode and {art_id, "-1"} when the article is not on the delivery.
+        /// </summary>
+        public string[] SkanujPozycjeDostawy(string prefiks, string indeks, string kodKreskowy, decimal ilosc, int doksp_id, int uzyt_id, bool a = false, bool b = false)
+        {
+            var pi = prefiks != "" || indeks != "" ? new[] { prefiks, indeks } : new ZWArtykul().ZwrocPrefiksIndeksKodKreskowy(kodKreskowy).Split('|');
+            int art_id = new ZWArtykul().ZwrocArtId(pi[0], pi[1]);
+            if (art_id == 0) return new[] { "-2", "0" };
+            var poz = Baza.Wiersze("pozycje", "dok_id", doksp_id).FirstOrDefault(p => p["art_id"].ToInt() == art_id && p["numer_pz"].ToString() == "");
+            if (poz == null) return new[] { art_id.ToString(), "-1" };
+            poz["ilosc_dost"] = Liczba(poz["ilosc_dost"].ToDecimal() + ilosc);
+            ZapiszSkanowaniePozycji(poz["poz_id"].ToInt(), ilosc, kodKreskowy == "" ? 'R' : 'K', uzyt_id);
+            return new[] { art_id.ToString(), poz["poz_id"].ToString() };
+        }
+
+        /// <summary>Records a scan of a position ('K' by barcode, 'R' picked by hand).</summary>
+        public void ZapiszSkanowaniePozycji(int poz_id, decimal ilosc, char typ, int uzyt_id)
+        {
+            Baza.Dodaj("skany", "poz_id", poz_id, "ilosc", ilosc, "typ", typ, "uzyt_id", uzyt_id, "data", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+            Baza.Zapisz();
+        }
+
+        /// <summary>The delivered quantity of each not yet received position of the article: poz_id, ilosc_w_dostawie.</summary>
+        public DataTable AktualizujListeZeskanowanychPozycjiDostawy(int art_id, int doksp_id)
+        {
+            var wynik = new DataTable();
+            wynik.Columns.Add("poz_id");
+            wynik.Columns.Add("ilosc_w_dostawie");
+            foreach (var p in Baza.Wiersze("pozycje", "dok_id", doksp_id).Where(p => p["art_id"].ToInt() == art_id && p["numer_pz"].ToString() == ""))
+                wynik.Rows.Add(p["poz_id"], Liczba(p["ilosc_dost"].ToDecimal()));
+            return wynik;
+        }
+
+        /// <summary>The scans of a position: data, ilosc, typ, uzytkownik.</summary>
+        public DataTable ZwrocSkanyPozycji(int poz_id)
+        {
+            var wynik = new DataTable();
+            foreach (var k in new[] { "data", "ilosc", "typ", "uzytkownik" }) wynik.Columns.Add(k);
+            var uzytkownicy = Uzytkownicy.ZwrocUzytkownikow();
+            foreach (var r in Baza.Wiersze("skany", "poz_id", poz_id))
+                wynik.Rows.Add(r["data"], r["ilosc"], r["typ"], uzytkownicy.TryGetValue(r["uzyt_id"].ToInt(), out var u) ? u : "");
+            return wynik;
+        }
+        #endregion
     }
 }

@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using SelroTro.Dane;
+using SelroTro.Komponenty.TreeList;
+using SelroTro.ObiektyDanych;
+using SelroTro.Ogolne;
+using Xunit;
+
+namespace SelroTro.DostawyZwroty.Tests
+{
+    /// <summary>Barcode scanning in the delivery window (D15).</summary>
+    public class SkanowanieTests : IDisposable
+    {
+        private readonly FmDostawaBezSkanMP _okno;
+        private readonly List<string> _komunikaty = new List<string>();
+
+        public SkanowanieTests()
+        {
+            Okna.Przygotuj();
+            _okno = Okna.Pokaz(Program.OknoDostawy(new[] { "dostawa", "200" }));
+        }
+
+        public void Dispose()
+        {
+            _okno.Dispose();
+            Assert.Empty(Okna.Nieoczekiwane);
+        }
+
+        private ContainerListView Pozycje => Okna.Pole<ContainerListView>(_okno, "clvPozycje");
+
+        private void Skanuj(string kod)
+        {
+            Okna.Pole<TextBox>(_okno, "edKod").Text = kod;
+            Okna.Kliknij(_okno, "btZatwierdzKod");
+        }
+
+        [Fact]
+        public void D15_CheckModeCountsAKnownCode_RefusesABadChecksum_AndLinksAnUnknownCode()
+        {
+            Okna.Kliknij(_okno, "btSkanuj");
+            Assert.True(Okna.Pole<Panel>(_okno, "pSkan").Visible);
+            Skanuj("5901234123457");
+            Assert.Equal("11", Pozycje.Items[0].SubItems[5].Text);
+            Assert.Equal(11m, new CLDokumentDostawy(200).Lista_Pozycji[1].IloscWDostawie);
+
+            Okna.Odpowiedz(Okna.Wynik(DialogResult.OK, _komunikaty));
+            Skanuj("5901234123458");
+            Assert.Equal("[komunikat 1456]", _komunikaty.Single());
+
+            Okna.Odpowiedz(Okna.Wynik(DialogResult.Yes), f =>
+            {
+                Okna.Kontrolka<ListView>(f, "lvLista").Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "2001").Selected = true;
+                Okna.Kliknij(f, "btWybierz");
+            }, Okna.Wynik(DialogResult.OK));
+            Skanuj("MP5012345678900");
+            Assert.Equal("CD|2001", new Zwrotnica.ZWArtykul().ZwrocPrefiksIndeksKodKreskowy("5012345678900"));
+            Assert.Equal("3", Pozycje.Items[2].SubItems[5].Text);
+
+            string[] skany = null;
+            Pozycje.Items[0].Selected = true;
+            Okna.Odpowiedz(f =>
+            {
+                skany = Okna.Kontrolka<ListView>(f, "lvSkany").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + i.SubItems[2].Text).ToArray();
+                f.Close();
+            });
+            Okna.Kliknij(_okno, "btSzczegolySkan");
+            Assert.Equal(new[] { "1K" }, skany);
+        }
+
+        [Fact]
+        public void D15_AddModeAddsTheScannedArticleAsANewPosition()
+        {
+            Okna.Kliknij(_okno, "btDodajSkan");
+            Okna.Pole<NumericUpDown>(_okno, "edIloscSkan").Value = 2;
+            Okna.Odpowiedz(f => Okna.Kliknij(f, "btZapisz"));
+            Skanuj("4006381333931");
+            Assert.Equal(4, Pozycje.Items.Count);
+            Assert.Equal(new[] { "2001", "2" }, new[] { Pozycje.Items[3].SubItems[3].Text, Pozycje.Items[3].SubItems[4].Text });
+        }
+    }
+}

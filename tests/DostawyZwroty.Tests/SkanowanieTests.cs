@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SelroTro.Dane;
@@ -10,7 +11,7 @@ using Xunit;
 
 namespace SelroTro.DostawyZwroty.Tests
 {
-    /// <summary>Barcode scanning in the delivery window (D15).</summary>
+    /// <summary>Barcode scanning and labels in the delivery window (D15, D16).</summary>
     public class SkanowanieTests : IDisposable
     {
         private readonly FmDostawaBezSkanMP _okno;
@@ -78,6 +79,33 @@ namespace SelroTro.DostawyZwroty.Tests
             Skanuj("4006381333931");
             Assert.Equal(4, Pozycje.Items.Count);
             Assert.Equal(new[] { "2001", "2" }, new[] { Pozycje.Items[3].SubItems[3].Text, Pozycje.Items[3].SubItems[4].Text });
+        }
+    
+        [Fact]
+        public void D16_LabelsArePrintedForTheCheckedPositionsInTheChosenCount()
+        {
+            // The PDF queue (cups-pdf) writes the printed pages to ~/PDF, a job of the same title over the last one.
+            string katalog = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            Func<DateTime> ostatni = () => Directory.Exists(katalog) ? Directory.GetFiles(katalog, "*.pdf").Select(File.GetLastWriteTime).DefaultIfEmpty().Max() : default(DateTime);
+            var przed = ostatni();
+            string[] wiersze = null;
+            Okna.Odpowiedz(f =>
+            {
+                var lista = Okna.Pole<ContainerListView>(f, "clvPozycje");
+                wiersze = lista.Items.Cast<ContainerListViewItem>().Select(i => i.SubItems[2].Text + " " + i.SubItems[5].Text + " " + i.CheckBoxState).ToArray();
+                lista.Items[0].CheckBoxState = CheckState.Checked;
+                lista.Items[1].CheckBoxState = CheckState.Unchecked;
+                lista.Items[0].Selected = true;
+                Okna.Odpowiedz(g => { Okna.Kontrolka<NumericUpDown>(g, "edIlosc").Value = 1; Okna.Kliknij(g, "btOK"); });
+                Okna.Wywolaj(f, "clvPozycje_DoubleClick", null, EventArgs.Empty);
+                Assert.Equal("PDF", Okna.Kontrolka<ComboBox>(f, "cbDrukarka").Text);
+                Okna.Kliknij(f, "btDrukuj");
+                Okna.Kliknij(f, "btZamknij");
+            });
+            Okna.Kliknij(_okno, "btWydruk");
+            Assert.Equal(new[] { "1001 5901234123457 Unchecked", "1002  Checked", "2001 4006381333931 Checked" }, wiersze);
+            for (int i = 0; i < 150 && ostatni() <= przed; i++) System.Threading.Thread.Sleep(100);
+            Assert.True(ostatni() > przed, przed + " " + ostatni() + " " + katalog);
         }
     }
 }

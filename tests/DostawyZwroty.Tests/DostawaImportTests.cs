@@ -12,26 +12,22 @@ using Xunit;
 namespace SelroTro.DostawyZwroty.Tests
 {
     /// <summary>The delivery window's import, export, margin, differences, status and history (D9-D14).</summary>
-    public class DostawaImportTests : IDisposable
+    public class DostawaImportTests : TestOknaDostawy
     {
-        private readonly FmDostawaBezSkanMP _okno;
         private readonly string _katalog = Path.Combine(Path.GetTempPath(), "dostawy-testy-" + Guid.NewGuid().ToString("N"));
 
         public DostawaImportTests()
         {
-            Okna.Przygotuj();
             Directory.CreateDirectory(_katalog);
-            _okno = Okna.Pokaz(Program.OknoDostawy(new[] { "dostawa", "200" }));
+            Otworz("200");
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            _okno.Dispose();
             Directory.Delete(_katalog, true);
-            Assert.Empty(Okna.Nieoczekiwane);
+            base.Dispose();
         }
 
-        private ContainerListView Pozycje => Okna.Pole<ContainerListView>(_okno, "clvPozycje");
         private List<string> Indeksy => Pozycje.Items.Cast<ContainerListViewItem>().Select(i => i.SubItems[3].Text).ToList();
 
         private string Plik(string nazwa, params string[] linie)

@@ -10,18 +10,8 @@ using Xunit;
 namespace SelroTro.DostawyZwroty.Tests
 {
     /// <summary>The delivery window's everyday jobs (D1-D8), opened as the start opens it.</summary>
-    public class DostawaTests : IDisposable
+    public class DostawaTests : TestOknaDostawy
     {
-        private FmDostawaBezSkanMP _okno;
-
-        public DostawaTests() { Okna.Przygotuj(); }
-
-        public void Dispose() { _okno?.Dispose(); }
-
-        private FmDostawaBezSkanMP Otworz(params string[] args) =>
-            _okno = Okna.Pokaz(args.Length == 0 ? new FmDostawaBezSkanMP() : Program.OknoDostawy(new[] { "dostawa" }.Concat(args).ToArray()));
-
-        private ContainerListView Pozycje => Okna.Pole<ContainerListView>(_okno, "clvPozycje");
         private CLDokumentDostawy Dokument => Okna.Pole<CLDokumentDostawy>(_okno, "_dokumentDostawy");
         private string Pole(string nazwa) => Okna.Pole<Control>(_okno, nazwa).Text.Trim();
 

@@ -11,24 +11,9 @@ using Xunit;
 namespace SelroTro.DostawyZwroty.Tests
 {
     /// <summary>The delivery window's e-service jobs (D20-D23) against the e-service stand-in.</summary>
-    public class EserwisTests : IDisposable
+    public class EserwisTests : TestOknaDostawy
     {
-        private readonly FmDostawaBezSkanMP _okno;
-        private readonly List<string> _komunikaty = new List<string>();
-
-        public EserwisTests()
-        {
-            Okna.Przygotuj();
-            _okno = Okna.Pokaz(Program.OknoDostawy(new[] { "dostawa", "200" }));
-        }
-
-        public void Dispose()
-        {
-            _okno.Dispose();
-            Assert.Empty(Okna.Nieoczekiwane);
-        }
-
-        private ContainerListView Pozycje => Okna.Pole<ContainerListView>(_okno, "clvPozycje");
+        public EserwisTests() { Otworz("200"); }
         private bool Wlaczone(string nazwa) => Okna.Pole<ToolStripItem>(_okno, nazwa).Enabled;
 
         private static Action<Form> Komentarz(string tekst, DiffAction akcja) => f =>

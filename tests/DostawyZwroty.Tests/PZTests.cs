@@ -11,21 +11,8 @@ using Xunit;
 namespace SelroTro.DostawyZwroty.Tests
 {
     /// <summary>PZ receipts, the warehouse check and receiving during checking (D17-D19).</summary>
-    public class PZTests : IDisposable
+    public class PZTests : TestOknaDostawy
     {
-        private FmDostawaBezSkanMP _okno;
-        private readonly List<string> _komunikaty = new List<string>();
-
-        public PZTests() { Okna.Przygotuj(); }
-
-        public void Dispose()
-        {
-            _okno?.Dispose();
-            Assert.Empty(Okna.Nieoczekiwane);
-        }
-
-        private void Otworz(params string[] args) => _okno = Okna.Pokaz(Program.OknoDostawy(new[] { "dostawa" }.Concat(args).ToArray()));
-        private ContainerListView Pozycje => Okna.Pole<ContainerListView>(_okno, "clvPozycje");
         private static Action<Form> Tak => Okna.Wynik(DialogResult.Yes);
         private static readonly Action<Form> Szczegoly = f => Okna.Kliknij(f, "btOK");
         private static string NumerPZ(int poz_id) => Baza.Wiersz("pozycje", "poz_id", poz_id)["numer_pz"].ToString();

@@ -12,24 +12,9 @@ using Xunit;
 namespace SelroTro.DostawyZwroty.Tests
 {
     /// <summary>Barcode scanning and labels in the delivery window (D15, D16).</summary>
-    public class SkanowanieTests : IDisposable
+    public class SkanowanieTests : TestOknaDostawy
     {
-        private readonly FmDostawaBezSkanMP _okno;
-        private readonly List<string> _komunikaty = new List<string>();
-
-        public SkanowanieTests()
-        {
-            Okna.Przygotuj();
-            _okno = Okna.Pokaz(Program.OknoDostawy(new[] { "dostawa", "200" }));
-        }
-
-        public void Dispose()
-        {
-            _okno.Dispose();
-            Assert.Empty(Okna.Nieoczekiwane);
-        }
-
-        private ContainerListView Pozycje => Okna.Pole<ContainerListView>(_okno, "clvPozycje");
+        public SkanowanieTests() { Otworz("200"); }
 
         private void Skanuj(string kod)
         {

@@ -56,6 +56,9 @@ namespace SelroTro.Dane
 
         public static DataRow Wiersz(string tabela, string kolumna, object wartosc) => Wiersze(tabela, kolumna, wartosc).FirstOrDefault();
 
+        /// <summary>A number as the store keeps it: invariant, without trailing zeros (2.50 as "2.5").</summary>
+        public static string Liczba(decimal d) => (d / 1.000000000000000000000000000000000m).ToString(System.Globalization.CultureInfo.InvariantCulture);
+
         /// <summary>Next free number of an id column.</summary>
         public static int NoweId(string tabela, string kolumna)
         {

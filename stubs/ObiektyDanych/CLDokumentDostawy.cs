@@ -410,7 +410,7 @@ namespace SelroTro.ObiektyDanych
         internal void Zapisz()
         {
             var w = Baza.Wiersz("pozycje", "poz_id", Poz_id);
-            string T(decimal d) => (d / 1.000000000000000000000000000000000m).ToString(CultureInfo.InvariantCulture);
+            Func<decimal, string> T = Baza.Liczba;
             w["lp"] = Lp; w["art_id"] = Artykul.Art_id; w["ilosc_dok"] = T(IloscZDokumentu); w["ilosc_dost"] = T(IloscWDostawie);
             w["cena_netto"] = T(CenaNetto); w["nr_stawki_vat"] = Stawka_vat_nr; w["numer_pz"] = NumerPZ; w["cena_zbytu"] = T(UstalonaCenaZbytu);
             w["cena_bazowa"] = T(UstalonaCenaBazowa); w["cena_od_bazowej"] = ObliczanieOdCenyBazowej ? "T" : "N"; w["regeneracja_id"] = Regeneracja_id;

@@ -106,11 +106,9 @@ namespace SelroTro.Zwrotnica
         {
             decimal kurs = new CLDokumentDostawy(doksp_id).Kurs;
             foreach (var p in Baza.Wiersze("pozycje", "dok_id", doksp_id))
-                p["cena_zbytu"] = Liczba(marza >= 100 ? 0 : Math.Round(p["cena_netto"].ToDecimal() * kurs / (1 - marza / 100), 2));
+                p["cena_zbytu"] = Baza.Liczba(marza >= 100 ? 0 : Math.Round(p["cena_netto"].ToDecimal() * kurs / (1 - marza / 100), 2));
             Baza.Zapisz();
         }
-
-        private static string Liczba(decimal d) => (d / 1.000000000000000000000000000000000m).ToString(CultureInfo.InvariantCulture);
 
         /// <summary>
         /// The delivery's positions that pass the test of ordered against delivered quantity, with
@@ -127,7 +125,7 @@ namespace SelroTro.Zwrotnica
                 if (!warunek(ilosc, dost)) continue;
                 var a = Baza.Wiersz("artykuly", "art_id", p["art_id"]);
                 var mag2 = Baza.Wiersze("magazyny_art", "art_id", p["art_id"]).FirstOrDefault(m => m["nr_magazynu"].ToInt() == 2);
-                wynik.Rows.Add(a["prefiks"], a["indeks"], Liczba(ilosc), Liczba(dost), "", mag2?["stan"] ?? "0", faktura, p["numer_pz"]);
+                wynik.Rows.Add(a["prefiks"], a["indeks"], Baza.Liczba(ilosc), Baza.Liczba(dost), "", mag2?["stan"] ?? "0", faktura, p["numer_pz"]);
             }
             return wynik;
         }
@@ -186,7 +184,7 @@ namespace SelroTro.Zwrotnica
         /// </summary>
         public string[] ImportujArtykulDoZwrotu(string prefiks, string indeks, decimal ilosc, string faDost, int kontr_id, int nrMagazynu, int dok_id, int uzyt_id, bool zwrotMM)
         {
-            string reszta = prefiks + "|" + indeks + "|" + Liczba(ilosc);
+            string reszta = prefiks + "|" + indeks + "|" + Baza.Liczba(ilosc);
             int art_id = new ZWArtykul().ZwrocArtId(prefiks, indeks);
             var dostawy = new ZWDokument().ZwrocDokumentyPZDoZwrotu(art_id, kontr_id, nrMagazynu, false, zwrotMM).Rows.Cast<DataRow>()
                 .Where(d => string.IsNullOrEmpty(faDost) || d["nr_fakt_dostawcy"].ToString() == faDost).ToList();
@@ -197,7 +195,7 @@ namespace SelroTro.Zwrotnica
             {
                 decimal ile = Math.Min(ilosc, (decimal)d["ilosc_na_stanie"]);
                 Baza.Dodaj("zwroty_pozycje", "poz_id", Baza.NoweId("zwroty_pozycje", "poz_id"), "dok_id", dok_id, "poz_zr_id", d["poz_id"], "art_id", art_id, "ilosc", ile, "faktura", d["nr_fakt_dostawcy"], "uzyt_id", uzyt_id);
-                wynik.Add("O|" + prefiks + "|" + indeks + "|" + Liczba(ile) + "|" + d["nr_fakt_dostawcy"]);
+                wynik.Add("O|" + prefiks + "|" + indeks + "|" + Baza.Liczba(ile) + "|" + d["nr_fakt_dostawcy"]);
                 if ((ilosc -= ile) == 0) break;
             }
             Baza.Zapisz();
@@ -223,7 +221,7 @@ namespace SelroTro.Zwrotnica
             if (art_id == 0) return new[] { "-2", "0" };
             var poz = Baza.Wiersze("pozycje", "dok_id", doksp_id).FirstOrDefault(p => p["art_id"].ToInt() == art_id && p["numer_pz"].ToString() == "");
             if (poz == null) return new[] { art_id.ToString(), "-1" };
-            poz["ilosc_dost"] = Liczba(poz["ilosc_dost"].ToDecimal() + ilosc);
+            poz["ilosc_dost"] = Baza.Liczba(poz["ilosc_dost"].ToDecimal() + ilosc);
             ZapiszSkanowaniePozycji(poz["poz_id"].ToInt(), ilosc, kodKreskowy == "" ? 'R' : 'K', uzyt_id);
             return new[] { art_id.ToString(), poz["poz_id"].ToString() };
         }
@@ -242,7 +240,7 @@ namespace SelroTro.Zwrotnica
             wynik.Columns.Add("poz_id");
             wynik.Columns.Add("ilosc_w_dostawie");
             foreach (var p in Baza.Wiersze("pozycje", "dok_id", doksp_id).Where(p => p["art_id"].ToInt() == art_id && p["numer_pz"].ToString() == ""))
-                wynik.Rows.Add(p["poz_id"], Liczba(p["ilosc_dost"].ToDecimal()));
+                wynik.Rows.Add(p["poz_id"], Baza.Liczba(p["ilosc_dost"].ToDecimal()));
             return wynik;
         }
 

@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using SelroTro.Dane;
 using SelroTro.ObiektyDanych;
@@ -18,6 +20,7 @@ namespace SelroTro.DostawyZwroty
         [STAThread]
         private static void Main(string[] args)
         {
+            UstawKulture();
             Application.EnableVisualStyles();
             CLUzytkownik.Uzytkownik = new CLUzytkownik(Baza.Tabela("uzytkownicy", "uzyt_id").Rows[0]["uzyt_id"].ToInt());
             switch (args.Length > 0 ? args[0] : "")
@@ -53,6 +56,17 @@ namespace SelroTro.DostawyZwroty
                     Console.WriteLine(fmCeny.ZwrocAktualizacjaCenBazowychPZ() + " " + fmCeny.ZwrocAktualizacjeZamowien());
                     break;
             }
+        }
+
+        /// <summary>
+        /// The Polish culture the module formats and parses its amounts in, whatever the machine's
+        /// locale: for this thread and for every new one.
+        /// </summary>
+        internal static void UstawKulture()
+        {
+            var pl = new CultureInfo("pl-PL");
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = pl;
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = pl;
         }
 
         /// <summary>

@@ -28,7 +28,11 @@ namespace SelroTro.Zwrotnica
         public DataTable ZwrocDokumentyPZDoZwrotu(int art_id, int kontr_id, int nrMagazynu, bool regeneracja, bool zwrotMM)
         {
             var wynik = new DataTable();
-            foreach (var k in new[] { "poz_id", "dokmag_id", "numer", "nr_fakt_dostawcy", "data_wprowadzenia", "cena", "kurs", "kontr_id", "reg_id", "id_tabeli_kursu" })
+            foreach (var k in new[] { "poz_id", "dokmag_id", "numer", "nr_fakt_dostawcy", "data_wprowadzenia" })
+                wynik.Columns.Add(k);
+            wynik.Columns.Add("cena", typeof(decimal));
+            wynik.Columns.Add("kurs", typeof(decimal));
+            foreach (var k in new[] { "kontr_id", "reg_id", "id_tabeli_kursu" })
                 wynik.Columns.Add(k);
             wynik.Columns.Add("ilosc", typeof(decimal));
             wynik.Columns.Add("ilosc_na_stanie", typeof(decimal));
@@ -41,8 +45,8 @@ namespace SelroTro.Zwrotnica
             {
                 decimal ilosc = x.p["ilosc_dost"].ToDecimal();
                 decimal zwrocone = Baza.Wiersze("zwroty_pozycje", "poz_zr_id", x.p["poz_id"]).Sum(z => z["ilosc"].ToDecimal());
-                wynik.Rows.Add(x.p["poz_id"], x.pz["dok_id"], x.pz["numer"], x.dost["nr_fakt_dostawcy"], x.pz["data_wystawienia"], x.p["cena_netto"],
-                    x.dost["kurs"].ToString() == "" ? "1" : x.dost["kurs"], kontr_id, DBNull.Value, x.dost["tabela_kursow_id"], ilosc, ilosc - zwrocone, 0);
+                wynik.Rows.Add(x.p["poz_id"], x.pz["dok_id"], x.pz["numer"], x.dost["nr_fakt_dostawcy"], x.pz["data_wystawienia"], x.p["cena_netto"].ToDecimal(),
+                    x.dost["kurs"].ToString() == "" ? 1m : x.dost["kurs"].ToDecimal(), kontr_id, DBNull.Value, x.dost["tabela_kursow_id"], ilosc, ilosc - zwrocone, 0);
             }
             return wynik;
         }

@@ -238,9 +238,9 @@ namespace SelroTro.Zwrotnica
         {
             var wynik = new DataTable();
             wynik.Columns.Add("poz_id");
-            wynik.Columns.Add("ilosc_w_dostawie");
+            wynik.Columns.Add("ilosc_w_dostawie", typeof(decimal));
             foreach (var p in Baza.Wiersze("pozycje", "dok_id", doksp_id).Where(p => p["art_id"].ToInt() == art_id && p["numer_pz"].ToString() == ""))
-                wynik.Rows.Add(p["poz_id"], Baza.Liczba(p["ilosc_dost"].ToDecimal()));
+                wynik.Rows.Add(p["poz_id"], p["ilosc_dost"].ToDecimal());
             return wynik;
         }
 

@@ -26,9 +26,9 @@ namespace SelroTro.DostawyZwroty.Tests
             Assert.Equal(2, clv.Items.Count);
             Assert.Equal("X", clv.Items[0].SubItems[0].Text);
             Assert.Equal("", clv.Items[1].SubItems[0].Text);
-            Assert.Equal("2.5", clv.Items[0].SubItems[3].Text);
+            Assert.Equal("2,5", clv.Items[0].SubItems[3].Text);
             string data = new System.DateTime(638000000000000000).ToString();
-            Assert.Equal("Specjalna;Kontrahent;Data utworzenia;Ilość;Uwagi;Utworzył\nX;AUTOPART;" + data + ";2.5;pilne;Kowalski Jan\n"
+            Assert.Equal("Specjalna;Kontrahent;Data utworzenia;Ilość;Uwagi;Utworzył\nX;AUTOPART;" + data + ";2,5;pilne;Kowalski Jan\n"
                 + ";EUROPARTS;" + new System.DateTime(638100000000000000) + ";1;brak;Nowak Anna\n", schowek);
         }
 

@@ -109,7 +109,7 @@ namespace SelroTro.DostawyZwroty.Tests
         {
             Okna.Odpowiedz(Okna.Plik(Path.Combine(_katalog, "poz.csv")));
             Okna.Kliknij(_okno, "btExportPoz");
-            Assert.Equal(new[] { "Prefiks;Indeks;Il z dokumentu;Il w dost.;cena", "=\"AB\";=\"1001\";=\"10\";10;12.50", "=\"AB\";=\"1002\";=\"4\";3;85.00", "=\"CD\";=\"2001\";=\"0\";2;9.90" },
+            Assert.Equal(new[] { "Prefiks;Indeks;Il z dokumentu;Il w dost.;cena", "=\"AB\";=\"1001\";=\"10\";10;12,50", "=\"AB\";=\"1002\";=\"4\";3;85,00", "=\"CD\";=\"2001\";=\"0\";2;9,90" },
                 File.ReadAllLines(Path.Combine(_katalog, "poz.csv"), Encoding.Default));
 
             CLUzytkownik.Uzytkownik = new CLUzytkownik(2);

@@ -39,8 +39,8 @@ namespace SelroTro.DostawyZwroty.Tests
             Assert.Equal(new[] { "Filtr oleju", "Klocki hamulcowe", "Świeca zapłonowa" }, Pozycje.Items.Cast<ContainerListViewItem>().Select(i => i.SubItems[1].Text));
             Assert.Equal("FV/2026/0101", Pole("edNumerFakDost"));
             Assert.Contains("AUTOPART", _okno.Text);
-            Assert.Equal("465.00", Pole("edNettoPLN"));
-            Assert.Equal("571.95", Pole("edBruttoPLN"));
+            Assert.Equal("465,00", Pole("edNettoPLN"));
+            Assert.Equal("571,95", Pole("edBruttoPLN"));
             _okno.Dispose();
 
             Otworz("200", "3");
@@ -60,7 +60,7 @@ namespace SelroTro.DostawyZwroty.Tests
             Okna.Kliknij(_okno, "btKontrahent");
             Assert.Contains("EUROPARTS", _okno.Text);
             Assert.Equal(2, Okna.Pole<ComboBox>(_okno, "cBWaluta").SelectedValue);
-            Assert.Equal("4.2512", Pole("edKurs").Trim());
+            Assert.Equal("4,2512", Pole("edKurs").Trim());
             Assert.Equal(1, Okna.Pole<ComboBox>(_okno, "cbSposobPlatnosciDostawa").SelectedValue);
             Assert.True(Okna.Pole<CheckBox>(_okno, "chbVatExport").Checked);
         }
@@ -69,18 +69,18 @@ namespace SelroTro.DostawyZwroty.Tests
         public void D3_AddingAnArticleCreatesTheDocumentAndAddsARow()
         {
             Otworz("200");
-            Okna.Odpowiedz(Wybierz("CD"), Pozycja(5, 5, "7.50"));
+            Okna.Odpowiedz(Wybierz("CD"), Pozycja(5, 5, "7,50"));
             Okna.Kliknij(_okno, "btArtykul");
             Assert.Equal(4, Pozycje.Items.Count);
-            Assert.Equal("502.50", Pole("edNettoPLN"));
+            Assert.Equal("502,50", Pole("edNettoPLN"));
             Assert.Equal(4, new CLDokumentDostawy(200).Lista_Pozycji.Count);
             _okno.Dispose();
 
             Otworz();
-            Okna.Odpowiedz(Wybierz("AB"), Pozycja(2, 2, "12.00"));
+            Okna.Odpowiedz(Wybierz("AB"), Pozycja(2, 2, "12,00"));
             Okna.Kliknij(_okno, "btArtykul");
             Assert.Equal(1, Pozycje.Items.Count);
-            Assert.Equal("24.00", Pole("edNettoPLN"));
+            Assert.Equal("24,00", Pole("edNettoPLN"));
             Assert.Equal(1, new CLDokumentDostawy(Dokument.DokDost_id).Lista_Pozycji.Count);
         }
 
@@ -89,12 +89,20 @@ namespace SelroTro.DostawyZwroty.Tests
         {
             Otworz("200");
             Pozycje.Items[1].Selected = true;
-            Okna.Odpowiedz(Pozycja(4, 4, "80.00"));
+            var wartosci = new List<string>();
+            Okna.Odpowiedz(f =>
+            {
+                Okna.Kontrolka<NumericUpDown>(f, "edIloscDok").Value = 20;
+                Okna.Kontrolka<NumericUpDown>(f, "edIloscDostawy").Value = 20;
+                Okna.Kontrolka<TextBox>(f, "edCenaZakupu").Text = "85,00";
+                wartosci.AddRange(new[] { "edNetto", "edWartVat", "edBrutto" }.Select(n => Okna.Kontrolka<Control>(f, n).Text.Trim()));
+                Okna.Kliknij(f, "btZapisz");
+            });
             Okna.Kliknij(_okno, "btEdytuj");
-            Assert.Equal("4", Pozycje.Items[1].SubItems[5].Text);
-            Assert.Equal("320.00", Pozycje.Items[1].SubItems[7].Text.Trim());
-            Assert.Equal("445.00", Pole("edNettoPLN"));
-            Assert.Equal(80m, new CLDokumentDostawy(200).Lista_Pozycji[2].CenaNetto);
+            Assert.Equal(new[] { "1 700,00", "391,00", "2 091,00" }, wartosci);
+            Assert.Equal("20", Pozycje.Items[1].SubItems[5].Text);
+            Assert.Equal("1 700,00", Pozycje.Items[1].SubItems[7].Text.Trim());
+            Assert.Equal(20m, new CLDokumentDostawy(200).Lista_Pozycji[2].IloscWDostawie);
         }
 
         [Fact]
@@ -151,7 +159,7 @@ namespace SelroTro.DostawyZwroty.Tests
             Assert.Equal(new DateTime(2026, 12, 31), new CLDokumentDostawy(200).Termin_Platnosci.Date);
 
             Otworz();
-            Okna.Odpowiedz(Wybierz("AB"), Pozycja(1, 1, "1.00"));
+            Okna.Odpowiedz(Wybierz("AB"), Pozycja(1, 1, "1,00"));
             Okna.Kliknij(_okno, "btArtykul");
             int id = Dokument.DokDost_id;
             teksty.Clear();
@@ -175,14 +183,14 @@ namespace SelroTro.DostawyZwroty.Tests
             Otworz("200");
             Okna.Pole<ComboBox>(_okno, "cBWaluta").SelectedValue = 2;
             Assert.Equal(4.2512m, Dokument.Kurs);
-            Assert.Equal("1 976.81", Pole("edNettoPLN"));
+            Assert.Equal("1 976,81", Pole("edNettoPLN"));
 
             Okna.Pole<ComboBox>(_okno, "cbSposobPlatnosciDostawa").SelectedValue = 2;
             Assert.Equal(DateTime.Today, Okna.Pole<DateTimePicker>(_okno, "edTerminPlatnosci").Value.Date);
 
             Okna.Odpowiedz(Okna.Wynik(DialogResult.Yes));
             Okna.Wywolaj(_okno, "chbVatExport_Click", null, EventArgs.Empty);
-            Assert.Equal("0.00", Pole("edVatPLN"));
+            Assert.Equal("0,00", Pole("edVatPLN"));
 
             string[] wczesniejsze = null;
             Okna.Odpowiedz(f =>

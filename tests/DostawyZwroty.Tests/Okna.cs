@@ -30,6 +30,7 @@ namespace SelroTro.DostawyZwroty.Tests
         /// <summary>Each test starts from the seed data, with no window or answer left from another test.</summary>
         public static void Przygotuj()
         {
+            Program.UstawKulture();
             Oczekujace.ForEach(t => t.Dispose());
             Oczekujace.Clear();
             foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();

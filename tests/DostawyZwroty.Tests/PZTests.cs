@@ -46,7 +46,7 @@ namespace SelroTro.DostawyZwroty.Tests
             Pozycje.Items[1].Selected = true;
             Okna.Odpowiedz(f =>
             {
-                Okna.Kontrolka<TextBox>(f, "edCenaZakupu").Text = "200.00";
+                Okna.Kontrolka<TextBox>(f, "edCenaZakupu").Text = "200,00";
                 Okna.Kliknij(f, "btZapisz");
             });
             Okna.Kliknij(_okno, "btEdytuj");
@@ -62,7 +62,7 @@ namespace SelroTro.DostawyZwroty.Tests
             Otworz("202");
             Okna.Odpowiedz(Tak, Szczegoly, Okna.Wynik(DialogResult.OK, _komunikaty));
             Okna.Kliknij(_okno, "cmiZakonczPZ");
-            Assert.StartsWith("Error_Message_Cannot_Create_Document_Cash Stan kasy (150.00)", _komunikaty.Last());
+            Assert.StartsWith("Error_Message_Cannot_Create_Document_Cash Stan kasy (150,00)", _komunikaty.Last());
             Assert.Equal("", NumerPZ(6));
 
             Baza.Wiersz("kasa", "filia_id", 1)["stan"] = "500";

@@ -88,7 +88,6 @@ namespace SelroTro.DostawyZwroty.Tests
         public void D4_EditingAPositionChangesItsRowAndTheTotals()
         {
             Otworz("200");
-            Pozycje.Items[1].Selected = true;
             var wartosci = new List<string>();
             Okna.Odpowiedz(f =>
             {
@@ -98,8 +97,9 @@ namespace SelroTro.DostawyZwroty.Tests
                 wartosci.AddRange(new[] { "edNetto", "edWartVat", "edBrutto" }.Select(n => Okna.Kontrolka<Control>(f, n).Text.Trim()));
                 Okna.Kliknij(f, "btZapisz");
             });
-            Okna.Kliknij(_okno, "btEdytuj");
+            Okna.KliknijWiersz(Pozycje, 1, false, 2);
             Assert.Equal(new[] { "1 700,00", "391,00", "2 091,00" }, wartosci);
+            Assert.NotEqual(CheckState.Checked, Pozycje.Items[1].CheckBoxState);
             Assert.Equal("20", Pozycje.Items[1].SubItems[5].Text);
             Assert.Equal("1 700,00", Pozycje.Items[1].SubItems[7].Text.Trim());
             Assert.Equal(20m, new CLDokumentDostawy(200).Lista_Pozycji[2].IloscWDostawie);
@@ -109,6 +109,8 @@ namespace SelroTro.DostawyZwroty.Tests
         public void D5_DeletesTheSelectedPositionAfterTheQuestion_AndAllPositions()
         {
             Otworz("200");
+            Okna.KliknijWiersz(Pozycje, 1, true);
+            Assert.Equal(CheckState.Indeterminate, Pozycje.Items[1].CheckBoxState);
             Pozycje.Items[0].Selected = true;
             Okna.Odpowiedz(Okna.Wynik(DialogResult.No));
             Okna.Kliknij(_okno, "btUsun");

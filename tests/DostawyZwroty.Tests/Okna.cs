@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using SelroTro.Dane;
+using SelroTro.Komponenty.TreeList;
 using SelroTro.ObiektyDanych;
 using Xunit;
 
@@ -117,6 +119,21 @@ namespace SelroTro.DostawyZwroty.Tests
             var c = f.Controls.Find(przycisk, true).SingleOrDefault();
             if (c is Button b) b.PerformClick();
             else Pole<ToolStripItem>(f, przycisk).PerformClick();
+        }
+
+        /// <summary>
+        /// A user's click on a list row (on its check box or on its text, once or twice), given to
+        /// Mono's ListView where the mouse reaches it: its inner item control.
+        /// </summary>
+        public static void KliknijWiersz(ContainerListView lista, int wiersz, bool naPoluWyboru, int klikniecia = 1)
+        {
+            var lv = (ListView)typeof(ContainerListView).GetProperty("Widok", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lista);
+            var pole = (Rectangle)typeof(ListViewItem).GetProperty("CheckRectReal", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lv.Items[wiersz]);
+            var wiersze = typeof(ListView).GetField("item_control", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lv);
+            int x = naPoluWyboru ? pole.X + pole.Width / 2 : pole.Right + 50, y = pole.Y + pole.Height / 2;
+            for (int i = 1; i <= klikniecia; i++)
+                foreach (var zdarzenie in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(Control).GetMethod(zdarzenie, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wiersze, new object[] { new MouseEventArgs(MouseButtons.Left, i, x, y, 0) });
         }
 
         /// <summary>Answers a file dialog with the path.</summary>

@@ -39,6 +39,7 @@ namespace SelroTro.Komponenty.TreeList
     {
         private readonly ListView _lv = new ListView();
         private FilterTextBox _filter;
+        private bool _dwuklik;
         private readonly List<ContainerListViewColumnHeader> _sort = new List<ContainerListViewColumnHeader>();
 
         public ContainerListView()
@@ -52,12 +53,14 @@ namespace SelroTro.Komponenty.TreeList
             Items = new ContainerListViewItemCollection(this);
             SelectedItems = new SelectedContainerListViewItemCollection(this);
             CheckedItems = new CheckedContainerListViewItemCollection(this);
-            _lv.ItemCheck += (s, e) =>
-            {
-                var item = (ContainerListViewItem)_lv.Items[e.Index].Tag;
-                if (!item.CheckEnabled) e.NewValue = e.CurrentValue;
-            };
-            _lv.ItemChecked += (s, e) => ((ContainerListViewItem)e.Item.Tag).StanZListy(e.Item.Checked);
+            // Mono's ListView ignores ItemCheck's NewValue and ticks a row on a double-click: the
+            // model puts a locked or double-clicked row back instead.
+            _lv.MouseDown += (s, e) => _dwuklik = e.Clicks > 1;
+            _lv.MouseUp += (s, e) => _dwuklik = false;
+            _lv.ItemChecked += (s, e) => ((ContainerListViewItem)e.Item.Tag).StanZListy(e.Item.Checked, _dwuklik);
+            // Mono's ListView reloaded while hidden (e.g. on another tab) stacks its rows over its
+            // header; laying it out again once shown puts the header back on top.
+            _lv.VisibleChanged += (s, e) => { if (_lv.Visible) { _lv.BeginUpdate(); _lv.EndUpdate(); } };
             _lv.SelectedIndexChanged += (s, e) => SelectedItemsChanged?.Invoke(this, EventArgs.Empty);
             _lv.ColumnClick += (s, e) =>
             {
@@ -322,9 +325,12 @@ namespace SelroTro.Komponenty.TreeList
 
         private bool _ustawiany;
 
-        internal void StanZListy(bool zaznaczony)
+        /// <summary>A click on the view's check box; a locked row, or one double-clicked, keeps its state.</summary>
+        internal void StanZListy(bool zaznaczony, bool dwuklik)
         {
-            if (!_ustawiany) _stan = zaznaczony ? CheckState.Checked : CheckState.Unchecked;
+            if (_ustawiany) return;
+            if (dwuklik || !CheckEnabled) CheckBoxState = _stan;
+            else _stan = zaznaczony ? CheckState.Checked : CheckState.Unchecked;
         }
 
         public bool Selected { get { return Wiersz.Selected; } set { Wiersz.Selected = value; } }

@@ -1,6 +1,7 @@
 // Stand-in for the maker's SelroTro.ObiektyDanych delivery document (a delivery, kind "SP") and its
 // positions: rows of the data store's tables "dokumenty" and "pozycje". Positions are written as
-// they are added, edited and deleted; Edytuj() writes the header.
+// they are added, edited and deleted; header values set on the document reach the data store with
+// Edytuj() or a PZ.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -30,6 +31,8 @@ namespace SelroTro.ObiektyDanych
             "spr_mag", "spr_data_mag", "spr_uzyt_mag", "spr_pm", "spr_data_pm", "spr_uzyt_pm", "magazyn_docelowy" };
 
         private readonly DataRow _w;
+        /// <summary>Header values set since the document was last saved.</summary>
+        private readonly Dictionary<string, string> _zmiany = new Dictionary<string, string>();
 
         /// <summary>Loads the delivery with its positions.</summary>
         public CLDokumentDostawy(int dokDost_id)
@@ -62,12 +65,22 @@ namespace SelroTro.ObiektyDanych
         }
 
         internal static string Data(DateTime d) => d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
-        private DateTime Data(string kolumna) => _w[kolumna].ToString() == "" ? DateTime.MinValue : DateTime.Parse(_w[kolumna].ToString(), CultureInfo.InvariantCulture);
-        private string Tekst(string kolumna) => _w[kolumna].ToString();
+        private DateTime Data(string kolumna) => Tekst(kolumna) == "" ? DateTime.MinValue : DateTime.Parse(Tekst(kolumna), CultureInfo.InvariantCulture);
+        private string Tekst(string kolumna) => _zmiany.TryGetValue(kolumna, out var w) ? w : _w[kolumna].ToString();
         private bool Tak(string kolumna) => Tekst(kolumna) == "T";
         private char Znak(string kolumna) => Tekst(kolumna).FirstOrDefault();
         private void Ustaw(string kolumna, object wartosc) =>
-            _w[kolumna] = wartosc is DateTime d ? Data(d) : wartosc is bool b ? (b ? "T" : "N") : Convert.ToString(wartosc, CultureInfo.InvariantCulture);
+            _zmiany[kolumna] = wartosc is DateTime d ? Data(d) : wartosc is bool b ? (b ? "T" : "N") : Convert.ToString(wartosc, CultureInfo.InvariantCulture);
+
+        /// <summary>Writes the header values set since the last save (only the named columns when given) to the data row.</summary>
+        private void Zatwierdz(params string[] kolumny)
+        {
+            foreach (var k in _zmiany.Keys.Where(k => kolumny.Length == 0 || kolumny.Contains(k)).ToList())
+            {
+                _w[k] = _zmiany[k];
+                _zmiany.Remove(k);
+            }
+        }
 
         public int DokDost_id => _w["dok_id"].ToInt();
         public string Numer => Tekst("numer");
@@ -89,22 +102,22 @@ namespace SelroTro.ObiektyDanych
 
         private static string Uzytkownik(string id) => id == "" ? "" : Uzytkownicy.ZwrocUzytkownikow().TryGetValue(id.ToInt(), out var n) ? n : "";
 
-        public int Kontr_id { get => _w["kontr_id"].ToInt(); set => Ustaw("kontr_id", value); }
+        public int Kontr_id { get => Tekst("kontr_id").ToInt(); set => Ustaw("kontr_id", value); }
         public string Kontr_skrot { set => Ustaw("kontr_skrot", value); }
         public string Numer_FaktDost { get => Tekst("nr_fakt_dostawcy"); set => Ustaw("nr_fakt_dostawcy", value); }
         public string NumerKsef { get => Tekst("numer_ksef"); set => Ustaw("numer_ksef", value); }
         public DateTime Data_transakcji { get => Data("data_transakcji"); set => Ustaw("data_transakcji", value); }
         public DateTime Termin_Platnosci { get => Data("termin_platnosci"); set => Ustaw("termin_platnosci", value); }
-        public int SposobPlatnosci_Numer { get => _w["sposob_platnosci"].ToInt(); set => Ustaw("sposob_platnosci", value); }
-        public int Nr_Waluty { get => _w["nr_waluty"].ToInt(); set => Ustaw("nr_waluty", value); }
-        public decimal Kurs { get => _w["kurs"].ToString() == "" ? 1 : _w["kurs"].ToDecimal(); set => Ustaw("kurs", value); }
+        public int SposobPlatnosci_Numer { get => Tekst("sposob_platnosci").ToInt(); set => Ustaw("sposob_platnosci", value); }
+        public int Nr_Waluty { get => Tekst("nr_waluty").ToInt(); set => Ustaw("nr_waluty", value); }
+        public decimal Kurs { get => Tekst("kurs") == "" ? 1 : Tekst("kurs").ToDecimal(); set => Ustaw("kurs", value); }
         public string TabKursow_Numer { get => Tekst("tabela_kursow"); set => Ustaw("tabela_kursow", value); }
         public int TabKursow_id { set => Ustaw("tabela_kursow_id", value); }
         public string Uwagi { get => Tekst("uwagi"); set => Ustaw("uwagi", value); }
         public char Drukowanie_Uwag { get => Znak("drukowanie_uwag"); set => Ustaw("drukowanie_uwag", value.ToString()); }
         public bool StawkaVatExp { get => Tak("stawka_vat_exp"); set => Ustaw("stawka_vat_exp", value); }
-        public decimal Wartosc_FakDost { get => _w["wartosc_fak_dost"].ToDecimal(); set => Ustaw("wartosc_fak_dost", value); }
-        public int Nr_magazynu { get => _w["nr_magazynu"].ToInt(); set => Ustaw("nr_magazynu", value); }
+        public decimal Wartosc_FakDost { get => Tekst("wartosc_fak_dost").ToDecimal(); set => Ustaw("wartosc_fak_dost", value); }
+        public int Nr_magazynu { get => Tekst("nr_magazynu").ToInt(); set => Ustaw("nr_magazynu", value); }
         public bool PrzyjmowanieWTrakcieDostawy { get => Tak("przyjmowanie_w_trakcie"); set => Ustaw("przyjmowanie_w_trakcie", value); }
         public bool Importowa_PZ { set => Ustaw("importowa", value); }
         public bool Pz_Reklamowa { set => Ustaw("pz_reklamowa", value); }
@@ -134,6 +147,7 @@ namespace SelroTro.ObiektyDanych
         /// <summary>Saves the header.</summary>
         public bool Edytuj()
         {
+            Zatwierdz();
             ZapiszHistorie("DOKUMENT_SP", DokDost_id, _w, PolaHistorii.ToDictionary(p => p, p => p));
             Baza.Zapisz();
             return true;
@@ -142,9 +156,10 @@ namespace SelroTro.ObiektyDanych
         /// <summary>Saves the header of a delivery whose shortages are being edited.</summary>
         public bool EdytujBraki() => Edytuj();
 
-        /// <summary>Deletes the delivery with its positions.</summary>
+        /// <summary>Deletes the delivery with its positions; a delivery already deleted stays so.</summary>
         public bool Usun()
         {
+            if (_w.RowState == DataRowState.Detached) return true;
             foreach (var r in Baza.Wiersze("pozycje", "dok_id", DokDost_id)) r.Delete();
             _w.Delete();
             Baza.Zapisz();
@@ -240,21 +255,32 @@ namespace SelroTro.ObiektyDanych
         internal static void ZapiszHistorie(string tabela, int id, DataRow w, IEnumerable<KeyValuePair<string, string>> pola)
         {
             if (w.RowState != DataRowState.Modified) return;
-            foreach (var pole in pola.Where(p => w[p.Value, DataRowVersion.Original].ToString() != w[p.Value].ToString()).ToList())
+            foreach (var pole in pola.Where(p => Rozne(w[p.Value, DataRowVersion.Original].ToString(), w[p.Value].ToString())).ToList())
                 Baza.Dodaj("historia", "tabela", tabela, "id", id, "pole", pole.Key, "wartosc", w[pole.Value, DataRowVersion.Original],
                     "data", Data(DateTime.Now), "uzyt_id", CLUzytkownik.Uzytkownik?.Uzyt_id ?? 0);
         }
 
+        /// <summary>Two stored values differ: as numbers when both are numbers ("12.50" is "12.5"), otherwise as texts.</summary>
+        private const NumberStyles Liczba = NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint;
+        private static bool Rozne(string a, string b) =>
+            decimal.TryParse(a, Liczba, CultureInfo.InvariantCulture, out var x) && decimal.TryParse(b, Liczba, CultureInfo.InvariantCulture, out var y)
+                ? x != y : a != b;
+
         /// <summary>True while a position has a delivered quantity and no PZ yet.</summary>
         public bool SprawdzCzyJestPZDoWystawienia() => Lista_Pozycji.Values.Any(p => p.NumerPZ == "" && p.IloscWDostawie > 0);
 
-        /// <summary>Gross PLN value of the delivered quantities still waiting for a PZ.</summary>
-        public decimal PrzeliczPozycjeDoPZ() =>
-            Lista_Pozycji.Values.Where(p => p.NumerPZ == "" && p.IloscWDostawie > 0).Sum(p => p.Wartosc(p.IloscWDostawie, true));
+        /// <summary>Gross PLN value of the delivered quantities still waiting for a PZ: of those marked for a partial PZ, when any are.</summary>
+        public decimal PrzeliczPozycjeDoPZ()
+        {
+            var doPZ = Lista_Pozycji.Values.Where(p => p.NumerPZ == "" && p.IloscWDostawie > 0).ToList();
+            if (doPZ.Any(p => p.ZaznaczoneDoPZ)) doPZ = doPZ.Where(p => p.ZaznaczoneDoPZ).ToList();
+            return doPZ.Sum(p => p.Wartosc(p.IloscWDostawie, true));
+        }
 
         public void UstawDostawaSpecjalna()
         {
             Ustaw("dost_specjalna", true);
+            Zatwierdz("dost_specjalna");
             Baza.Zapisz();
         }
 
@@ -265,16 +291,21 @@ namespace SelroTro.ObiektyDanych
             Ustaw("spr_" + k, rodzaj);
             Ustaw("spr_data_" + k, DateTime.Now);
             Ustaw("spr_uzyt_" + k, CLUzytkownik.Uzytkownik.Uzyt_id);
+            Zatwierdz("spr_" + k, "spr_data_" + k, "spr_uzyt_" + k);
             Baza.Zapisz();
             return true;
         }
 
+        /// <summary>Removes the check marker; undoing an "S" check also sets every delivered quantity to 0.</summary>
         public bool UsunZnacznikSprawdzonejDostawy(string znacznik)
         {
             string k = znacznik == "M" ? "mag" : "pm";
             Ustaw("spr_" + k, "");
             Ustaw("spr_data_" + k, "");
             Ustaw("spr_uzyt_" + k, "");
+            Zatwierdz("spr_" + k, "spr_data_" + k, "spr_uzyt_" + k);
+            if (znacznik == "S")
+                foreach (var p in Baza.Wiersze("pozycje", "dok_id", DokDost_id)) p["ilosc_dost"] = "0";
             Baza.Zapisz();
             return true;
         }
@@ -294,8 +325,8 @@ namespace SelroTro.ObiektyDanych
         /// <summary>
         /// Makes a PZ of the delivered quantities not yet received: the positions marked for it, or
         /// all of them for a final PZ, which also closes the delivery (status 'W') unless receiving
-        /// goes on during checking (status 'C'). 'o' made, 'd' a final PZ with nothing left to
-        /// receive, 'c' nothing marked.
+        /// goes on during checking (dostawaWTrakciePrzyjecia, status 'C'). 'o' made, 'd' a final PZ
+        /// with nothing left to receive, 'c' nothing marked.
         /// </summary>
         public char UtworzCzesciowePZ(bool zakonczPz, string uwagi, char drukowanieUwag, bool komis, bool dostawaWTrakciePrzyjecia)
         {
@@ -304,7 +335,9 @@ namespace SelroTro.ObiektyDanych
                 UtworzPZ(doPZ, Nr_magazynu, uwagi, drukowanieUwag);
             else if (!zakonczPz)
                 return 'c';
-            Ustaw("status", zakonczPz && !PrzyjmowanieWTrakcieDostawy ? "W" : "C");
+            Ustaw("status", zakonczPz && !dostawaWTrakciePrzyjecia ? "W" : "C");
+            if (zakonczPz) Ustaw("przyjmowanie_w_trakcie", dostawaWTrakciePrzyjecia);
+            Zatwierdz();
             Baza.Zapisz();
             return doPZ.Count > 0 ? 'o' : 'd';
         }
@@ -315,6 +348,7 @@ namespace SelroTro.ObiektyDanych
             var doPZ = Lista_Pozycji.Values.Where(p => p.NumerPZ == "" && p.IloscWDostawie > 0).ToList();
             if (doPZ.Count > 0) UtworzPZ(doPZ, magazynDocelowy, Uwagi, Drukowanie_Uwag);
             Ustaw("status", "W");
+            Zatwierdz();
             Baza.Zapisz();
         }
 

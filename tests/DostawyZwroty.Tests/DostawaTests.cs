@@ -103,6 +103,7 @@ namespace SelroTro.DostawyZwroty.Tests
             Assert.Equal("20", Pozycje.Items[1].SubItems[5].Text);
             Assert.Equal("1 700,00", Pozycje.Items[1].SubItems[7].Text.Trim());
             Assert.Equal(20m, new CLDokumentDostawy(200).Lista_Pozycji[2].IloscWDostawie);
+            Assert.Equal(new[] { "ilosc", "ilosc_w_dostawie" }, Baza.Wiersze("historia", "tabela", "POZYCJA").Select(r => r["pole"].ToString()));
         }
 
         [Fact]
@@ -205,6 +206,11 @@ namespace SelroTro.DostawyZwroty.Tests
             Okna.Wywolaj(_okno, "edNumerFakDost_Leave", null, EventArgs.Empty);
             Assert.Equal("FV/2026/0007", numer.Text);
             Assert.Equal(new[] { "SP/2/2026" }, wczesniejsze);
+
+            Okna.Kliknij(_okno, "btAnuluj");
+            Okna.Przeladuj();
+            var zapisany = new CLDokumentDostawy(200);
+            Assert.Equal((1, 1m, "FV/2026/0101"), (zapisany.Nr_Waluty, zapisany.Kurs, zapisany.Numer_FaktDost));
         }
     }
 }

@@ -14,7 +14,7 @@ namespace SelroTro.DostawyZwroty.Tests
     public class PZTests : TestOknaDostawy
     {
         private static Action<Form> Tak => Okna.Wynik(DialogResult.Yes);
-        private static readonly Action<Form> Szczegoly = f => Okna.Kliknij(f, "btOK");
+        private Action<Form> Szczegoly => f => { _komunikaty.Add(f.Text); Okna.Kliknij(f, "btOK"); };
         private static string NumerPZ(int poz_id) => Baza.Wiersz("pozycje", "poz_id", poz_id)["numer_pz"].ToString();
         private static decimal Stan(int art_id, int magazyn) =>
             Baza.Wiersze("magazyny_art", "art_id", art_id).First(m => m["nr_magazynu"].ToInt() == magazyn)["stan"].ToDecimal();
@@ -26,6 +26,7 @@ namespace SelroTro.DostawyZwroty.Tests
             Pozycje.Items[0].CheckBoxState = CheckState.Checked;
             Okna.Odpowiedz(Tak, Szczegoly);
             Okna.Kliknij(_okno, "cmiCzesciowePZ");
+            Assert.EndsWith("wartość 153,75 PLN", _komunikaty.Single());
             Assert.Equal(new[] { "PZ/4/2026", "", "" }, new[] { 1, 2, 3 }.Select(NumerPZ));
             Assert.Equal("PZ/4/2026", Pozycje.Items[0].SubItems[11].Text);
             Assert.Equal(30m, Stan(1, 1));
@@ -100,6 +101,14 @@ namespace SelroTro.DostawyZwroty.Tests
             Okna.Kliknij(_okno, "btAnulujSprMag");
             Assert.Equal("", new CLDokumentDostawy(200).SprawdzonaMag);
             Assert.False(Okna.Pole<Panel>(_okno, "pDostSprMag").Visible);
+            _okno.Dispose();
+
+            Baza.Wiersz("dokumenty", "dok_id", 202)["spr_pm"] = "S";
+            Otworz("202");
+            Okna.Odpowiedz(Tak);
+            Okna.Kliknij(_okno, "btAnulujSprMag");
+            Assert.Equal("", new CLDokumentDostawy(202).SprawdzonaPm);
+            Assert.All(new CLDokumentDostawy(202).Lista_Pozycji.Values, p => Assert.Equal(0m, p.IloscWDostawie));
         }
 
         [Fact]
@@ -114,6 +123,11 @@ namespace SelroTro.DostawyZwroty.Tests
             Assert.Equal("PZ/4/2026", NumerPZ(3));
             Assert.Equal("Dostawa przyjmowana podczas sprawdzania", Okna.Pole<Label>(_okno, "lbPzOpis").Text);
             Assert.False(Okna.Pole<ToolStripItem>(_okno, "btnConfirmArticleDuringChecking").Enabled);
+
+            Okna.Odpowiedz(Tak, Szczegoly);
+            Okna.Kliknij(_okno, "btDostawaSprawdzona");
+            dok = new CLDokumentDostawy(200);
+            Assert.Equal(("M", 'W', false), (dok.SprawdzonaMag, dok.Status, dok.PrzyjmowanieWTrakcieDostawy));
         }
     }
 }

@@ -69,10 +69,10 @@ namespace SelroTro.DostawyZwroty.Tests
         [Fact]
         public void D16_LabelsArePrintedForTheCheckedPositionsInTheChosenCount()
         {
-            // The PDF queue (cups-pdf) writes the printed pages to ~/PDF, a job of the same title over the last one.
+            // The PDF queue (cups-pdf) writes each printed job to its own file in ~/PDF.
             string katalog = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-            Func<DateTime> ostatni = () => Directory.Exists(katalog) ? Directory.GetFiles(katalog, "*.pdf").Select(File.GetLastWriteTime).DefaultIfEmpty().Max() : default(DateTime);
-            var przed = ostatni();
+            Func<string[]> pliki = () => Directory.Exists(katalog) ? Directory.GetFiles(katalog, "*.pdf") : new string[0];
+            var przed = pliki();
             string[] wiersze = null;
             Okna.Odpowiedz(f =>
             {
@@ -81,7 +81,7 @@ namespace SelroTro.DostawyZwroty.Tests
                 lista.Items[0].CheckBoxState = CheckState.Checked;
                 lista.Items[1].CheckBoxState = CheckState.Unchecked;
                 lista.Items[0].Selected = true;
-                Okna.Odpowiedz(g => { Okna.Kontrolka<NumericUpDown>(g, "edIlosc").Value = 1; Okna.Kliknij(g, "btOK"); });
+                Okna.Odpowiedz(g => { Okna.Kontrolka<NumericUpDown>(g, "edIlosc").Value = 2; Okna.Kliknij(g, "btOK"); });
                 Okna.Wywolaj(f, "clvPozycje_DoubleClick", null, EventArgs.Empty);
                 Assert.Equal("PDF", Okna.Kontrolka<ComboBox>(f, "cbDrukarka").Text);
                 Okna.Kliknij(f, "btDrukuj");
@@ -89,8 +89,19 @@ namespace SelroTro.DostawyZwroty.Tests
             });
             Okna.Kliknij(_okno, "btWydruk");
             Assert.Equal(new[] { "1001 5901234123457 Unchecked", "1002  Checked", "2001 4006381333931 Checked" }, wiersze);
-            for (int i = 0; i < 150 && ostatni() <= przed; i++) System.Threading.Thread.Sleep(100);
-            Assert.True(ostatni() > przed, przed + " " + ostatni() + " " + katalog);
+            for (int i = 0; i < 150 && pliki().Except(przed).Count() < 2; i++) System.Threading.Thread.Sleep(100);
+            System.Threading.Thread.Sleep(1000);
+            var nowe = pliki().Except(przed).ToList();
+            Assert.Equal(2, nowe.Count);
+            // Every text line of a 60x40 mm label lies within its 40 mm (113.4 pt) height.
+            foreach (var plik in nowe)
+            {
+                var pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-bbox \"" + plik + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+                var dolneKrawedzie = System.Text.RegularExpressions.Regex.Matches(pdftotext.StandardOutput.ReadToEnd(), "<word [^>]*yMax=\"([0-9.]+)\"[^>]*>([^<]*)<")
+                    .Cast<System.Text.RegularExpressions.Match>().ToDictionary(m => m.Groups[2].Value, m => decimal.Parse(m.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture));
+                Assert.Contains("5901234123457", dolneKrawedzie.Keys);
+                Assert.All(dolneKrawedzie.Values, y => Assert.InRange(y, 0m, 113.4m));
+            }
         }
     }
 }

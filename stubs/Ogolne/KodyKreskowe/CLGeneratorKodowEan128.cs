@@ -22,11 +22,14 @@ namespace SelroTro.Ogolne.KodyKreskowe
             public int Wysokosc { get; set; }
         }
 
-        /// <summary>Millimetres in the printer page's units (hundredths of an inch).</summary>
-        private static float Mm(float mm) => mm * 100f / 25.4f;
+        /// <summary>Millimetres in points, the unit the label is drawn in.</summary>
+        private static float Mm(float mm) => mm * 72f / 25.4f;
 
         public static void GenerujKodArtykulu(Graphics g, DaneArtykulu dane, bool zCenaDetaliczna)
         {
+            // Mono's print Graphics places text in points whatever its page unit, and images in
+            // the page unit: in points both land where they are meant.
+            g.PageUnit = GraphicsUnit.Point;
             float szer = dane.Szerokosc, wys = dane.Wysokosc;
             string kod = (dane.KodMp ? "MP" : "") + dane.KodKreskowy;
             using (var czcionka = new Font("Arial", 7f))

@@ -155,7 +155,7 @@ namespace SelroTro.DostawyZwroty
             btZapisz.Enabled = edycja;
             btDostawaSprawdzona.Enabled = edycja && pozycje && !sprawdzona;
             btnConfirmArticleDuringChecking.Enabled = edycja && pozycje && !_dokumentDostawy.PrzyjmowanieWTrakcieDostawy;
-            btDodajSkan.Enabled = CLAkcja.SprawdzPrawo("DKK") && !_czyDokumentPwM;
+            btDodajSkan.Enabled = CLAkcja.SprawdzPrawo("DKK") && !_czyDokumentPwM && !btSkanuj.Checked;
         }
 
         /// <summary>

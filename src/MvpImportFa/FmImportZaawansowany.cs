@@ -41,7 +41,7 @@ namespace SelroTro.DostawyZwroty.MvpImportFa
 
         public string WyborPlikuDoImportu()
         {
-            using (var okno = new OpenFileDialog { Filter = "*.csv;*.txt|*.csv;*.txt|*.*|*.*", RestoreDirectory = true })
+            using (var okno = new OpenFileDialog { Filter = "*.csv|*.csv", RestoreDirectory = true })
                 return okno.ShowDialog() == DialogResult.OK ? okno.FileName : null;
         }
 

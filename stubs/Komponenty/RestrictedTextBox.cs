@@ -1,4 +1,6 @@
-// Stand-in for the maker's SelroTro.Komponenty text box that refuses the characters it is given.
+// Stand-in for the maker's SelroTro.Komponenty text box that refuses the characters it is given
+// (separated by spaces).
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SelroTro.Komponenty
@@ -9,7 +11,7 @@ namespace SelroTro.Komponenty
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            if (ZnakiNieprawidlowe.IndexOf(e.KeyChar) >= 0) e.Handled = true;
+            if (ZnakiNieprawidlowe.Split(' ').Contains(e.KeyChar.ToString())) e.Handled = true;
             base.OnKeyPress(e);
         }
     }

@@ -69,28 +69,24 @@ namespace SelroTro.ObiektyDanych
         public static CLArtykul ZwrocArtykul(int art_id, int kontr_id, int waluta, bool czyAktywne, int mrn)
         {
             var w = Baza.Wiersz("artykuly", "art_id", art_id);
-            return Zwroc(w, waluta, czyAktywne, mrn);
+            return Zwroc(w, waluta, mrn);
         }
 
         public static CLArtykul ZwrocArtykul(string prefiksIndeks, int kontr_id, int waluta, bool czyAktywne, int mrn)
         {
             var w = Baza.Tabela("artykuly", Kolumny).Rows.Cast<DataRow>()
                 .FirstOrDefault(r => r["prefiks"].ToString() + r["indeks"] == prefiksIndeks);
-            return Zwroc(w, waluta, czyAktywne, mrn);
+            return Zwroc(w, waluta, mrn);
         }
 
         public static CLArtykul ZwrocArtykulRegenerowany(int art_id, int kontr_id, int waluta, int mrn)
         {
             var w = Baza.Tabela("artykuly", Kolumny).Rows.Cast<DataRow>().FirstOrDefault(r => r["regeneracja_id"].ToInt() == art_id);
-            return Zwroc(w, waluta, false, mrn);
+            return Zwroc(w, waluta, mrn);
         }
 
-        private static CLArtykul Zwroc(DataRow w, int waluta, bool czyAktywne, int mrn)
-        {
-            if (w == null) return null;
-            var art = new CLArtykul(w, waluta, mrn);
-            return czyAktywne && !art.Aktywny ? null : art;
-        }
+        /// <summary>The article whatever its state (the callers check Aktywny); null when there is none.</summary>
+        private static CLArtykul Zwroc(DataRow w, int waluta, int mrn) => w == null ? null : new CLArtykul(w, waluta, mrn);
 
         /// <summary>Takes over the current data of the article as freshly loaded.</summary>
         public void AktualizujArtykul(CLArtykul art)

@@ -25,7 +25,7 @@ namespace SelroTro.Ogolne
 
         public DialogResult Pytanie(string tekst, string dodatkowy = "")
         {
-            return MessageBox.Show(string.IsNullOrEmpty(dodatkowy) ? tekst : tekst + " " + dodatkowy, Tytul, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            return MessageBox.Show(string.IsNullOrEmpty(dodatkowy) ? tekst : tekst + " " + dodatkowy, Tytul, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
         }
 
         public DialogResult Pytanie(int nr, string dodatkowy = "") { return Pytanie(ZwrocTekst(nr, dodatkowy)); }

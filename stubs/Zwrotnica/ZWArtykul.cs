@@ -11,12 +11,18 @@ namespace SelroTro.Zwrotnica
 {
     public class ZWArtykul
     {
-        /// <summary>One record per warehouse: warehouse|location|stock|reserved|issued|last purchase price.</summary>
+        /// <summary>
+        /// One record per warehouse of the data store: warehouse|location|stock|reserved|issued|last
+        /// purchase price (zeros where the article has no stock row).
+        /// </summary>
         public string[] ZaladujDaneMagazynowe(int art_id)
         {
             Baza.Tabela("magazyny_art", "art_id", "nr_magazynu", "lokalizacja", "stan", "stan_rez", "stan_wz", "cena_zakupu");
-            return Baza.Wiersze("magazyny_art", "art_id", art_id)
-                .Select(r => string.Join("|", r["nr_magazynu"], r["lokalizacja"], r["stan"], r["stan_rez"], r["stan_wz"], r["cena_zakupu"]))
+            var stany = Baza.Wiersze("magazyny_art", "art_id", art_id);
+            return Slownik.Wiersze("magazyny", "nr_magazynu").Select(m =>
+                stany.FirstOrDefault(r => r["nr_magazynu"].ToInt() == m["nr_magazynu"].ToInt()) is DataRow r
+                    ? string.Join("|", r["nr_magazynu"], r["lokalizacja"], r["stan"], r["stan_rez"], r["stan_wz"], r["cena_zakupu"])
+                    : m["nr_magazynu"] + "||0|0|0|0")
                 .ToArray();
         }
 

@@ -42,7 +42,8 @@ namespace SelroTro.DostawyZwroty.Tests
         [Fact]
         public void D9_SimpleImportAddsKnownLines_WritesRejectedOnes_AndCanCreateAnUnknownArticle()
         {
-            string plik = Plik("dost.csv", "PREFIKS;INDEKS;ILOŚĆ;CENA", "AB;1001;2;11,50", "CD;2001;x;1", "XX;USL;1;5", "ZZ;9999;3;4", "CD;2001;1");
+            string plik = Plik("dost.csv", "PREFIKS;INDEKS;ILOŚĆ;CENA", "AB;1001;2;11,50", "CD;2001;x;1", "XX;USL;1;5", "ZZ;9999;3;4", "CD;2001;1", "CD;2002;1;1");
+            Baza.Wiersz("artykuly", "indeks", "2002")["aktywny"] = "N";
             var komunikaty = new List<string>();
             Okna.Odpowiedz(Przycisk("btProsty"), Okna.Plik(plik), Okna.Wynik(DialogResult.Yes), f =>
             {
@@ -54,8 +55,9 @@ namespace SelroTro.DostawyZwroty.Tests
             Assert.Equal(new[] { "1001", "1002", "2001", "1001", "9999" }, Indeksy);
             Assert.Equal(2, komunikaty.Count);
             var bledy = File.ReadAllLines(Path.Combine(_katalog, "dost_bledy.csv"), Encoding.Default);
-            Assert.Equal(new[] { "CD;2001;x;1", "CD;2001;1" }, bledy.Select(l => l.Substring(0, l.IndexOf("-->"))));
+            Assert.Equal(new[] { "CD;2001;x;1", "CD;2001;1", "CD;2002;1;1" }, bledy.Select(l => l.Substring(0, l.IndexOf("-->"))));
             Assert.EndsWith("Nieprawidłowa ilość pól względem nagłówka", bledy[1]);
+            Assert.EndsWith("Artykuł nieaktywny", bledy[2]);
             Assert.Equal(new[] { "XX;USL;1;5--> Nie można dodać usługi" }, File.ReadAllLines(Path.Combine(_katalog, "dost_braki.csv"), Encoding.Default));
         }
 

@@ -106,6 +106,11 @@ namespace SelroTro.DostawyZwroty.Tests
             Okna.Kliknij(okno, "tsBtPotwiedzDostawe");
             okno.Dispose();
             Assert.Equal("Nie udało się zgłosić dostawy poprawnie.", _komunikaty.Last());
+
+            okno = Okna.Pokaz(Program.OknoDostawy(new[] { "dostawa", "201" }));
+            Okna.Kliknij(okno, "tsBtPrzeslijIlosci");
+            okno.Dispose();
+            Assert.Equal("PZ/2/2026", Baza.Wiersz("historia_przyjec", "poz_id", 4)?["numer_dok"]);
         }
 
         [Fact]

@@ -30,6 +30,7 @@ namespace SelroTro.DostawyZwroty.Tests
             Skanuj("5901234123457");
             Assert.Equal("11", Pozycje.Items[0].SubItems[5].Text);
             Assert.Equal(11m, new CLDokumentDostawy(200).Lista_Pozycji[1].IloscWDostawie);
+            Assert.False(Okna.Pole<ToolStripItem>(_okno, "btDodajSkan").Enabled);
 
             Okna.Odpowiedz(Okna.Wynik(DialogResult.OK, _komunikaty));
             Skanuj("5901234123458");

@@ -43,6 +43,7 @@ namespace SelroTro.DostawyZwroty.Tests
         {
             var dok = new CLDokumentWZZwrotu(10);
             var okno = Okna.Pokaz(new FmImportDostawaZwrot(10, dok, false));
+            Okna.Kontrolka<ComboBox>(okno, "cbMagazyn").SelectedValue = 2;
             string plik = Plik("zwrot.csv", Encoding.Default, "PREFIKS;INDEKS;ILOŚĆ", "CD;2001;3", "AB;1001;5", "ZZ;1;1", "AB;1002;1", "CD;2001;30;FV/2026/0007");
             Okna.Odpowiedz(Okna.Plik(plik), f =>
             {

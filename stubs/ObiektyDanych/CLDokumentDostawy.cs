@@ -260,8 +260,8 @@ namespace SelroTro.ObiektyDanych
                     "data", Data(DateTime.Now), "uzyt_id", CLUzytkownik.Uzytkownik?.Uzyt_id ?? 0);
         }
 
-        /// <summary>Two stored values differ: as numbers when both are numbers ("12.50" is "12.5"), otherwise as texts.</summary>
         private const NumberStyles Liczba = NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint;
+        /// <summary>Two stored values differ: as numbers when both are numbers ("12.50" is "12.5"), otherwise as texts.</summary>
         private static bool Rozne(string a, string b) =>
             decimal.TryParse(a, Liczba, CultureInfo.InvariantCulture, out var x) && decimal.TryParse(b, Liczba, CultureInfo.InvariantCulture, out var y)
                 ? x != y : a != b;

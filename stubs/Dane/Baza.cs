@@ -59,12 +59,16 @@ namespace SelroTro.Dane
         /// <summary>A number as the store keeps it: invariant, without trailing zeros (2.50 as "2.5").</summary>
         public static string Liczba(decimal d) => (d / 1.000000000000000000000000000000000m).ToString(System.Globalization.CultureInfo.InvariantCulture);
 
-        /// <summary>Next free number of an id column.</summary>
+        /// <summary>Next number of an id column, as an identity column gives it: above every id the table has held
+        /// (the highest given is kept per table in "identyfikatory").</summary>
         public static int NoweId(string tabela, string kolumna)
         {
             DataTable t = Tabela(tabela, kolumna);
-            return t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted)
-                .Select(r => { int i; int.TryParse(r[kolumna].ToString(), out i); return i; }).DefaultIfEmpty(0).Max() + 1;
+            DataRow dany = Wiersz("identyfikatory", "tabela", tabela) ?? Dodaj("identyfikatory", "tabela", tabela, "ostatnie_id", 0);
+            int id = t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => r[kolumna]).Append(dany["ostatnie_id"])
+                .Select(w => { int i; int.TryParse(w.ToString(), out i); return i; }).Max() + 1;
+            dany["ostatnie_id"] = id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return id;
         }
 
         public static void Zapisz()

@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Globalization;
 using System.Linq;
 using SelroTro.Dane;
 using SelroTro.Ogolne;
@@ -62,9 +61,9 @@ namespace SelroTro.ObiektyDanych
         public int NrWalutyCenyDetalicznej { get; set; }
         public Dictionary<int, CLDaneMagazynowe> Magazyny { get; set; }
 
-        /// <summary>The sale price with the currency of the price, e.g. "12.50 PLN".</summary>
+        /// <summary>The sale price with the currency of the price, e.g. "12,50 PLN".</summary>
         public string CenaDetalicznaTekst =>
-            PodstawowaCenaZbytu.ToString("0.00", CultureInfo.InvariantCulture) + " " + (Waluty.ZwrocNazwyWalut().TryGetValue(WalutaZbytu, out var w) ? w : "");
+            PodstawowaCenaZbytu.ToString("0.00") + " " + (Waluty.ZwrocNazwyWalut().TryGetValue(WalutaZbytu, out var w) ? w : "");
 
         public static CLArtykul ZwrocArtykul(int art_id, int kontr_id, int waluta, bool czyAktywne, int mrn)
         {

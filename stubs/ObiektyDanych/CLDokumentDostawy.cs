@@ -365,7 +365,7 @@ namespace SelroTro.ObiektyDanych
                 p.Zapisz();
                 var stan = Baza.Wiersze("magazyny_art", "art_id", p.Artykul.Art_id).FirstOrDefault(m => m["nr_magazynu"].ToInt() == nrMagazynu)
                     ?? Baza.Dodaj("magazyny_art", "art_id", p.Artykul.Art_id, "nr_magazynu", nrMagazynu, "lokalizacja", "", "stan", 0, "stan_rez", 0, "stan_wz", 0, "cena_zakupu", 0);
-                decimal cenaPLN = Math.Round(p.CenaNetto * Kurs, 2);
+                decimal cenaPLN = Math.Round(p.CenaNetto * Kurs, 2, MidpointRounding.AwayFromZero);
                 stan["stan"] = Convert.ToString(stan["stan"].ToDecimal() + p.IloscWDostawie, CultureInfo.InvariantCulture);
                 if (Aktualizacja_cenZak) stan["cena_zakupu"] = Convert.ToString(cenaPLN, CultureInfo.InvariantCulture);
                 if (Aktualizacja_cenBazowych) Baza.Wiersz("artykuly", "art_id", p.Artykul.Art_id)["cena_bazowa"] = Convert.ToString(cenaPLN, CultureInfo.InvariantCulture);
@@ -423,17 +423,17 @@ namespace SelroTro.ObiektyDanych
         /// <summary>Value of a quantity at the net price: net in the document currency, or gross in PLN.</summary>
         internal decimal Wartosc(decimal ilosc, bool bruttoPLN)
         {
-            decimal netto = Math.Round(ilosc * CenaNetto, 2);
+            decimal netto = Math.Round(ilosc * CenaNetto, 2, MidpointRounding.AwayFromZero);
             if (!bruttoPLN) return netto;
-            decimal pln = Math.Round(netto * Kurs, 2);
-            return pln + Math.Round(pln * StawkaVat / 100, 2);
+            decimal pln = Math.Round(netto * Kurs, 2, MidpointRounding.AwayFromZero);
+            return pln + Math.Round(pln * StawkaVat / 100, 2, MidpointRounding.AwayFromZero);
         }
 
         private decimal StawkaVat => StawkiVat.ZwrocWartoscVat().TryGetValue(Stawka_vat_nr, out var v) ? v : 0;
 
         public decimal WartoscNetto => Wartosc(IloscZDokumentu, false);
-        public decimal WartoscNettoPLN => Math.Round(WartoscNetto * Kurs, 2);
-        public decimal WartoscVat => Math.Round(WartoscNettoPLN * StawkaVat / 100, 2);
+        public decimal WartoscNettoPLN => Math.Round(WartoscNetto * Kurs, 2, MidpointRounding.AwayFromZero);
+        public decimal WartoscVat => Math.Round(WartoscNettoPLN * StawkaVat / 100, 2, MidpointRounding.AwayFromZero);
         public decimal WartoscBruttoPLN => WartoscNettoPLN + WartoscVat;
 
         /// <summary>PREFIKS;INDEKS;ordered;delivered;net price</summary>

@@ -106,7 +106,7 @@ namespace SelroTro.Zwrotnica
         {
             decimal kurs = new CLDokumentDostawy(doksp_id).Kurs;
             foreach (var p in Baza.Wiersze("pozycje", "dok_id", doksp_id))
-                p["cena_zbytu"] = Baza.Liczba(marza >= 100 ? 0 : Math.Round(p["cena_netto"].ToDecimal() * kurs / (1 - marza / 100), 2));
+                p["cena_zbytu"] = Baza.Liczba(marza >= 100 ? 0 : Math.Round(p["cena_netto"].ToDecimal() * kurs / (1 - marza / 100), 2, MidpointRounding.AwayFromZero));
             Baza.Zapisz();
         }
 
@@ -117,7 +117,8 @@ namespace SelroTro.Zwrotnica
         private static DataTable Roznice(int doksp_id, Func<decimal, decimal, bool> warunek)
         {
             var wynik = new DataTable();
-            foreach (var k in new[] { "prefiks", "indeks", "ilosc", "ilosc_w_dostawie", "tirpaleta", "stan_mag2", "NR_FAKT_DOSTAWCY", "numer" }) wynik.Columns.Add(k);
+            foreach (var k in new[] { "prefiks", "indeks", "ilosc", "ilosc_w_dostawie", "tirpaleta", "stan_mag2", "NR_FAKT_DOSTAWCY", "numer" })
+                wynik.Columns.Add(k, k.StartsWith("ilosc") || k == "stan_mag2" ? typeof(decimal) : typeof(string));
             string faktura = Baza.Wiersz("dokumenty", "dok_id", doksp_id)?["nr_fakt_dostawcy"].ToString() ?? "";
             foreach (var p in Baza.Wiersze("pozycje", "dok_id", doksp_id).OrderBy(p => p["lp"].ToInt()))
             {
@@ -125,7 +126,7 @@ namespace SelroTro.Zwrotnica
                 if (!warunek(ilosc, dost)) continue;
                 var a = Baza.Wiersz("artykuly", "art_id", p["art_id"]);
                 var mag2 = Baza.Wiersze("magazyny_art", "art_id", p["art_id"]).FirstOrDefault(m => m["nr_magazynu"].ToInt() == 2);
-                wynik.Rows.Add(a["prefiks"], a["indeks"], Baza.Liczba(ilosc), Baza.Liczba(dost), "", mag2?["stan"] ?? "0", faktura, p["numer_pz"]);
+                wynik.Rows.Add(a["prefiks"], a["indeks"], ilosc, dost, "", mag2?["stan"].ToDecimal() ?? 0, faktura, p["numer_pz"]);
             }
             return wynik;
         }
@@ -139,7 +140,7 @@ namespace SelroTro.Zwrotnica
         {
             var wynik = new DataTable();
             wynik.Columns.Add("opis");
-            wynik.Columns.Add("ilosc");
+            wynik.Columns.Add("ilosc", typeof(decimal));
             foreach (DataRow r in Roznice(doksp_id, (ilosc, dost) => ilosc == 0 && dost > 0).Rows)
                 wynik.Rows.Add(r["prefiks"] + " " + r["indeks"], r["ilosc_w_dostawie"]);
             return wynik;

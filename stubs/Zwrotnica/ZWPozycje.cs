@@ -27,7 +27,7 @@ namespace SelroTro.Zwrotnica
                 var zrodlo = Baza.Wiersz("pozycje", "poz_id", z["poz_zr_id"]);
                 decimal cena = zrodlo["cena_netto"].ToDecimal(), ilosc = z["ilosc"].ToDecimal();
                 wynik.Rows.Add(z["status"], zrodlo["dok_id"], z["dok_id"], z["poz_id"], a["prefiks"], a["indeks"], a["nr_stawki_vat"], cena,
-                    Math.Round(cena * ilosc * vat[a["nr_stawki_vat"].ToInt()] / 100, 2), ilosc, "", "", z["art_id"],
+                    Math.Round(cena * ilosc * vat[a["nr_stawki_vat"].ToInt()] / 100, 2, MidpointRounding.AwayFromZero), ilosc, "", "", z["art_id"],
                     Baza.Wiersz("dokumenty", "dok_id", z["dok_id"])["nr_magazynu"], "", a["rodzaj"], DBNull.Value, z["faktura"]);
             }
             return wynik;

@@ -134,6 +134,8 @@ namespace SelroTro.DostawyZwroty.Tests
         {
             string[][] listy = null;
             string plik = Path.Combine(_katalog, "roznice.csv");
+            Baza.Wiersz("pozycje", "poz_id", 2)["ilosc_dok"] = "4.5";
+            Baza.Wiersz("pozycje", "poz_id", 3)["ilosc_dost"] = "2.5";
             Okna.Odpowiedz(f =>
             {
                 listy = new[] { "clvBraki", "clvPlusy", "clvPlusyInne" }.Select(n => Okna.Pole<ContainerListView>(f, n).Items.Cast<ContainerListViewItem>()
@@ -143,10 +145,10 @@ namespace SelroTro.DostawyZwroty.Tests
                 f.Close();
             });
             Okna.Kliknij(_okno, "btRozniceDostaw");
-            Assert.Equal(new[] { "AB 1002 4 1" }, listy[0]);
+            Assert.Equal(new[] { "AB 1002 4,5 1,5" }, listy[0]);
             Assert.Empty(listy[1]);
-            Assert.Equal(new[] { "CD 2001 2  " }, listy[2]);
-            Assert.Contains("AB\t1002\t4\t1\tFV/2026/0101", File.ReadAllText(Path.ChangeExtension(plik, "xls")));
+            Assert.Equal(new[] { "CD 2001 2,5  " }, listy[2]);
+            Assert.Contains("AB\t1002\t4,5\t1,5\tFV/2026/0101", File.ReadAllText(Path.ChangeExtension(plik, "xls")));
         }
 
         [Fact]

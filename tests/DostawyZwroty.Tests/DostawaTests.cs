@@ -85,6 +85,25 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
+        public void D3_AHalfCentOfVatIsRoundedAlikeInTheDialogTheRowAndTheTotals()
+        {
+            Otworz();
+            string[] wartosci = null;
+            Okna.Odpowiedz(Wybierz("AB"), f =>
+            {
+                Okna.Kontrolka<TextBox>(f, "edCenaZakupu").Text = "450,50";
+                Okna.Kontrolka<NumericUpDown>(f, "edIloscDok").Value = 3;
+                Okna.Kontrolka<NumericUpDown>(f, "edIloscDostawy").Value = 3;
+                wartosci = new[] { "edWartVat", "edBrutto" }.Select(n => Okna.Kontrolka<Control>(f, n).Text.Trim()).ToArray();
+                Okna.Kliknij(f, "btZapisz");
+            });
+            Okna.Kliknij(_okno, "btArtykul");
+            Assert.Equal(new[] { "310,85", "1 662,35" }, wartosci);
+            Assert.Equal(wartosci, new[] { 9, 10 }.Select(i => Pozycje.Items[0].SubItems[i].Text.Trim()));
+            Assert.Equal(wartosci, new[] { Pole("edVatPLN"), Pole("edBruttoPLN") });
+        }
+
+        [Fact]
         public void D4_EditingAPositionChangesItsRowAndTheTotals()
         {
             Otworz("200");

@@ -152,9 +152,12 @@ namespace SelroTro.Komponenty.TreeList
             if (pokaz && selected && item.Wiersz.ListView != null) item.Wiersz.EnsureVisible();
         }
 
+        /// <summary>Scrolls the selected row to the top when the list has more rows than it shows (scrolled, or rows past
+        /// its bottom); Mono would otherwise scroll a list that fits past rows it offers no scroll bar for.</summary>
         public void MoveSelectionTop()
         {
-            if (_lv.SelectedItems.Count > 0) _lv.TopItem = _lv.SelectedItems[0];
+            if (_lv.SelectedItems.Count > 0 && (_lv.TopItem != _lv.Items[0] || _lv.Items[_lv.Items.Count - 1].Bounds.Bottom > _lv.ClientSize.Height))
+                _lv.TopItem = _lv.SelectedItems[0];
         }
 
         public void Sort(bool odswiez)

@@ -77,6 +77,7 @@ namespace SelroTro.DostawyZwroty
             pBraki.Visible = _dokumentDostawy.DokBraki_id != 0;
             pPZ.Visible = _dokumentDostawy.Status == 'W';
             WypelnijListePozycji();
+            CheckIf_btConfirmInbound_CanBeVisible();
         }
 
         /// <summary>

@@ -14,18 +14,21 @@ namespace SelroTro.DostawyZwroty
         private NumericUpDown edIlosc;
         private Button btOK;
         private Button btAnuluj;
+        private readonly int _domyslnaIlosc;
 
         public FmDostawaKodyKreskoweIloscDoWydruku(int domyslnaIlosc, string nazwaPozycji, int iloscZDokumentu)
         {
             InitializeComponent();
+            _domyslnaIlosc = domyslnaIlosc;
             lbNazwa.Text = nazwaPozycji;
             lbIloscZDokumentu.Text = "Ilość z dokumentu: " + iloscZDokumentu;
             edIlosc.Value = Math.Max(0, domyslnaIlosc);
         }
 
+        /// <summary>The typed count after OK; otherwise the count the dialog was opened with.</summary>
         public int QuantityValue
         {
-            get { return (int)edIlosc.Value; }
+            get { return DialogResult == DialogResult.OK ? (int)edIlosc.Value : _domyslnaIlosc; }
         }
 
         private void btOK_Click(object sender, EventArgs e)

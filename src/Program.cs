@@ -52,8 +52,8 @@ namespace SelroTro.DostawyZwroty
                     break;
                 case "ceny":
                     var fmCeny = new FmAktualizacjaCen();
-                    fmCeny.ShowDialog();
-                    Console.WriteLine(fmCeny.ZwrocAktualizacjaCenBazowychPZ() + " " + fmCeny.ZwrocAktualizacjeZamowien());
+                    if (fmCeny.ShowDialog() == DialogResult.OK)
+                        Console.WriteLine(fmCeny.ZwrocAktualizacjaCenBazowychPZ() + " " + fmCeny.ZwrocAktualizacjeZamowien());
                     break;
             }
         }

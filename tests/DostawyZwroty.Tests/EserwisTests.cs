@@ -14,7 +14,7 @@ namespace SelroTro.DostawyZwroty.Tests
     public class EserwisTests : TestOknaDostawy
     {
         public EserwisTests() { Otworz("200"); }
-        private bool Wlaczone(string nazwa) => Okna.Pole<ToolStripItem>(_okno, nazwa).Enabled;
+        private bool Wlaczone(string nazwa, Form okno = null) => Okna.Pole<ToolStripItem>(okno ?? _okno, nazwa).Enabled;
 
         private static Action<Form> Komentarz(string tekst, DiffAction akcja) => f =>
         {
@@ -109,8 +109,12 @@ namespace SelroTro.DostawyZwroty.Tests
 
             okno = Okna.Pokaz(Program.OknoDostawy(new[] { "dostawa", "201" }));
             Okna.Kliknij(okno, "tsBtPrzeslijIlosci");
+            Okna.Kliknij(okno, "tsBtPotwiedzDostawe");
             okno.Dispose();
             Assert.Equal("PZ/2/2026", Baza.Wiersz("historia_przyjec", "poz_id", 4)?["numer_dok"]);
+            okno = Okna.Pokaz(Program.OknoDostawy(new[] { "dostawa", "201" }));
+            Assert.False(Wlaczone("tsBtPotwiedzDostawe", okno) || Wlaczone("tsBtPrzeslijIlosci", okno));
+            okno.Dispose();
         }
 
         [Fact]

@@ -367,21 +367,21 @@ namespace SelroTro.DostawyZwroty
             var listOfExportedImportedData = new List<InboundSupply>();
             var pozycjeDostawy = new List<CLPozycjaDostawy>();
             pozycjeDostawy.Add(poz);
-            // pozReg may be null here; the loop only reads from poz, so both entries describe the
-            // main position.
-            pozycjeDostawy.Add(pozReg);
+            // The regeneration position, when there is one, gets an entry of its own.
+            if (pozReg != null)
+                pozycjeDostawy.Add(pozReg);
             foreach (var pozinfo in pozycjeDostawy)
                 {
                 listOfExportedImportedData.Add(new InboundSupply()
                     {
-                    DocumentNumber = GetDocumentNumber(poz.Poz_id.ToString()),
+                    DocumentNumber = GetDocumentNumber(pozinfo.Poz_id.ToString()),
                     ItemsToSaves = new List<InboundSupply.DraftItemsToSave>()
                     {
                     new InboundSupply.DraftItemsToSave()
                     {
-                    PositionId = poz.Poz_id,
-                    Index = poz.Artykul.Indeks,
-                    Prefix = poz.Artykul.Prefiks
+                    PositionId = pozinfo.Poz_id,
+                    Index = pozinfo.Artykul.Indeks,
+                    Prefix = pozinfo.Artykul.Prefiks
                     }
                     }
                     });
@@ -495,10 +495,13 @@ namespace SelroTro.DostawyZwroty
                 wynik = ZapiszDostawe();
 
 
-                // Result codes from ZapiszDostawe: 'b' error, 'o' saved, 'a' cancelled by the user
-                // with the form left open.
+                // Result codes from ZapiszDostawe: 'b' error and 'a' cancelled by the user, both
+                // with the form left open, 'o' saved.
                 if (wynik == 'b')
+                    {
                     _teksty.Blad(702);
+                    return;
+                    }
                 else if (wynik == 'o')
                     DialogResult= DialogResult.OK;
                 else if (wynik == 'a') // anulowanie
@@ -526,11 +529,10 @@ namespace SelroTro.DostawyZwroty
                     sprawdzonoWszystko = false;
                     break;
                     }
-                else
-                    {
-                    mag.UsunBrakiDlaPozycjiPrzyjmowanychPodczasSprawdzania(_dokumentDostawy.DokDost_id, CLUzytkownik.Uzytkownik.Uzyt_id, out lokalizacje);
-                    }
                 }
+            // The document's shortages are removed once, and only when every row was checked.
+            if (sprawdzonoWszystko)
+                mag.UsunBrakiDlaPozycjiPrzyjmowanychPodczasSprawdzania(_dokumentDostawy.DokDost_id, CLUzytkownik.Uzytkownik.Uzyt_id, out lokalizacje);
             // The document is released for editing whether or not every row was checked.
             new Zwrotnica.ZWDokument().ZwolnijDokumentDoEdycji(_dokumentDostawy.DokDost_id, "'Q'", false, CLUzytkownik.Uzytkownik.Uzyt_id); 
             if (sprawdzonoWszystko)

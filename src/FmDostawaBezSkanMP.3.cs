@@ -81,12 +81,14 @@ namespace SelroTro.DostawyZwroty
             }
             else
             {
-                // The document header must be saved first. If that fails, tw_pz keeps the value
-                // from the earlier checks and no partial receipt is made.
+                // The document header must be saved first. If that fails, tw_pz becomes the save
+                // error and no partial receipt is made.
                 if (_dokumentDostawy.Edytuj())
                 {
                     tw_pz = 'o';
                 }
+                else
+                    tw_pz = 'b';
                 if (tw_pz == 'o')
                 {
                     tw_pz = _dokumentDostawy.UtworzCzesciowePZ(zakoncz_pz, fmd.ZwrocUwagi("P"), fmd.ZwrocDrukowanieUwag("P"), _komis, dostawaWTrakciePrzyjecia);
@@ -343,7 +345,7 @@ namespace SelroTro.DostawyZwroty
                     if (numerLinii == 0)
                     {
                         List<string> polaBledne;
-                        polaImportu = AnalizujNaglowekImportu(linia, out polaBledne);
+                        polaImportu = AnalizujNaglowekImportu(linia.Replace("\"", ""), out polaBledne);
                         if (polaBledne != null)
                         {
                             StringBuilder sb = new StringBuilder();
@@ -358,7 +360,7 @@ namespace SelroTro.DostawyZwroty
                             _teksty.Informacja(sb.ToString());
                             return;
                         }
-                        if ((!polaImportu.ContainsKey(PolaImportu.PREFIKS) && !polaImportu.ContainsKey(PolaImportu.INDEKS) && !polaImportu.ContainsKey(PolaImportu.NRMOTONET)) ||
+                        if (((!polaImportu.ContainsKey(PolaImportu.PREFIKS) || !polaImportu.ContainsKey(PolaImportu.INDEKS)) && !polaImportu.ContainsKey(PolaImportu.NRMOTONET)) ||
                             !polaImportu.ContainsKey(PolaImportu.CENA) || !polaImportu.ContainsKey(PolaImportu.ILOŚĆ))
                         {
                             fi.Zamknij();
@@ -609,12 +611,12 @@ namespace SelroTro.DostawyZwroty
             {
                 // Example: "dost.csv" becomes "dost_bledy.csv", or "dost_braki.csv" for missing
                 // articles.
-                plik = plik.Replace(".csv", "_bledy.csv");
+                plik = Path.ChangeExtension(plik, null) + "_bledy" + Path.GetExtension(plik);
                 MessageBox.Show("Wystapił błąd przy imporcie " + lista.Count + " pozycji. Szczegóły w pliku - " + plik);
             }
             else
             {
-                plik = plik.Replace(".csv", "_braki.csv");
+                plik = Path.ChangeExtension(plik, null) + "_braki" + Path.GetExtension(plik);
                 MessageBox.Show("Brak danych " + lista.Count + " artykułów. Szczegóły w pliku - " + plik);
             }
 

@@ -201,9 +201,9 @@ namespace SelroTro.DostawyZwroty
 			decimal.TryParse(edWartosc.Text, out num);
 			decimal num2;
 			decimal.TryParse(edNettoWal.Text, out num2);
-			// An empty or invalid entry parses to 0 and is written back, so the box shows 0
-			// instead of blank text.
-			if (num == 0)
+			// An emptied box shows 0 instead of blank text; a value being typed, such as "0,",
+			// stays as it is.
+			if (edWartosc.Text.Length == 0)
 			{
 				edWartosc.Text = num.ToString();
 			}

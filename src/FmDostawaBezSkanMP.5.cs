@@ -85,10 +85,10 @@ namespace SelroTro.DostawyZwroty
                 FmEditTablePosition fm = new FmEditTablePosition(input);
                 fm.ShowDialog();
 
-                // The database action and screen update run even when the dialog was canceled;
-                // they then use the values read from the selected row.
-                if (!fm.Canceled)
-                    input = fm.ReturnObject();
+                // Nothing is stored or shown when the dialog was canceled.
+                if (fm.Canceled)
+                    return;
+                input = fm.ReturnObject();
 
                 _dbHelper.PerformDatabaseAction(_utilityService, input);                 
 				UpdateCommentAndActionOnScreen(input);

@@ -173,9 +173,10 @@ namespace SelroTro.DostawyZwroty
                 poz.Artykul.PodstawowaCenaZbytu = poz.UstalonaCenaZbytu;
             }
 
-            // This is kept so the in-memory quantity can be restored if saving the edit fails (-1)
-            // or is refused (1).
+            // These are kept so the in-memory quantities can be restored if saving the edit fails
+            // (-1) or is refused (1).
             var iloscWdostawiePrzed = poz.IloscWDostawie;
+            var iloscRegWdostawiePrzed = pozycjaReg != null ? pozycjaReg.IloscWDostawie : 0;
             
             // Cancel is disabled as soon as a change is attempted, even if that change is later
             // rolled back.
@@ -194,14 +195,14 @@ namespace SelroTro.DostawyZwroty
             if (rezultat == -1)
             {
                 _teksty.Blad(700);
-                // Only the main position is rolled back here. The regeneration position keeps its
-                // raised quantity.
                 poz.IloscWDostawie = iloscWdostawiePrzed;
+                if (pozycjaReg != null) pozycjaReg.IloscWDostawie = iloscRegWdostawiePrzed;
             }
             else if (rezultat == 1)
             {
                 _teksty.Uwaga(1908);
                 poz.IloscWDostawie = iloscWdostawiePrzed;
+                if (pozycjaReg != null) pozycjaReg.IloscWDostawie = iloscRegWdostawiePrzed;
             }
 
             // The main row is rebuilt from the first selected item, which AktualizujPozycje
@@ -455,7 +456,11 @@ namespace SelroTro.DostawyZwroty
                         }
                         if (_fmArt.ShowDialog() != DialogResult.OK) return;
                         var art = _fmArt.ZwrocWybranyArtykul();
-                        art.DodajKodKreskowy(_kodKreskowy);
+                        if (!art.DodajKodKreskowy(_kodKreskowy))
+                        {
+                            _teksty.Blad(2236);
+                            return;
+                        }
 
                         _teksty.Informacja(_teksty.ZwrocTekst(1846) + art.PrefiksIndeks);
 

@@ -59,6 +59,12 @@ namespace SelroTro.DostawyZwroty.Tests
             Assert.EndsWith("Nieprawidłowa ilość pól względem nagłówka", bledy[1]);
             Assert.EndsWith("Artykuł nieaktywny", bledy[2]);
             Assert.Equal(new[] { "XX;USL;1;5--> Nie można dodać usługi" }, File.ReadAllLines(Path.Combine(_katalog, "dost_braki.csv"), Encoding.Default));
+
+            string duze = Plik("DODATKI.CSV", "PREFIKS;INDEKS;ILOŚĆ;CENA", "CD;2001;x;1");
+            Okna.Odpowiedz(Przycisk("btProsty"), Okna.Plik(duze), Okna.Wynik(DialogResult.OK));
+            Okna.Kliknij(_okno, "btImport");
+            Assert.Equal(2, File.ReadAllLines(duze, Encoding.Default).Length);
+            Assert.True(File.Exists(Path.Combine(_katalog, "DODATKI_bledy.CSV")));
         }
 
         [Fact]

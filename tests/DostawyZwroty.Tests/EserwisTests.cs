@@ -52,7 +52,7 @@ namespace SelroTro.DostawyZwroty.Tests
             });
             Okna.Kliknij(_okno, "btAddComment");
             Assert.Contains("komentarz", _komunikaty.Single());
-            Assert.Equal("None", Akcja(2));
+            Assert.Null(Akcja(2));
         }
 
         [Fact]

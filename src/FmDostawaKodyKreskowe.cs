@@ -282,7 +282,7 @@ namespace SelroTro.DostawyZwroty
 
         private int OtworzMenuFmDostawaKodyKreskoweDoWydrukuIZwrocIloscDoWydruku(int domyslnaIloscDoWydruku, int iloscZDokumentu, string nazwaPozycji)
         {
-	        var fmDostawaKodyKreskoweIloscDoWydruku = new FmDostawaKodyKreskoweIloscDoWydruku(domyslnaIloscDoWydruku, nazwaPozycji, iloscZDokumentu);
+	        using var fmDostawaKodyKreskoweIloscDoWydruku = new FmDostawaKodyKreskoweIloscDoWydruku(domyslnaIloscDoWydruku, nazwaPozycji, iloscZDokumentu);
             fmDostawaKodyKreskoweIloscDoWydruku.ShowDialog();
 
 	        return fmDostawaKodyKreskoweIloscDoWydruku.QuantityValue;

@@ -20,7 +20,7 @@ namespace SelroTro.DostawyZwroty
                 // current culture.
                 itm.SubItems[1].Text = DateTime.Parse(r["data_dost"].ToString()).ToString();
                 itm.SubItems[2].Text = r["numer_pz"].ToString();
-                itm.SubItems[3].Text = DateTime.Parse(r["data_dost"].ToString()).ToString();
+                itm.SubItems[3].Text = r["data_pz"] == DBNull.Value ? "" : DateTime.Parse(r["data_pz"].ToString()).ToString();
                 itm.SubItems[4].Text = r["uzytkownik"].ToString();
             }
         }

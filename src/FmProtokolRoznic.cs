@@ -120,9 +120,8 @@ namespace SelroTro.DostawyZwroty
                 containerListViewItem.SubItems[0].Text = row["prefiks"].ToString();
                 containerListViewItem.SubItems[1].Text = row["indeks"].ToString();
                 // Surplus is delivered minus document quantity, e.g. ilosc_w_dostawie 12 and ilosc
-                // 10 give 2. Both values must be whole numbers in the current culture, or
-                // int.Parse throws and the form is never built.
-                int num = int.Parse(row["ilosc_w_dostawie"].ToString()) - int.Parse(row["ilosc"].ToString());
+                // 10 give 2.
+                Decimal num = row["ilosc_w_dostawie"].ToDecimal() - row["ilosc"].ToDecimal();
                 containerListViewItem.SubItems[2].Text = row["ilosc"].ToString();
                 containerListViewItem.SubItems[3].Text = num.ToString();
                 containerListViewItem.SubItems[4].Text = row["tirpaleta"].ToString();

@@ -382,8 +382,9 @@ namespace SelroTro.DostawyZwroty
             // reject any positive returned quantity.
             edIloscZwracana.Maximum = poz.Ilosc;
             edIloscDostepna.Text = poz.Ilosc.ToString();
-            edIloscZwracana.Value = poz.Ilosc;
+            // The return price is set before the quantity, whose change computes the totals from it.
             edCenaZwrotu.Text = poz.CenaNetto.ToString("### ### ##0.00");
+            edIloscZwracana.Value = poz.Ilosc;
             edDokumentDostawy.Text = poz.DokDost_numer;
             edFakturaDost.Text = poz.Faktura;
             edDataWystDost.Text = poz.DokDost_data.ToShortDateString();
@@ -506,7 +507,7 @@ namespace SelroTro.DostawyZwroty
                 if (cbCenaOdBazowej.Checked)
                 {
                     cena = ZwrocCeneBazowa();
-                    if (cena == 0) cena = (pozycja as CLPozycjaDostawy).UstalonaCenaBazowa;
+                    if (cena == 0 && pozycja is CLPozycjaDostawy) cena = (pozycja as CLPozycjaDostawy).UstalonaCenaBazowa;
                 }
 
                 if (CLOgolne.MarzaNarzut == MarzaNarzut.MarzaProc)
@@ -794,7 +795,7 @@ namespace SelroTro.DostawyZwroty
         private void btWyborDostawy_Click(object sender, EventArgs e)
         {
             CLArtykul art = artykul == null ? (pozycja as CLPozycjaZwrotu).Artykul : artykul;
-            FmListaDostaw frmListaDostaw = new FmListaDostaw(art, Kontr_id, pozZrid, zwrotMM, false);
+            using FmListaDostaw frmListaDostaw = new FmListaDostaw(art, Kontr_id, pozZrid, zwrotMM, false);
             // On cancel the button stays checked only if a delivery was chosen earlier.
             if (frmListaDostaw.ShowDialog() == DialogResult.Cancel) { btWyborDostawy.Checked = dokDostid != 0; return; }
             btWyborDostawy.Checked = true;
@@ -855,7 +856,7 @@ namespace SelroTro.DostawyZwroty
                 if (cenaZakup == 0) cenaZakup = (pozycja as CLPozycjaDostawy).UstalonaCenaBazowa;
             }
 
-            cenaZakup = this.cbCenaOdBazowej.Checked ? this.ZwrocCeneBazowa() : cenaZakup;
+            cenaZakup = this.cbCenaOdBazowej.Checked && !(pozycja is CLPozycjaDostawy) ? this.ZwrocCeneBazowa() : cenaZakup;
 
             if (CLOgolne.MarzaNarzut == MarzaNarzut.MarzaProc)
             {
@@ -937,7 +938,7 @@ namespace SelroTro.DostawyZwroty
             if (decimal.TryParse(edRegCenaZakupu.Text, out cena) == false)
             {
                 MessageBox.Show("Błędny format danych");
-                edCenaZakupu.Focus();
+                edRegCenaZakupu.Focus();
             }
 
             decimal cenaSugerowana = decimal.Parse(edRegCenaZbytuNetto.Text);
@@ -980,7 +981,7 @@ namespace SelroTro.DostawyZwroty
 
             decimal.TryParse(edRegCenaZbytuNetto.Text, out cenaSugerowana);
 
-            decimal kurs = KursDetaliczny.ZwrocKursyDetaliczne()[artykul.WalutaZbytu];
+            decimal kurs = KursDetaliczny.ZwrocKursyDetaliczne()[regeneracja.WalutaZbytu];
             decimal kurs2 = Kurs;
             decimal przelicznikPrefiksu;
             if (!PrzelicznikiPrefiks.ZwrocPrzelicznikPrefiks().TryGetValue(artykul.Prefiks, out przelicznikPrefiksu)) { przelicznikPrefiksu = 1; }
@@ -1054,16 +1055,17 @@ namespace SelroTro.DostawyZwroty
             decimal.TryParse(edRegCenaZbytuBrutto.Text, out cenaSugerowana);
             this.PrzeliczCenyRegZbytuBrutto(cenaSugerowana);
 
-            decimal nettoPLN = 0;
-            decimal.TryParse(edRegCenaZbytuNettoPLN.Text, out nettoPLN);
+            // The net just derived from the gross, in the deposit's sale currency.
+            decimal netto = 0;
+            decimal.TryParse(edRegCenaZbytuNetto.Text, out netto);
 
             decimal kurs = Kurs;
-            decimal kursPLN = KursDetaliczny.ZwrocKursyDetaliczne()[artykul.WalutaZbytu];
+            decimal kursPLN = KursDetaliczny.ZwrocKursyDetaliczne()[regeneracja.WalutaZbytu];
             if (CLOgolne.MarzaNarzut == MarzaNarzut.Narzut)
             {
                 if (cenaSugerowana != 0)
                 {
-                    decimal narzutProc = ((nettoPLN * kursPLN - cenaZakup * kurs) / (nettoPLN * kursPLN)) * 100;
+                    decimal narzutProc = ((netto * kursPLN - cenaZakup * kurs) / (netto * kursPLN)) * 100;
                     edRegMarza.Text = narzutProc.ToString("##0.00");
                 }
             }
@@ -1071,7 +1073,7 @@ namespace SelroTro.DostawyZwroty
             {
                 if (cenaZakup != 0)
                 {
-                    decimal marzaProc = ((nettoPLN * kursPLN - cenaZakup * kurs) / (cenaZakup * kurs)) * 100;
+                    decimal marzaProc = ((netto * kursPLN - cenaZakup * kurs) / (cenaZakup * kurs)) * 100;
                     edRegMarza.Text = marzaProc.ToString("##0.00");
                 }
             }
@@ -1103,7 +1105,7 @@ namespace SelroTro.DostawyZwroty
             if (decimal.Parse(edRegCenaZakupu.Text) == 0) { return; }
 
             decimal kurs = Kurs;
-            decimal kursW = KursExportowy.ZwrocKursyExportowe()[regeneracja.WalutaZbytu];
+            decimal kursW = KursDetaliczny.ZwrocKursyDetaliczne()[regeneracja.WalutaZbytu];
             decimal przelicznikPrefiksu;
             if (!PrzelicznikiPrefiks.ZwrocPrzelicznikPrefiks().TryGetValue(artykul.Prefiks, out przelicznikPrefiksu)) { przelicznikPrefiksu = 1; }
 

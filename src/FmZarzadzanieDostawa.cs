@@ -83,8 +83,10 @@ namespace SelroTro.DostawyZwroty
         {
             if (clvPositions.SelectedItems.Any())
             {
-                var editTablePositionWindow = new FmEditTablePosition(_utility.GetSelectedPositionAsTableInput(clvPositions));
+                using var editTablePositionWindow = new FmEditTablePosition(_utility.GetSelectedPositionAsTableInput(clvPositions));
                 editTablePositionWindow.ShowDialog();
+                // A canceled edit changes no row.
+                if (editTablePositionWindow.Canceled) return;
 
                 // The single edited value is copied onto every selected row, so a multi-row
                 // selection gets one shared comment and action.

@@ -97,9 +97,9 @@ namespace SelroTro.DostawyZwroty.MvpImportFa
             var indeksPrefiksu = ZwrocIndeksPola("PREFIKS");
             var indeksIndeksu = ZwrocIndeksPola("INDEKS");
             var indeksSymbolu = ZwrocIndeksPola("SYMBOL");
-            // Without a symbol column no mapping can be keyed, so nothing is collected. The prefix
-            // and index columns are assumed present once the symbol column is found.
-            if (indeksSymbolu == -1) return;
+            // Without a symbol column no mapping can be keyed, and without both the prefix and the
+            // index columns no article can be read, so nothing is collected.
+            if (indeksSymbolu == -1 || indeksPrefiksu == -1 || indeksIndeksu == -1) return;
 
             foreach (System.Data.DataRow row in _modelPliku.ZawartoscPliku.Rows)
             {

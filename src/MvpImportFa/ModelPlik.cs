@@ -53,18 +53,19 @@ namespace SelroTro.DostawyZwroty.MvpImportFa
             // field with Polish letters match the constants.
             using (StreamReader sr = new StreamReader(sciezka, Encoding.GetEncoding("Windows-1250")))
             {
-                var linia = sr.ReadLine();
+                // An empty file has no header line and gives a model without file columns.
+                var linia = sr.ReadLine() ?? "";
                 string[] pola = linia.Split(separator);
                 model.ImportId = 0;
 
                 // Field ids start at 1 and an id minus one is the column position in each data
-                // line. Empty headers are skipped without taking an id, which shifts later columns
-                // against the line when a header cell is empty.
+                // line. Empty headers get no field but still take their id, so later columns keep
+                // their position in the line.
                 int i = 1;
                 bool czyIdentyfikujacePola = false;
                 foreach (string pole in pola)
                 {
-                    if (string.IsNullOrEmpty(pole)) continue;
+                    if (string.IsNullOrEmpty(pole)) { i++; continue; }
 
                     var poleorg = pole.ToUpper();
                     string polepb;
@@ -166,22 +167,22 @@ namespace SelroTro.DostawyZwroty.MvpImportFa
                     var val = linia[index].Replace("\"", "");
                     if (pole.TypDanych == Type.GetType("System.Decimal"))
                     {
-                        wiersz[index] = val.ToDecimal();
+                        wiersz[pole.PoleOrg] = val.ToDecimal();
                     }
                     else
                     {
-                        wiersz[index] = val;
+                        wiersz[pole.PoleOrg] = val;
                     }
                 }
 
                 // For the symbol field, a saved mapping for this supplier, returned as prefix and
-                // index split by a bar, is written into the last two columns, which are assumed to
-                // be the prefix and index columns.
+                // index split by a bar, is written into the last two columns when they are the
+                // prefix and index columns appended to a file without them.
                 if (pole.PoleOrg == "SYMBOL" || pole.PolePb == "SYMBOL")
                 {
-                    string symbol = (string)wiersz[index].ToString();
+                    string symbol = (string)wiersz[pole.PoleOrg].ToString();
                     var dane = zwd.ZwrocArtykulNaPodstawieSymbolu(kontrId, symbol);
-                    if (dane != null)
+                    if (dane != null && modelPlik.PolaZPliku[modelPlik.PolaZPliku.Count - 1].WyborArtykulu)
                     {
                         var tablicaliniidanych = dane.Split('|');
                         var prefiks = tablicaliniidanych[0];

@@ -17,11 +17,11 @@ namespace SelroTro.Zwrotnica
     {
         private static readonly string[] Historia = { "id", "numer_dok", "uzyt_id", "potwierdzony", "poz_id", "prefiks", "indeks", "komentarz", "akcja", "ilosc" };
 
-        /// <summary>Other deliveries of the same supplier with this invoice number: numer_dost, data_dost, numer_pz, uzytkownik.</summary>
+        /// <summary>Other deliveries of the same supplier with this invoice number: numer_dost, data_dost, numer_pz, data_pz (null before a PZ), uzytkownik.</summary>
         public DataTable SprawdzNumerFakturyDostawcy(string numer, int doksp_id)
         {
             var wynik = new DataTable();
-            foreach (var k in new[] { "numer_dost", "data_dost", "numer_pz", "uzytkownik" }) wynik.Columns.Add(k);
+            foreach (var k in new[] { "numer_dost", "data_dost", "numer_pz", "data_pz", "uzytkownik" }) wynik.Columns.Add(k);
             Baza.Tabela("dokumenty", CLDokumentDostawy.Kolumny);
             int kontr = Baza.Wiersz("dokumenty", "dok_id", doksp_id)?["kontr_id"].ToInt() ?? 0;
             var uzytkownicy = Uzytkownicy.ZwrocUzytkownikow();
@@ -29,7 +29,7 @@ namespace SelroTro.Zwrotnica
                 .Where(d => d["rodzaj"].ToString() == "SP" && d["dok_id"].ToInt() != doksp_id && (kontr == 0 || d["kontr_id"].ToInt() == kontr)))
             {
                 string pz = string.Join(", ", Baza.Wiersze("pozycje", "dok_id", d["dok_id"]).Select(p => p["numer_pz"].ToString()).Where(n => n != "").Distinct());
-                wynik.Rows.Add(d["numer"], d["data_wystawienia"], pz, uzytkownicy.TryGetValue(d["uzyt_id"].ToInt(), out var u) ? u : "");
+                wynik.Rows.Add(d["numer"], d["data_wystawienia"], pz, Baza.Wiersz("dokumenty", "dok_id", d["dok_pz_id"])?["data_wystawienia"], uzytkownicy.TryGetValue(d["uzyt_id"].ToInt(), out var u) ? u : "");
             }
             return wynik;
         }

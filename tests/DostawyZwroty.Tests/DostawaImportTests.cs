@@ -110,6 +110,18 @@ namespace SelroTro.DostawyZwroty.Tests
             });
             Okna.Kliknij(_okno, "btImport");
             Assert.Equal(new[] { "1001", "1002", "2001", "2001", "2001" }, Indeksy);
+
+            // An empty header cell keeps the later columns in place, and a file's own prefix and
+            // index are not overwritten by the symbol's mapping.
+            string wlasne = Plik("fa2.csv", "PREFIKS;INDEKS;;ILOŚĆ;CENA;SYMBOL", "AB;1002;uwaga;6;7,00;S-77");
+            Okna.Odpowiedz(Przycisk("btZaawansowany"), f =>
+            {
+                Okna.Odpowiedz(Okna.Plik(wlasne));
+                Okna.Kliknij(f, "btWybierzPlik");
+                Okna.Kliknij(f, "btImportuj");
+            });
+            Okna.Kliknij(_okno, "btImport");
+            Assert.Equal(new[] { "1002", "6", "7,00" }, new[] { 3, 4, 6 }.Select(i => Pozycje.Items[5].SubItems[i].Text.Trim()));
         }
 
         [Fact]
@@ -142,6 +154,7 @@ namespace SelroTro.DostawyZwroty.Tests
             string plik = Path.Combine(_katalog, "roznice.csv");
             Baza.Wiersz("pozycje", "poz_id", 2)["ilosc_dok"] = "4.5";
             Baza.Wiersz("pozycje", "poz_id", 3)["ilosc_dost"] = "2.5";
+            Baza.Wiersz("pozycje", "poz_id", 1)["ilosc_dost"] = "10.5";
             Okna.Odpowiedz(f =>
             {
                 listy = new[] { "clvBraki", "clvPlusy", "clvPlusyInne" }.Select(n => Okna.Pole<ContainerListView>(f, n).Items.Cast<ContainerListViewItem>()
@@ -152,7 +165,7 @@ namespace SelroTro.DostawyZwroty.Tests
             });
             Okna.Kliknij(_okno, "btRozniceDostaw");
             Assert.Equal(new[] { "AB 1002 4,5 1,5" }, listy[0]);
-            Assert.Empty(listy[1]);
+            Assert.Equal(new[] { "AB 1001 10 0,5" }, listy[1]);
             Assert.Equal(new[] { "CD 2001 2,5  " }, listy[2]);
             Assert.Contains("AB\t1002\t4,5\t1,5\tFV/2026/0101", File.ReadAllText(Path.ChangeExtension(plik, "xls")));
         }

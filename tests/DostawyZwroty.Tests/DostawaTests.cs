@@ -104,6 +104,46 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
+        public void D3_D4_MarginsFromTheBasePriceAndOfTheCoreDepositWithoutANewBasePrice()
+        {
+            Baza.Dodaj("ustawienia", "klucz", "PrzeliczDetalDostawa", "wartosc", "T");
+            Otworz("200");
+            string[] marze = null;
+            Okna.Odpowiedz(f =>
+            {
+                Okna.Kontrolka<ListView>(f, "lvLista").Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "2002").Selected = true;
+                Okna.Kliknij(f, "btWybierz");
+            }, f =>
+            {
+                Okna.Kontrolka<CheckBox>(f, "cbCenaOdBazowej").Checked = true;
+                Okna.Kontrolka<TextBox>(f, "edCenaZakupu").Text = "300,00";
+                Okna.Wywolaj(f, "edCenaZakupu_Leave", null, EventArgs.Empty);
+                Okna.Kontrolka<TextBox>(f, "edRegCenaZakupu").Text = "80,00";
+                Okna.Kontrolka<TextBox>(f, "edRegCenaZbytuBrutto").Text = "184,50";
+                Okna.Wywolaj(f, "edRegCenaZbytuBrutto_Leave", null, EventArgs.Empty);
+                marze = new[] { Okna.Kontrolka<TextBox>(f, "edRegMarza").Text };
+                Okna.Kliknij(f, "btAnuluj");
+            });
+            Okna.Kliknij(_okno, "btArtykul");
+            Assert.Equal(new[] { "87,50" }, marze);
+
+            // The position's own base price (the article's current one) stands in for no new one.
+            Baza.Wiersz("pozycje", "poz_id", 2)["cena_bazowa"] = "70";
+            Baza.Wiersz("pozycje", "poz_id", 2)["cena_od_bazowej"] = "T";
+            _okno.Dispose();
+            Otworz("200");
+            Okna.Odpowiedz(f =>
+            {
+                Okna.Kontrolka<TextBox>(f, "edCenaZbytuBr").Text = "110,70";
+                Okna.Wywolaj(f, "edCenaZbytuBr_Leave", null, EventArgs.Empty);
+                marze = new[] { Okna.Kontrolka<TextBox>(f, "edMarzaNarzut").Text };
+                Okna.Kliknij(f, "btAnuluj");
+            });
+            Okna.KliknijWiersz(Pozycje, 1, false, 2);
+            Assert.Equal(new[] { "28,57" }, marze);
+        }
+
+        [Fact]
         public void D4_EditingAPositionChangesItsRowAndTheTotals()
         {
             Otworz("200");
@@ -217,14 +257,14 @@ namespace SelroTro.DostawyZwroty.Tests
             string[] wczesniejsze = null;
             Okna.Odpowiedz(f =>
             {
-                wczesniejsze = Okna.Kontrolka<ContainerListView>(f, "clvDostawy").Items.Cast<ContainerListViewItem>().Select(i => i.SubItems[0].Text).ToArray();
+                wczesniejsze = Okna.Kontrolka<ContainerListView>(f, "clvDostawy").Items.Cast<ContainerListViewItem>().Select(i => i.SubItems[0].Text + " " + i.SubItems[3].Text).ToArray();
                 f.Close();
             });
             var numer = Okna.Pole<TextBox>(_okno, "edNumerFakDost");
             numer.Text = "FV/2026/0007\t";
             Okna.Wywolaj(_okno, "edNumerFakDost_Leave", null, EventArgs.Empty);
             Assert.Equal("FV/2026/0007", numer.Text);
-            Assert.Equal(new[] { "SP/2/2026" }, wczesniejsze);
+            Assert.Equal(new[] { "SP/2/2026 05.12.2026 00:00:00" }, wczesniejsze);
 
             Okna.Kliknij(_okno, "btAnuluj");
             Okna.Przeladuj();

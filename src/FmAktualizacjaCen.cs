@@ -19,6 +19,7 @@ namespace SelroTro.DostawyZwroty
         public FmAktualizacjaCen()
         {
             InitializeComponent();
+            chbAktualizacjaZamowien_CheckedChanged(null, null);
         }
 
         /// <summary>

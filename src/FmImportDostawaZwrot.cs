@@ -137,7 +137,7 @@ namespace SelroTro.DostawyZwroty {
             if (!sytuacjaJednoznaczna) {
                 CLArtykul artykul = new CLArtykul(artId);
                 WypelnijDaneMagazynowe(artykul);
-                FmListaDostaw listaDostaw = new FmListaDostaw(artykul, Kontr_id, 0, _zwrotMM, true);
+                using FmListaDostaw listaDostaw = new FmListaDostaw(artykul, Kontr_id, 0, _zwrotMM, true);
                 if (listaDostaw.ShowDialog() == DialogResult.OK) {
                     wybraneDostawy = listaDostaw.ZwrocWybraneDostawy();
                 }

@@ -275,12 +275,12 @@ namespace SelroTro.DostawyZwroty
             dokDostNumer = dr["numer"].ToString();
             dokDostData = DateTime.Parse(dr["data_wprowadzenia"].ToString());
             pozZrid = int.Parse( dr["poz_id"].ToString() );
-            // pozRegZrid and tabelaKursow_id are not reset. They keep earlier values when their
-            // columns are null.
+            // pozRegZrid and tabelaKursow_id are 0 when their columns are null.
             if(!dr.IsNull("reg_id"))
             {
                 pozRegZrid = int.Parse(dr["reg_id"].ToString());
             }
+            else pozRegZrid = 0;
             faktura = dr["nr_fakt_dostawcy"].ToString();
             decimal cena = decimal.Parse( dr["cena"].ToString() );
             kurs = decimal.Parse(dr["kurs"].ToString());
@@ -294,6 +294,7 @@ namespace SelroTro.DostawyZwroty
                 kontrahent = CLKontrahent.ZaladujKontrahenta( int.Parse( dr["kontr_id"].ToString() ) );
             
             }     
+            else kontrahent = null;
                  
             // With no stock left on the delivery, the full delivered quantity is used and the mode
             // becomes a correction.
@@ -310,6 +311,7 @@ namespace SelroTro.DostawyZwroty
             {
                 tabelaKursow_id = int.Parse(dr["id_tabeli_kursu"].ToString());
             }
+            else tabelaKursow_id = 0;
 
             // A correction needs confirmation. On No, DialogResult stays unset so the dialog
             // remains open, but the public fields already hold the chosen row's values.

@@ -454,12 +454,12 @@ namespace SelroTro.DostawyZwroty
                 //Badanie które pozycje zostały zaakceptowane
                 var protocolAccepted = response.CreateProtocolFromItemsResponse.Where(p => p.WasPositionAccepted()).Select(p => p.ReturnItemId).ToArray();
                 // The protocol is inserted first, because the next step links positions to its
-                // ProtocolId. Every sent position is linked. Only the accepted ReturnItemIds are
-                // passed for deletion.
+                // ProtocolId. Only the accepted positions are linked and passed for deletion; the
+                // rejected ones stay to be sent again.
                 if (protocolAccepted.Length > 0)
                 {
                     _returnsAndComplaintsRepository.InsertReturnProtocol(protocolReturnPH);
-                    _returnsAndComplaintsRepository.UpdatePositionReturnsPHProtocol(returnPositions.Select(p => p.PositionId).ToArray(), protocolReturnPH.ProtocolId);
+                    _returnsAndComplaintsRepository.UpdatePositionReturnsPHProtocol(returnPositions.Where(p => protocolAccepted.Contains(p.PositionReturnIdMP)).Select(p => p.PositionId).ToArray(), protocolReturnPH.ProtocolId);
                     _returnsAndComplaintsRepository.DeletePositionReturnsPH(protocolAccepted);
                     //Zwiększenie liczby utworzonych dokumentów
                     utworzoneDokumenty++;

@@ -71,7 +71,7 @@ namespace SelroTro.DostawyZwroty.Utilities
 		{
 			// Accepted positions with the same prefix, index and invoice are summed, e.g.
 			// quantities 2 and 3 match a correction quantity of -5 or 5.
-			if (Math.Abs(el.QuantityAfterCorrection) == existinPosition.Sum(s => s.QuantityAfterCorrection))
+			if (Math.Abs(el.QuantityCorrected) == existinPosition.Sum(s => s.QuantityCorrected))
 			{
 				return el.Price == existinPosition.Sum(s => s.Price);
 			}
@@ -103,7 +103,7 @@ namespace SelroTro.DostawyZwroty.Utilities
 						var pos = commonPosition.First();
 						// When quantities differ, the correction price is scaled to the position
 						// quantity, e.g. price 100 for 4 pieces against a position of 2 gives 50.
-						if (el.Ilosc != Math.Abs(pos.QuantityCorrected) && CountPositionValue(pos, el) == el.Cena)
+						if (el.Ilosc != Math.Abs(pos.QuantityCorrected) && pos.QuantityCorrected != 0 && CountPositionValue(pos, el) == el.Cena)
 						{
 							AddToLists(commonPositions, el);
 						}
@@ -120,8 +120,8 @@ namespace SelroTro.DostawyZwroty.Utilities
 		}
 
 		/// <summary>
-		/// Divides by the position quantity and then by the ratio, so a zero position quantity or a
-		/// zero corrected quantity throws DivideByZeroException.
+		/// Divides by the position quantity and then by the ratio, so a zero position quantity
+		/// throws DivideByZeroException; a zero corrected quantity is never passed in.
 		/// </summary>
 		private decimal CountPositionValue(CLDelivererCorrection existingElement, CLPozycja el)
 		{

@@ -66,7 +66,7 @@ namespace SelroTro.DostawyZwroty.Tests
             Okna.Kliknij(_okno, "createProtocolFromReturnPositionsBt");
             Assert.Equal("Dodano do protokołu dla 1 artykułów" + Environment.NewLine + "Odrzucono przez dostawcę dla 1 artykułów", _komunikaty[0]);
             Assert.Equal("Utworzono 1 dokument protokołu zwrotu.", _komunikaty[1]);
-            Assert.Empty(Wiersze("clvReturnPositions"));
+            Assert.Equal(new[] { "1002 Zgłoszona" }, Wiersze("clvReturnPositions"));
             Assert.Null(Baza.Wiersz("zwroty_ph", "position_id", 1));
             Assert.Equal(new[] { "1" }, Okna.Pole<ContainerListView>(_okno, "clvProtocols").Items.Cast<ContainerListViewItem>().Select(i => i.SubItems[0].Text));
             Assert.StartsWith("%PDF", File.ReadAllText(_pdf));

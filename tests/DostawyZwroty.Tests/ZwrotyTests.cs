@@ -108,13 +108,14 @@ namespace SelroTro.DostawyZwroty.Tests
             var import = new ImportPositionForZD(new ZWPozycje(), 10, new CLKomunikaty());
             var korekty = new[]
             {
-                new CLDelivererCorrection { Prefix = "CD", Index = "2001", InvoiceNumber = "FV/2026/0007", Price = 7.90m, QuantityCorrected = -3 },
+                new CLDelivererCorrection { Prefix = "CD", Index = "2001", InvoiceNumber = "FV/2026/0007", Price = 7.90m, QuantityCorrected = -3, QuantityAfterCorrection = 1 },
                 new CLDelivererCorrection { Prefix = "AB", Index = "1001", InvoiceNumber = "FV/2026/0007", Price = 11m, QuantityCorrected = -2 },
+                new CLDelivererCorrection { Prefix = "AB", Index = "1001", InvoiceNumber = "FV/2026/0001", Price = 11m, QuantityCorrected = 0 },
             };
             var pozycje = import.GetPositions(korekty, new[] { dok.DokWZD_id }).ToList();
             Assert.Equal(new[] { "CD 2001 FV/2026/0007" }, pozycje.Select(p => p.Prefiks + " " + p.Indeks + " " + p.NumerSp));
             Assert.Single(import.UsedPosition);
-            Assert.Equal(new[] { "1001" }, import.NotImportedPositions(korekty).Select(k => k.Index));
+            Assert.Equal(new[] { "1001", "1001" }, import.NotImportedPositions(korekty).Select(k => k.Index));
         }
     }
 }

@@ -122,6 +122,20 @@ namespace SelroTro.DostawyZwroty.Tests
             });
             Okna.Kliknij(_okno, "btImport");
             Assert.Equal(new[] { "1002", "6", "7,00" }, new[] { 3, 4, 6 }.Select(i => Pozycje.Items[5].SubItems[i].Text.Trim()));
+
+            // A symbol with a prefix but no index column saves no mapping; the import then asks for the index.
+            var komunikaty = new List<string>();
+            Okna.Odpowiedz(f =>
+            {
+                Okna.Kliknij(f, "btZaawansowany");
+                if (f.DialogResult == DialogResult.None) f.Close();
+            }, f =>
+            {
+                Okna.Kliknij(f, "btWybierzPlik");
+                Okna.Kliknij(f, "btImportuj");
+            }, Okna.Plik(Plik("fa3.csv", "SYMBOL;PREFIKS;ILOŚĆ;CENA", "S-78;AB;1;2,00")), Okna.Wynik(DialogResult.OK, komunikaty));
+            Okna.Kliknij(_okno, "btImport");
+            Assert.Contains("Wymagane pola", komunikaty.Single());
         }
 
         [Fact]

@@ -108,7 +108,7 @@ namespace SelroTro.DostawyZwroty.Tests
         {
             Baza.Dodaj("ustawienia", "klucz", "PrzeliczDetalDostawa", "wartosc", "T");
             Otworz("200");
-            string[] marze = null;
+            string marza = null;
             Okna.Odpowiedz(f =>
             {
                 Okna.Kontrolka<ListView>(f, "lvLista").Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "2002").Selected = true;
@@ -121,11 +121,11 @@ namespace SelroTro.DostawyZwroty.Tests
                 Okna.Kontrolka<TextBox>(f, "edRegCenaZakupu").Text = "80,00";
                 Okna.Kontrolka<TextBox>(f, "edRegCenaZbytuBrutto").Text = "184,50";
                 Okna.Wywolaj(f, "edRegCenaZbytuBrutto_Leave", null, EventArgs.Empty);
-                marze = new[] { Okna.Kontrolka<TextBox>(f, "edRegMarza").Text };
+                marza = Okna.Kontrolka<TextBox>(f, "edRegMarza").Text;
                 Okna.Kliknij(f, "btAnuluj");
             });
             Okna.Kliknij(_okno, "btArtykul");
-            Assert.Equal(new[] { "87,50" }, marze);
+            Assert.Equal("87,50", marza);
 
             // The position's own base price (the article's current one) stands in for no new one.
             Baza.Wiersz("pozycje", "poz_id", 2)["cena_bazowa"] = "70";
@@ -136,11 +136,11 @@ namespace SelroTro.DostawyZwroty.Tests
             {
                 Okna.Kontrolka<TextBox>(f, "edCenaZbytuBr").Text = "110,70";
                 Okna.Wywolaj(f, "edCenaZbytuBr_Leave", null, EventArgs.Empty);
-                marze = new[] { Okna.Kontrolka<TextBox>(f, "edMarzaNarzut").Text };
+                marza = Okna.Kontrolka<TextBox>(f, "edMarzaNarzut").Text;
                 Okna.Kliknij(f, "btAnuluj");
             });
             Okna.KliknijWiersz(Pozycje, 1, false, 2);
-            Assert.Equal(new[] { "28,57" }, marze);
+            Assert.Equal("28,57", marza);
         }
 
         [Fact]

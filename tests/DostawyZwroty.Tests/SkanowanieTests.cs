@@ -36,22 +36,19 @@ namespace SelroTro.DostawyZwroty.Tests
             Skanuj("5901234123458");
             Assert.Equal("[komunikat 1456]", _komunikaty.Single());
 
-            Okna.Odpowiedz(Okna.Wynik(DialogResult.Yes), f =>
+            Action<Form> wybierz2001 = f =>
             {
                 Okna.Kontrolka<ListView>(f, "lvLista").Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "2001").Selected = true;
                 Okna.Kliknij(f, "btWybierz");
-            }, Okna.Wynik(DialogResult.OK));
+            };
+            Okna.Odpowiedz(Okna.Wynik(DialogResult.Yes), wybierz2001, Okna.Wynik(DialogResult.OK));
             Skanuj("MP5012345678900");
             Assert.Equal("CD|2001", new Zwrotnica.ZWArtykul().ZwrocPrefiksIndeksKodKreskowy("5012345678900"));
             Assert.Equal("3", Pozycje.Items[2].SubItems[5].Text);
 
             // A code still linked to a removed article can't be linked again: the scan stops there.
             Baza.Dodaj("kody_kreskowe", "kod", "4012345678901", "art_id", 99);
-            Okna.Odpowiedz(Okna.Wynik(DialogResult.Yes), f =>
-            {
-                Okna.Kontrolka<ListView>(f, "lvLista").Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "2001").Selected = true;
-                Okna.Kliknij(f, "btWybierz");
-            }, Okna.Wynik(DialogResult.OK, _komunikaty));
+            Okna.Odpowiedz(Okna.Wynik(DialogResult.Yes), wybierz2001, Okna.Wynik(DialogResult.OK, _komunikaty));
             Skanuj("4012345678901");
             Assert.Equal("[komunikat 2236]", _komunikaty.Last());
             Assert.Equal("3", Pozycje.Items[2].SubItems[5].Text);

@@ -52,8 +52,14 @@ namespace SelroTro.DostawyZwroty {
             btZamknij.Enabled = false;
             // The return document is switched to the chosen warehouse before any line is added to
             // it.
-            DokWzD.ZmienMagazynNaNowymWzD(NrMagazynu);
-            ImportZwrotow(openFileDialog.FileName);
+            try {
+                DokWzD.ZmienMagazynNaNowymWzD(NrMagazynu);
+                ImportZwrotow(openFileDialog.FileName);
+            } finally {
+                btExportImp.Enabled = true;
+                btExportNieImp.Enabled = true;
+                btZamknij.Enabled = true;
+            }
         }
 
         private void ImportZwrotow(string sciezka) {
@@ -116,9 +122,6 @@ namespace SelroTro.DostawyZwroty {
                     }
                 }
             }
-            btExportImp.Enabled = true;
-            btExportNieImp.Enabled = true;
-            btZamknij.Enabled = true;
             listBox1.Items.Add("IMPORT ZAKOŃCZONY");
         }
 

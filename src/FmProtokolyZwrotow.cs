@@ -153,31 +153,37 @@ namespace SelroTro.DostawyZwroty
                 return;
             }
             
-            var response = _ieService.VerifyReturnPHPositionStatus(positionIdsMP.ToArray());
-            var positionsToUpdate = new List<PositionReturnPHDto>();
-            foreach (var pozycjaDoZwrotu in response.ReturnItemsStatus)
+            try
             {
-                // Service item ids come back as values that need Convert.ToInt32 before they can
-                // be matched against PositionReturnIdMP.
-                var position = _positions.FirstOrDefault(p => p.PositionReturnIdMP == Convert.ToInt32(pozycjaDoZwrotu.ReturnItemId));
-
-                PositionReturnPHDto p = new PositionReturnPHDto()
+                var response = _ieService.VerifyReturnPHPositionStatus(positionIdsMP.ToArray());
+                var positionsToUpdate = new List<PositionReturnPHDto>();
+                foreach (var pozycjaDoZwrotu in response.ReturnItemsStatus)
                 {
-                    PositionId = position.PositionId,
-                    PositionReturnIdMP = position.PositionReturnIdMP,
-                    Quantity = position.Quantity,
-                    Status = Convert.ToInt32(pozycjaDoZwrotu.ItemStatusCode),
-                    WzdId = position.WzdId,
-                    InvoiceName = position.InvoiceName
-                };
+                    // Service item ids come back as values that need Convert.ToInt32 before they can
+                    // be matched against PositionReturnIdMP.
+                    var position = _positions.FirstOrDefault(p => p.PositionReturnIdMP == Convert.ToInt32(pozycjaDoZwrotu.ReturnItemId));
 
-                positionsToUpdate.Add(p);
+                    PositionReturnPHDto p = new PositionReturnPHDto()
+                    {
+                        PositionId = position.PositionId,
+                        PositionReturnIdMP = position.PositionReturnIdMP,
+                        Quantity = position.Quantity,
+                        Status = Convert.ToInt32(pozycjaDoZwrotu.ItemStatusCode),
+                        WzdId = position.WzdId,
+                        InvoiceName = position.InvoiceName
+                    };
+
+                    positionsToUpdate.Add(p);
+                }
+                _returnsAndComplaintsRepository.UpdatePositionReturnsPHStatus(positionsToUpdate.ToArray());
+                // Reloading replaces _positions and rebuilds both lists, so the grids show the new
+                // status messages.
+                LoadPositionsData();
             }
-            _returnsAndComplaintsRepository.UpdatePositionReturnsPHStatus(positionsToUpdate.ToArray());
-            // Reloading replaces _positions and rebuilds both lists, so the grids show the new
-            // status messages.
-            LoadPositionsData();
-            fmProgress.Zamknij();
+            finally
+            {
+                fmProgress.Zamknij();
+            }
         }
 
         private void LoadData()

@@ -46,7 +46,7 @@ namespace SelroTro.DostawyZwroty
 			lbVatPLNOpis = new System.Windows.Forms.Label();
 			lbIloscOpis = new System.Windows.Forms.Label();
 			lbNettoWalOpis = new System.Windows.Forms.Label();
-			contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(components);
+			cmsPozycja = new System.Windows.Forms.ContextMenuStrip(components);
 			pDostSprMag = new System.Windows.Forms.Panel();
 			btAnulujSprMag = new System.Windows.Forms.Button();
 			edDostSprMagData = new System.Windows.Forms.Label();
@@ -82,9 +82,9 @@ namespace SelroTro.DostawyZwroty
 			btOtworzArtykul = new System.Windows.Forms.ToolStripButton();
 			toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			btImport = new System.Windows.Forms.ToolStripButton();
-			toolStripDropDownButton1 = new System.Windows.Forms.ToolStripDropDownButton();
+			btExport = new System.Windows.Forms.ToolStripDropDownButton();
 			btExportPoz = new System.Windows.Forms.ToolStripMenuItem();
-			btExpotPlusow = new System.Windows.Forms.ToolStripMenuItem();
+			btExportPlusow = new System.Windows.Forms.ToolStripMenuItem();
 			toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
 			btMarzaLiniowa = new System.Windows.Forms.ToolStripButton();
 			toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
@@ -107,18 +107,18 @@ namespace SelroTro.DostawyZwroty
 			tsbESerwis = new System.Windows.Forms.ToolStripDropDownButton();
 			tsBListaBrakow = new System.Windows.Forms.ToolStripMenuItem();
 			tsBtPrzeslijIlosci = new System.Windows.Forms.ToolStripMenuItem();
-			tsBtPotwiedzDostawe = new System.Windows.Forms.ToolStripMenuItem();
+			tsBtPotwierdzDostawe = new System.Windows.Forms.ToolStripMenuItem();
 			btAddComment = new System.Windows.Forms.ToolStripButton();
 			btHistoria = new System.Windows.Forms.Button();
 			toolTip1 = new System.Windows.Forms.ToolTip(components);
 			btDostawaSprawdzona = new System.Windows.Forms.Button();
 			label1 = new System.Windows.Forms.Label();
 			lbMagazynDocelowy = new System.Windows.Forms.Label();
-			label2 = new System.Windows.Forms.Label();
+			lbKsefOpis = new System.Windows.Forms.Label();
 			edNumerFakDost = new Komponenty.RestrictedTextBox();
 			edKsef = new Komponenty.RestrictedTextBox();
 			edUwagi = new Komponenty.RestrictedTextBox();
-			filterTextBox1 = new Komponenty.TreeList.FilterTextBox();
+			filtrPozycji = new Komponenty.TreeList.FilterTextBox();
 			clvPozycje = new Komponenty.TreeList.ContainerListView();
 			containerListViewColumnHeader4 = new Komponenty.TreeList.ContainerListViewColumnHeader();
 			containerListViewColumnHeader5 = new Komponenty.TreeList.ContainerListViewColumnHeader();
@@ -176,7 +176,7 @@ namespace SelroTro.DostawyZwroty
 			// pageDostawa
 			// 
 			pageDostawa.Controls.Add(edKsef);
-			pageDostawa.Controls.Add(label2);
+			pageDostawa.Controls.Add(lbKsefOpis);
 			pageDostawa.Controls.Add(pSkan);
 			pageDostawa.Controls.Add(edData);
 			pageDostawa.Controls.Add(lbDataWystDok);
@@ -416,7 +416,7 @@ namespace SelroTro.DostawyZwroty
 			// 
 			gbDostawa.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			gbDostawa.Controls.Add(panel3);
-			gbDostawa.Controls.Add(filterTextBox1);
+			gbDostawa.Controls.Add(filtrPozycji);
 			gbDostawa.Controls.Add(clvPozycje);
 			gbDostawa.Controls.Add(pDostSprMag);
 			gbDostawa.Location = new System.Drawing.Point(3, 5);
@@ -586,11 +586,11 @@ namespace SelroTro.DostawyZwroty
 			lbNettoWalOpis.TabIndex = 21;
 			lbNettoWalOpis.Text = "netto eur";
 			// 
-			// contextMenuStrip1
+			// cmsPozycja
 			// 
-			contextMenuStrip1.ImageScalingSize = new System.Drawing.Size(20, 20);
-			contextMenuStrip1.Name = "contextMenuStrip1";
-			contextMenuStrip1.Size = new System.Drawing.Size(61, 4);
+			cmsPozycja.ImageScalingSize = new System.Drawing.Size(20, 20);
+			cmsPozycja.Name = "cmsPozycja";
+			cmsPozycja.Size = new System.Drawing.Size(61, 4);
 			// 
 			// pDostSprMag
 			// 
@@ -857,7 +857,7 @@ namespace SelroTro.DostawyZwroty
 			// 
 			// toolStrip1
 			// 
-			toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { btKontrahent, toolStripSeparator3, btArtykul, btEdytuj, btUsun, btUsunWszystko, btOtworzArtykul, toolStripSeparator1, btImport, toolStripDropDownButton1, toolStripSeparator2, btMarzaLiniowa, toolStripSeparator4, btRozniceDostaw, tsbEdycjaKontroliDostawy, toolStripSeparator6, btSkanuj, btDodajSkan, toolStripSeparator7, btWydruk, sepSkan, btnConfirmArticleDuringChecking, btCzesciowePZ, tsbESerwis, btAddComment });
+			toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { btKontrahent, toolStripSeparator3, btArtykul, btEdytuj, btUsun, btUsunWszystko, btOtworzArtykul, toolStripSeparator1, btImport, btExport, toolStripSeparator2, btMarzaLiniowa, toolStripSeparator4, btRozniceDostaw, tsbEdycjaKontroliDostawy, toolStripSeparator6, btSkanuj, btDodajSkan, toolStripSeparator7, btWydruk, sepSkan, btnConfirmArticleDuringChecking, btCzesciowePZ, tsbESerwis, btAddComment });
 			toolStrip1.Location = new System.Drawing.Point(0, 0);
 			toolStrip1.Name = "toolStrip1";
 			toolStrip1.Size = new System.Drawing.Size(1266, 33);
@@ -956,17 +956,17 @@ namespace SelroTro.DostawyZwroty
 			btImport.Text = "Import";
 			btImport.Click += new System.EventHandler(btImport_Click);
 			// 
-			// toolStripDropDownButton1
+			// btExport
 			// 
-			toolStripDropDownButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			toolStripDropDownButton1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { btExportPoz, btExpotPlusow });
-			toolStripDropDownButton1.Image = (System.Drawing.Image)resources.GetObject("toolStripDropDownButton1.Image");
-			toolStripDropDownButton1.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			toolStripDropDownButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-			toolStripDropDownButton1.Name = "toolStripDropDownButton1";
-			toolStripDropDownButton1.Size = new System.Drawing.Size(39, 30);
-			toolStripDropDownButton1.Text = "toolStripDropDownButton1";
-			toolStripDropDownButton1.ToolTipText = "Eksport";
+			btExport.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			btExport.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { btExportPoz, btExportPlusow });
+			btExport.Image = (System.Drawing.Image)resources.GetObject("btExport.Image");
+			btExport.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			btExport.ImageTransparentColor = System.Drawing.Color.Magenta;
+			btExport.Name = "btExport";
+			btExport.Size = new System.Drawing.Size(39, 30);
+			btExport.Text = "toolStripDropDownButton1";
+			btExport.ToolTipText = "Eksport";
 			// 
 			// btExportPoz
 			// 
@@ -975,12 +975,12 @@ namespace SelroTro.DostawyZwroty
 			btExportPoz.Text = "Export pozycji";
 			btExportPoz.Click += new System.EventHandler(btExportPoz_Click);
 			// 
-			// btExpotPlusow
+			// btExportPlusow
 			// 
-			btExpotPlusow.Name = "btExpotPlusow";
-			btExpotPlusow.Size = new System.Drawing.Size(148, 22);
-			btExpotPlusow.Text = "Export plusów";
-			btExpotPlusow.Click += new System.EventHandler(btExpotPlusow_Click);
+			btExportPlusow.Name = "btExportPlusow";
+			btExportPlusow.Size = new System.Drawing.Size(148, 22);
+			btExportPlusow.Text = "Export plusów";
+			btExportPlusow.Click += new System.EventHandler(btExportPlusow_Click);
 			// 
 			// toolStripSeparator2
 			// 
@@ -1143,7 +1143,7 @@ namespace SelroTro.DostawyZwroty
 			// tsbESerwis
 			// 
 			tsbESerwis.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tsbESerwis.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { tsBListaBrakow, tsBtPrzeslijIlosci, tsBtPotwiedzDostawe });
+			tsbESerwis.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { tsBListaBrakow, tsBtPrzeslijIlosci, tsBtPotwierdzDostawe });
 			tsbESerwis.Image = (System.Drawing.Image)resources.GetObject("tsbESerwis.Image");
 			tsbESerwis.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			tsbESerwis.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -1165,12 +1165,12 @@ namespace SelroTro.DostawyZwroty
 			tsBtPrzeslijIlosci.Text = "Prześlij sprawdzone ilości";
 			tsBtPrzeslijIlosci.Click += new System.EventHandler(tsBtPrzeslijIlosci_Click);
 			// 
-			// tsBtPotwiedzDostawe
+			// tsBtPotwierdzDostawe
 			// 
-			tsBtPotwiedzDostawe.Name = "tsBtPotwiedzDostawe";
-			tsBtPotwiedzDostawe.Size = new System.Drawing.Size(206, 22);
-			tsBtPotwiedzDostawe.Text = "Potwierdź dostawę";
-			tsBtPotwiedzDostawe.Click += new System.EventHandler(tsBtPotwiedzDostawe_Click);
+			tsBtPotwierdzDostawe.Name = "tsBtPotwierdzDostawe";
+			tsBtPotwierdzDostawe.Size = new System.Drawing.Size(206, 22);
+			tsBtPotwierdzDostawe.Text = "Potwierdź dostawę";
+			tsBtPotwierdzDostawe.Click += new System.EventHandler(tsBtPotwierdzDostawe_Click);
 			// 
 			// btAddComment
 			// 
@@ -1222,14 +1222,14 @@ namespace SelroTro.DostawyZwroty
 			lbMagazynDocelowy.Size = new System.Drawing.Size(100, 23);
 			lbMagazynDocelowy.TabIndex = 0;
 			// 
-			// label2
+			// lbKsefOpis
 			// 
-			label2.AutoSize = true;
-			label2.Location = new System.Drawing.Point(791, 91);
-			label2.Name = "label2";
-			label2.Size = new System.Drawing.Size(70, 13);
-			label2.TabIndex = 60;
-			label2.Text = "Numer KSeF:";
+			lbKsefOpis.AutoSize = true;
+			lbKsefOpis.Location = new System.Drawing.Point(791, 91);
+			lbKsefOpis.Name = "lbKsefOpis";
+			lbKsefOpis.Size = new System.Drawing.Size(70, 13);
+			lbKsefOpis.TabIndex = 60;
+			lbKsefOpis.Text = "Numer KSeF:";
 			// 
 			// edNumerFakDost
 			// 
@@ -1261,15 +1261,15 @@ namespace SelroTro.DostawyZwroty
 			edUwagi.TabIndex = 3;
 			edUwagi.TextChanged += new System.EventHandler(edUwagi_TextChanged);
 			// 
-			// filterTextBox1
+			// filtrPozycji
 			// 
-			filterTextBox1.Location = new System.Drawing.Point(6, 13);
-			filterTextBox1.Margin = new System.Windows.Forms.Padding(4);
-			filterTextBox1.Name = "filterTextBox1";
-			filterTextBox1.SelectionStart = 0;
-			filterTextBox1.Size = new System.Drawing.Size(204, 20);
-			filterTextBox1.TabIndex = 41;
-			filterTextBox1.ToolTipEraseText = null;
+			filtrPozycji.Location = new System.Drawing.Point(6, 13);
+			filtrPozycji.Margin = new System.Windows.Forms.Padding(4);
+			filtrPozycji.Name = "filtrPozycji";
+			filtrPozycji.SelectionStart = 0;
+			filtrPozycji.Size = new System.Drawing.Size(204, 20);
+			filtrPozycji.TabIndex = 41;
+			filtrPozycji.ToolTipEraseText = null;
 			// 
 			// clvPozycje
 			// 
@@ -1279,11 +1279,11 @@ namespace SelroTro.DostawyZwroty
 			clvPozycje.BackColorAlternating = System.Drawing.Color.AliceBlue;
 			clvPozycje.DefaultItemHeight = 20;
 			clvPozycje.FilterStronicowanieObslugaWewnetrzna = false;
-			clvPozycje.FilterTextBox = filterTextBox1;
+			clvPozycje.FilterTextBox = filtrPozycji;
 			clvPozycje.GridLineColor = System.Drawing.Color.Silver;
 			clvPozycje.GridLines = Komponenty.TreeList.GridLines.Both;
 			clvPozycje.InactiveColors = false;
-			clvPozycje.ItemContextMenu = contextMenuStrip1;
+			clvPozycje.ItemContextMenu = cmsPozycja;
 			clvPozycje.KonfigurujKolumny = true;
 			clvPozycje.Location = new System.Drawing.Point(6, 39);
 			clvPozycje.MultipleColumnSort = true;
@@ -1297,8 +1297,8 @@ namespace SelroTro.DostawyZwroty
 			clvPozycje.SelectedItemsChanged += new System.EventHandler(clvPozycje_SelectedItemsChanged);
 			clvPozycje.ColumnClick += new Komponenty.TreeList.ContainerListViewEventHandler(clvPozycje_ColumnClick);
 			clvPozycje.Click += new System.EventHandler(clvPozycje_Click);
-			clvPozycje.DoubleClick += new System.EventHandler(clvPozycjePrzyjete_DoubleClick);
-			clvPozycje.KeyDown += new System.Windows.Forms.KeyEventHandler(clvPozycjePrzyjete_KeyDown);
+			clvPozycje.DoubleClick += new System.EventHandler(clvPozycje_DoubleClick);
+			clvPozycje.KeyDown += new System.Windows.Forms.KeyEventHandler(clvPozycje_KeyDown);
 			// 
 			// containerListViewColumnHeader4
 			// 
@@ -1366,9 +1366,9 @@ namespace SelroTro.DostawyZwroty
 			Name = "FmDostawaBezSkanMP";
 			ShowIcon = false;
 			Text = "Dostawa";
-			FormClosing += new System.Windows.Forms.FormClosingEventHandler(FmDostawyZwroty_FormClosing);
+			FormClosing += new System.Windows.Forms.FormClosingEventHandler(FmDostawa_FormClosing);
 			FormClosed += new System.Windows.Forms.FormClosedEventHandler(FmDostawa_FormClosed);
-			Shown += new System.EventHandler(FmPrzyjecieTowaru_Shown);
+			Shown += new System.EventHandler(FmDostawa_Shown);
 			KeyDown += new System.Windows.Forms.KeyEventHandler(FmDostawa_KeyDown);
 			tcDostawyZwroty.ResumeLayout(false);
 			pageDostawa.ResumeLayout(false);

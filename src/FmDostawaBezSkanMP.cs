@@ -82,7 +82,7 @@ namespace SelroTro.DostawyZwroty
     private Label lbUwagi;
     private ToolStrip toolStrip1;
     private ToolStripButton btArtykul;
-    private FilterTextBox filterTextBox1;
+    private FilterTextBox filtrPozycji;
     private ToolStripButton btKontrahent;
     private CheckBox chbDrukujUwagi;
     private ToolStripSeparator toolStripSeparator1;
@@ -103,9 +103,9 @@ namespace SelroTro.DostawyZwroty
     private ToolStripButton btImport;
     private ToolStripButton btEdytuj;
     private CheckBox chbVatExport;
-    private ToolStripDropDownButton toolStripDropDownButton1;
+    private ToolStripDropDownButton btExport;
     private ToolStripMenuItem btExportPoz;
-    private ToolStripMenuItem btExpotPlusow;
+    private ToolStripMenuItem btExportPlusow;
     private Button btHistoria;
     private ToolStripButton btRozniceDostaw;
     private Panel pDostSprMag;
@@ -141,7 +141,7 @@ namespace SelroTro.DostawyZwroty
     private ToolStripSeparator toolStripSeparator6;
     private ToolStripButton btDodajSkan;
     private ToolStripSeparator toolStripSeparator7;
-    private ContextMenuStrip contextMenuStrip1;
+    private ContextMenuStrip cmsPozycja;
     private ToolStripMenuItem cmiDodajKomentarzIAkcje;
     private GroupBox gbMagazynDocelowyPwM;
     private Label label1;
@@ -149,13 +149,13 @@ namespace SelroTro.DostawyZwroty
     private ToolStripDropDownButton tsbESerwis;
     private ToolStripMenuItem tsBtPrzeslijIlosci;
     private ToolStripMenuItem tsBListaBrakow;
-    private ToolStripMenuItem tsBtPotwiedzDostawe;
+    private ToolStripMenuItem tsBtPotwierdzDostawe;
     private ToolStripButton btAddComment;
     private ToolStripButton btnConfirmArticleDuringChecking;
     private SelroTro.Komponenty.RestrictedTextBox edNumerFakDost;
     private SelroTro.Komponenty.RestrictedTextBox edUwagi;
     private SelroTro.Komponenty.RestrictedTextBox edKsef;
-    private Label label2;
+    private Label lbKsefOpis;
     private bool _odswiezDokZmKursu;
     private bool _ujemnaMarza;
     private bool _zerowaCena;
@@ -181,8 +181,7 @@ namespace SelroTro.DostawyZwroty
     private IBasePriceQueryService basePriceQueryService;
     private int? magazynDocelowy;
     /// <summary>
-    /// The same characters are assigned as a literal in Konstruktor, not through this constant. If
-    /// the set changes, both places must change together.
+    /// The characters that the invoice number and the remarks box refuse.
     /// </summary>
     private const string znakiZabronione = "| $ ; \"";
     private Dictionary<string, InboundSupply> _inboundSupplies;
@@ -209,24 +208,24 @@ namespace SelroTro.DostawyZwroty
       this.PrzygotujFormatke();
       // The saved window layout is restored only after the columns exist, so it is applied to a
       // fully built form.
-      CLUstawieniaOkna.PrzywrocOkno((Form) this);
+      CLUstawieniaOkna.PrzywrocOkno(this);
       // Each row of the item list gets a check box.
       this.clvPozycje.CheckedListView = true;
       this.btDostawaSprawdzona.Text = "Dostawa sprawdzona";
-      this._inboundService = (IInboundService) new InboundService();
-      this._localServiceManager = (ILocalServiceManager) new LocalServiceManager();
+      this._inboundService = new InboundService();
+      this._localServiceManager = new LocalServiceManager();
       this._utilityService = new Utility(this._inboundService, this._localServiceManager);
-      this._formHelpers = (IFormHelpers) new FormHelpers();
-      this._tableManage = (ITableManage) new TableManage(this._formHelpers);
+      this._formHelpers = new FormHelpers();
+      this._tableManage = new TableManage(this._formHelpers);
       this._validation = new OverallValidation(this._localServiceManager, this._utilityService);
       this._dbHelper = new DatabaseHelper(this._localServiceManager, this._utilityService);
       this.KontrolaDostaw_Skan = CLOgolne.KontrolaDostaw_Skan;
-      this.basePriceQueryService = (IBasePriceQueryService) new BasePriceQueryService((Ogolne.Abstractions.BasePrice.IBasePriceQueryRepository) new ZWDostawa());
+      this.basePriceQueryService = new BasePriceQueryService(new ZWDostawa());
       this.temporaryDataTableInput = new List<SelroTro.UslugiZewnetrzne.InboundWebApi.Models.TableInput>();
       // Both the invoice number and the remarks box refuse the same characters, so neither field
       // can hold a character that the rest of the program must not receive.
-      this.edNumerFakDost.ZnakiNieprawidlowe = "| $ ; \"";
-      this.edUwagi.ZnakiNieprawidlowe = "| $ ; \"";
+      this.edNumerFakDost.ZnakiNieprawidlowe = znakiZabronione;
+      this.edUwagi.ZnakiNieprawidlowe = znakiZabronione;
     }
 
     public FmDostawaBezSkanMP()
@@ -240,7 +239,7 @@ namespace SelroTro.DostawyZwroty
       this._pzReklamowa = false;
       this._pzZwykla = false;
       this._dokSpId = 0;
-      this._fmArt = (FmArtykuly) null;
+      this._fmArt = null;
       this._blokada = false;
       // In this constructor the mode is set after Konstruktor runs. During setup the mode still
       // holds its default value; EDYCJA_PELNA is assigned only after setup finishes.
@@ -262,7 +261,7 @@ namespace SelroTro.DostawyZwroty
       this._zmianaTerminuPlatnosci = false;
       this._pzReklamowa = false;
       this._pzZwykla = false;
-      this._fmArt = (FmArtykuly) null;
+      this._fmArt = null;
       this._blokada = false;
       this._dokSpId = 0;
       this._trybFormatki = FmDostawaBezSkanMP.Tryb.EDYCJA_PELNA;
@@ -293,7 +292,7 @@ namespace SelroTro.DostawyZwroty
       this._pzReklamowa = false;
       this._pzZwykla = false;
       this._dokSpId = 0;
-      this._fmArt = (FmArtykuly) null;
+      this._fmArt = null;
       this._blokada = false;
       // Konstruktor runs before _dokSpId and _komis are set here, so setup sees _dokSpId as 0 and
       // _komis as false.
@@ -309,10 +308,10 @@ namespace SelroTro.DostawyZwroty
     /// </summary>
     private void WypelnijCombo()
     {
-      this.cBWaluta.DataSource = (object) new BindingSource((object) Waluty.ZwrocNazwyWalut(), (string) null);
+      this.cBWaluta.DataSource = new BindingSource(Waluty.ZwrocNazwyWalut(), null);
       this.cBWaluta.DisplayMember = "Value";
       this.cBWaluta.ValueMember = "Key";
-      this.cbSposobPlatnosciDostawa.DataSource = (object) new BindingSource((object) SposobPlatnosci.ZwrocNazwySposobyPlatnosci(), (string) null);
+      this.cbSposobPlatnosciDostawa.DataSource = new BindingSource(SposobPlatnosci.ZwrocNazwySposobyPlatnosci(), null);
       this.cbSposobPlatnosciDostawa.DisplayMember = "Value";
       this.cbSposobPlatnosciDostawa.ValueMember = "Key";
       // _slPlatnosciGotowy turns true only once the payment-method list is bound. The constructors
@@ -322,8 +321,9 @@ namespace SelroTro.DostawyZwroty
 
     private void StworzTabelePozycji()
     {
-      // Columns are added by position, and the rest of the form refers to them only by index (0 to
-      // 20). The order of these Add calls is therefore a rule: 21 columns, in this exact order.
+      // Columns are added by position, and the rest of the form refers to them by the index that
+      // KolumnyDostawyZwroty gives. The order of these Add calls is therefore a rule: 21 columns,
+      // in the order of that enum.
       this.clvPozycje.Columns.Add(this._teksty.ZwrocTekst(655), 50, ContentAlignment.BottomLeft);
       this.clvPozycje.Columns.Add(ProfiResource.Nazwa, 200, ContentAlignment.MiddleLeft);
       this.clvPozycje.Columns.Add(this._teksty.ZwrocTekst(140), 80, ContentAlignment.MiddleLeft);
@@ -348,45 +348,44 @@ namespace SelroTro.DostawyZwroty
       this.clvPozycje.Columns.Add(this._teksty.ZwrocTekst(650), 100, ContentAlignment.MiddleCenter);
       this.clvPozycje.Columns.Add(this._teksty.ZwrocTekst(740), 100, ContentAlignment.MiddleCenter);
       this.clvPozycje.Columns.Add(this._teksty.ZwrocTekst(152), 100, ContentAlignment.MiddleCenter);
-      // Column 0 has its minimum and maximum width both set to 50, which fixes its width. Its sort
-      // type is Int, so values compare as numbers and 10 sorts after 9 rather than after 1.
-      this.clvPozycje.Columns[0].MinimumWidth = 50;
-      this.clvPozycje.Columns[0].MaximumWidth = 50;
+      // The Lp column has its minimum and maximum width both set to 50, which fixes its width. Its
+      // sort type is Int, so values compare as numbers and 10 sorts after 9 rather than after 1.
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.Lp].MinimumWidth = 50;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.Lp].MaximumWidth = 50;
       // The sort type of each column must match the text shown in it. Float columns are compared
       // as numbers, Alfa columns as text, and a column given the wrong type sorts in text order,
       // for example "100" before "20".
-      this.clvPozycje.Columns[0].SortDataType = SortDataType.Int;
-      this.clvPozycje.Columns[2].SortDataType = SortDataType.Alfa;
-      this.clvPozycje.Columns[3].SortDataType = SortDataType.Alfa;
-      this.clvPozycje.Columns[1].SortDataType = SortDataType.Alfa;
-      this.clvPozycje.Columns[4].SortDataType = SortDataType.Float;
-      this.clvPozycje.Columns[5].SortDataType = SortDataType.Float;
-      this.clvPozycje.Columns[6].SortDataType = SortDataType.Float;
-      this.clvPozycje.Columns[7].SortDataType = SortDataType.Float;
-      this.clvPozycje.Columns[8].SortDataType = SortDataType.Float;
-      this.clvPozycje.Columns[9].SortDataType = SortDataType.Float;
-      this.clvPozycje.Columns[10].SortDataType = SortDataType.Float;
-      this.clvPozycje.Columns[11].SortDataType = SortDataType.Alfa;
-      this.clvPozycje.Columns[12].SortDataType = SortDataType.Float;
-      this.clvPozycje.Columns[13].SortDataType = SortDataType.Float;
-      this.clvPozycje.Columns[14].SortDataType = SortDataType.Alfa;
-      this.clvPozycje.Columns[15].SortDataType = SortDataType.Alfa;
-      this.clvPozycje.Columns[16].SortDataType = SortDataType.Alfa;
-      this.clvPozycje.Columns[17].SortDataType = SortDataType.Alfa;
-      this.clvPozycje.Columns[18].SortDataType = SortDataType.Alfa;
-      this.clvPozycje.Columns[19].SortDataType = SortDataType.Float;
-      this.clvPozycje.Columns[20].SortDataType = SortDataType.Alfa;
-      // Columns 6 to 10, 12 and 13 are shown only when SprawdzUprawnienieCenZakupu returns true;
-      // the description above ties these to purchase prices. Adding or moving a column in the list
-      // above shifts these indexes, so this block and the sort types must be updated with it.
-      bool flag = this.SprawdzUprawnienieCenZakupu();
-      this.clvPozycje.Columns[6].Visible = flag;
-      this.clvPozycje.Columns[7].Visible = flag;
-      this.clvPozycje.Columns[8].Visible = flag;
-      this.clvPozycje.Columns[9].Visible = flag;
-      this.clvPozycje.Columns[10].Visible = flag;
-      this.clvPozycje.Columns[13].Visible = flag;
-      this.clvPozycje.Columns[12].Visible = flag;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.Lp].SortDataType = SortDataType.Int;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.Prefiks].SortDataType = SortDataType.Alfa;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.Indeks].SortDataType = SortDataType.Alfa;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.Nazwa].SortDataType = SortDataType.Alfa;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.IloscDok].SortDataType = SortDataType.Float;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.IloscDost].SortDataType = SortDataType.Float;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.Netto].SortDataType = SortDataType.Float;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.Wartosc].SortDataType = SortDataType.Float;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.WartoscPLN].SortDataType = SortDataType.Float;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.VatPLN].SortDataType = SortDataType.Float;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.BruttoPLN].SortDataType = SortDataType.Float;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.NumerPZ].SortDataType = SortDataType.Alfa;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.Marza].SortDataType = SortDataType.Float;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.Odchylenie].SortDataType = SortDataType.Float;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.Lokalizacja].SortDataType = SortDataType.Alfa;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.OpisArtykulu].SortDataType = SortDataType.Alfa;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.RodzajTowaru].SortDataType = SortDataType.Alfa;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.Komentarz].SortDataType = SortDataType.Alfa;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.Akcja].SortDataType = SortDataType.Alfa;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.StanMinimalny].SortDataType = SortDataType.Float;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.Rotacja].SortDataType = SortDataType.Alfa;
+      // The price, value and margin columns are shown only when SprawdzUprawnienieCenZakupu
+      // returns true.
+      bool cenyZakupu = this.SprawdzUprawnienieCenZakupu();
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.Netto].Visible = cenyZakupu;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.Wartosc].Visible = cenyZakupu;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.WartoscPLN].Visible = cenyZakupu;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.VatPLN].Visible = cenyZakupu;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.BruttoPLN].Visible = cenyZakupu;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.Odchylenie].Visible = cenyZakupu;
+      this.clvPozycje.Columns[(int) KolumnyDostawyZwroty.Marza].Visible = cenyZakupu;
       // UstawKolumny is called last, after every column has been added and given its sort type and
       // visibility.
       this.clvPozycje.UstawKolumny();

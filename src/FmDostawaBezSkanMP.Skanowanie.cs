@@ -94,7 +94,7 @@ namespace SelroTro.DostawyZwroty
                 }
 
                 string prefiksIndeks = new ZWArtykul().ZwrocPrefiksIndeksKodKreskowy(_kodKreskowy);
-                bool znalezionoWWstazie = false;
+                bool znalezionoNaLiscie = false;
                 foreach (ContainerListViewItem clvItem in clvPozycje.Items)
                 {
                     CLPozycjaDostawy pozycja = clvItem.Tag as CLPozycjaDostawy;
@@ -105,11 +105,11 @@ namespace SelroTro.DostawyZwroty
                     {
                         clvPozycje.SetItemSelected(clvItem, true);
                         AktualizujPozycjeObj(pozycja);
-                        znalezionoWWstazie = true;
+                        znalezionoNaLiscie = true;
                         break;
                     }
                 }
-                if (!znalezionoWWstazie)
+                if (!znalezionoNaLiscie)
                 {
                     MessageBox.Show("Brak takiego artykułu na liście!");
                 }
@@ -125,7 +125,7 @@ namespace SelroTro.DostawyZwroty
             }
         }
 
-        private void AktualizujPozycjeObj(CLPozycjaDostawy pozycja)
+        private void AktualizujPozycjeObj(CLPozycjaDostawy poz)
         {
             // The quantity is raised only while editing is enabled, a row is selected and the form
             // is not in preview mode. Otherwise the scan is dropped without any message.
@@ -133,13 +133,10 @@ namespace SelroTro.DostawyZwroty
             if (clvPozycje.SelectedItems.Count == 0) return;
 
             if (_trybFormatki == Tryb.PODGLAD) return;
-            // This value is read but not used again in this method.
-            var vscrollPos = clvPozycje.VScrollBarValue;
 
             CLPozycjaDostawy pozycjaReg = null;
             CLArtykul artReg = null;
 
-            var poz = pozycja;
             if (poz == null) return;
 
             var art = CLArtykul.ZwrocArtykul(poz.Artykul.Art_id, _kontrId, (int)cBWaluta.SelectedValue, czyAktywne: true, mrn: _dokumentDostawy.Nr_magazynu);
@@ -220,15 +217,15 @@ namespace SelroTro.DostawyZwroty
             WypelnijPodsumowanie();
 
             // The filter is cleared so the updated row and any regeneration row are visible.
-            if (filterTextBox1.Text != "")
+            if (filtrPozycji.Text != "")
             {
-                filterTextBox1.Text = "";
+                filtrPozycji.Text = "";
                 clvPozycje.ResetFilter();
             }
 
             ActiveControl = clvPozycje;
 
-            CheckIf_btConfirmInbound_CanBeVisible();
+            UpdateInboundButtons();
         }
 
         private void DodajArtykul(CLArtykul art = null)
@@ -337,7 +334,7 @@ namespace SelroTro.DostawyZwroty
 
             // This parses the exchange-rate text without checking it, so text that is not a number
             // throws here.
-            var wlaszPoz = new FmWlasciwosciPozycji(null, null, art, regeneracja, decimal.Parse(edKurs.Text)
+            var wlasciwosciPozycji = new FmWlasciwosciPozycji(null, null, art, regeneracja, decimal.Parse(edKurs.Text)
                                                    , (int)cBWaluta.SelectedValue, _kontrId, tylko_braki: false,
                                                    rodzDok: CLDostawyZwroty.RodzajDokumentu.Dostawa,
                                                    vatExp: chbVatExport.Checked, zwrMM: false, listaTabKursow: null,
@@ -345,19 +342,19 @@ namespace SelroTro.DostawyZwroty
                                                    tylko_podglad: false, pzCzesc: false, dost_sprawdz: false,
                                                    nrMagazynu: magazynDocelowy, przyjmowaniePodczasSkanowania: false, iloscDokStart: edIloscSkan.Value);
 
-            if (wlaszPoz.ShowDialog() != DialogResult.OK) return;
+            if (wlasciwosciPozycji.ShowDialog() != DialogResult.OK) return;
             btAnuluj.Enabled = false;
 
             decimal cenaZbytuAkcesja = 0;
 
             // A sale price is passed on only when the dialog changed it. Zero means "keep the
             // article's base price".
-            if (art.PodstawowaCenaZbytu != wlaszPoz.ZwrocCeneZbytu())
+            if (art.PodstawowaCenaZbytu != wlasciwosciPozycji.ZwrocCeneZbytu())
             {
-                cenaZbytuAkcesja = wlaszPoz.ZwrocCeneZbytu();
+                cenaZbytuAkcesja = wlasciwosciPozycji.ZwrocCeneZbytu();
             }
 
-            DodajArtykul(art, regeneracja, wlaszPoz.iloscDok, wlaszPoz.iloscDost, wlaszPoz.cenaZakupu, wlaszPoz.cenaZakupuReg, cenaZbytuAkcesja, wlaszPoz.ZwrocCeneBazowa());
+            DodajArtykul(art, regeneracja, wlasciwosciPozycji.iloscDok, wlasciwosciPozycji.iloscDost, wlasciwosciPozycji.cenaZakupu, wlasciwosciPozycji.cenaZakupuReg, cenaZbytuAkcesja, wlasciwosciPozycji.ZwrocCeneBazowa());
         }
 
         private void WeryfikujArtykul(string prefiks, string indeks)
@@ -433,17 +430,17 @@ namespace SelroTro.DostawyZwroty
                     idArtSkanPo = int.Parse(klucze[1]);
 
 
-                    bool dodajKodKreskowyTera = false;
+                    bool dodajKodKreskowyTeraz = false;
                     // -2 in the first key means the barcode is not linked to any article, so the
                     // user may link it to one now.
                     if (idArtSkanPrzed == -2)
                     {
                         if (_teksty.Pytanie(1845) != DialogResult.Yes) return;
 
-                        dodajKodKreskowyTera = true;
+                        dodajKodKreskowyTeraz = true;
                     }
 
-                    if (dodajKodKreskowyTera)
+                    if (dodajKodKreskowyTeraz)
                     {
 
                         if (_fmArt == null)
@@ -532,7 +529,7 @@ namespace SelroTro.DostawyZwroty
                 // Quantities are reloaded from the database before the rows are rebuilt, so the
                 // rows show the stored totals.
                 AktualizujSkanowanePozycje(idArtSkanPrzed);
-                bool znalezionoWWstazie = false;
+                bool znalezionoNaLiscie = false;
 
                 foreach (ContainerListViewItem clvItem in clvPozycje.Items)
                 {
@@ -557,13 +554,13 @@ namespace SelroTro.DostawyZwroty
                         }
 
                         ZbudujWiersz(pozycja, clvItem).ZaznaczItem();
-                        znalezionoWWstazie = true;
+                        znalezionoNaLiscie = true;
                         break;
                     }
                 }
 
                 // A newly added position has no row yet, so one is created and selected.
-                if (!znalezionoWWstazie && pozycjaPrzyj != null)
+                if (!znalezionoNaLiscie && pozycjaPrzyj != null)
                 {
                     ZbudujWiersz(pozycjaPrzyj, null).ZaznaczItem();
                 }
@@ -686,36 +683,36 @@ namespace SelroTro.DostawyZwroty
         private void btSzczegolySkan_Click(object sender, EventArgs e)
         {
             if (clvPozycje.SelectedItems.Count == 0) return;
-            CLPozycjaDostawy polSk = clvPozycje.SelectedItems[0].Tag as CLPozycjaDostawy;
+            CLPozycjaDostawy pozycja = clvPozycje.SelectedItems[0].Tag as CLPozycjaDostawy;
 
-            FmSkanDetale skanDtl = new FmSkanDetale(polSk.Poz_id, $"{polSk.Artykul.Prefiks}{polSk.Artykul.Indeks} {polSk.Artykul.Nazwa}");
+            FmSkanDetale skanDtl = new FmSkanDetale(pozycja.Poz_id, $"{pozycja.Artykul.Prefiks}{pozycja.Artykul.Indeks} {pozycja.Artykul.Nazwa}");
             skanDtl.ShowDialog();
             // The position is reloaded after the details dialog, since scans may have changed
             // there.
-            polSk = _dokumentDostawy.OdswiezPozycje(polSk);
+            pozycja = _dokumentDostawy.OdswiezPozycje(pozycja);
 
             LoadInboundSupplies(new List<InboundSupply>() 
             { new InboundSupply() 
-                { DocumentNumber = GetDocumentNumber(polSk.Poz_id.ToString()), ItemsToSaves = new List<InboundSupply.DraftItemsToSave>()
+                { DocumentNumber = GetDocumentNumber(pozycja.Poz_id.ToString()), ItemsToSaves = new List<InboundSupply.DraftItemsToSave>()
             { new InboundSupply.DraftItemsToSave() {
-                PositionId = polSk.Poz_id,
-                Index = polSk.Artykul.Indeks,
-                Prefix = polSk.Artykul.Prefiks
+                PositionId = pozycja.Poz_id,
+                Index = pozycja.Artykul.Indeks,
+                Prefix = pozycja.Artykul.Prefiks
             }}
             }});
 
-            ZbudujWiersz(polSk, clvPozycje.SelectedItems[0]).ZaznaczItem();
+            ZbudujWiersz(pozycja, clvPozycje.SelectedItems[0]).ZaznaczItem();
         }
 
         private void btOtworzArtykul_Click(object sender, EventArgs e)
         {
             if (clvPozycje.SelectedItems.Count == 0) return;
-            CLPozycjaDostawy polSk = (CLPozycjaDostawy)clvPozycje.SelectedItems[0].Tag;
-            CLArtykul art = CLArtykul.ZwrocArtykul(polSk.Artykul.Art_id, Kontrahent.Kontr_id, CLOgolne.WalutaDomyslna, czyAktywne: false, mrn: 1);
+            CLPozycjaDostawy pozycja = (CLPozycjaDostawy)clvPozycje.SelectedItems[0].Tag;
+            CLArtykul art = CLArtykul.ZwrocArtykul(pozycja.Artykul.Art_id, Kontrahent.Kontr_id, CLOgolne.WalutaDomyslna, czyAktywne: false, mrn: 1);
 
             FmArtykuly fmArt = new FmArtykuly() { Tag = CLModuly.ListaModulow["Artykuly"] };
             fmArt.UstawMagazynFilie(_dokumentDostawy.FiliaId, _dokumentDostawy.Nr_magazynu);
-            fmArt.ArtNaPoczatek = polSk.Artykul.Prefiks + polSk.Artykul.Indeks;
+            fmArt.ArtNaPoczatek = pozycja.Artykul.Prefiks + pozycja.Artykul.Indeks;
             fmArt.ShowDialog();
         }
 

@@ -200,28 +200,28 @@ namespace SelroTro.DostawyZwroty
             PobierzTabeleKurs();
         }
 
-        private void clvPozycjePrzyjete_KeyDown(object sender, KeyEventArgs e)
+        private void clvPozycje_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter) clvPozycjePrzyjete_DoubleClick(null, null);
+            if (e.KeyCode == Keys.Enter) clvPozycje_DoubleClick(null, null);
             if (e.KeyCode == Keys.Delete && btUsun.Enabled) btUsun_Click(null, null);            
         }
 
         private void clvPozycje_ColumnClick(object sender, Komponenty.TreeList.ContainerListViewEventArgs e)
         {
-            // Clicking column 2 sorts by column 2 and then by column 3. Clicking column 14
-            // rebuilds the list instead of sorting.
-            if (e.ColumnHeader.Index == 2)
+            // Clicking the prefix column sorts by prefix and then by index. Clicking the location
+            // column rebuilds the list instead of sorting.
+            if (e.ColumnHeader.Index == (int)KolumnyDostawyZwroty.Prefiks)
             {
-                clvPozycje.Sort(2, true, true);
-                clvPozycje.Sort(3, true, false);
+                clvPozycje.Sort((int)KolumnyDostawyZwroty.Prefiks, true, true);
+                clvPozycje.Sort((int)KolumnyDostawyZwroty.Indeks, true, false);
             }
-            if (e.ColumnHeader.Index == 14)
+            if (e.ColumnHeader.Index == (int)KolumnyDostawyZwroty.Lokalizacja)
             {
                 WypelnijListePozycji();
             }
         }
 
-        private void FmDostawyZwroty_FormClosing(object sender, FormClosingEventArgs e)
+        private void FmDostawa_FormClosing(object sender, FormClosingEventArgs e)
         {
             // When the form closes without OK and Cancel is disabled, closing is refused. A
             // document with no lines left is deleted.
@@ -457,7 +457,7 @@ namespace SelroTro.DostawyZwroty
                             }
                         }
 
-                        FmDodajEdytujArtykul fd = new FmDodajEdytujArtykul((CLArtykul) null, 0, magDef,
+                        FmDodajEdytujArtykul fd = new FmDodajEdytujArtykul(null, 0, magDef,
                             _dokumentDostawy.FiliaId);
                         fd.UstawDane(prefix, indeks, nazwa);
                         fd.ShowDialog();
@@ -544,7 +544,7 @@ namespace SelroTro.DostawyZwroty
                         decimal m = Prefiksy.ZwrocPrefiksy()[artykul.Prefiks].Marza;
                         if (m > 0)
                         {
-                            decimal kd11 = KursDetaliczny.ZwrocKursyDetaliczne()[(decimal) artykul.WalutaZbytu];
+                            decimal kursDetaliczny = KursDetaliczny.ZwrocKursyDetaliczne()[artykul.WalutaZbytu];
                             decimal kurs = _dokumentDostawy.Kurs;
 
                             decimal przelicznik;
@@ -557,14 +557,14 @@ namespace SelroTro.DostawyZwroty
                             // 1: markup gives 1.25*40/4 = 12.50, while margin gives 40/0.75/4 =
                             // 13.33.
                             if (CLOgolne.MarzaNarzut == MarzaNarzut.Narzut)
-                                cenaDetalWal = Math.Round(((m/100 + 1)*(cenaNetto*kurs))/(kd11*przelicznik), 2,
+                                cenaDetalWal = Math.Round(((m/100 + 1)*(cenaNetto*kurs))/(kursDetaliczny*przelicznik), 2,
                                     MidpointRounding.AwayFromZero);
                             else
                             {
                                 // At m=100 the margin formula would divide by zero, so 99.99 is
                                 // used instead.
                                 if (m == 100) m = 99.99m;
-                                cenaDetalWal = Math.Round((cenaNetto*kurs)/(1 - m/100)/(kd11*przelicznik), 2,
+                                cenaDetalWal = Math.Round((cenaNetto*kurs)/(1 - m/100)/(kursDetaliczny*przelicznik), 2,
                                     MidpointRounding.AwayFromZero);
                             }
                         }

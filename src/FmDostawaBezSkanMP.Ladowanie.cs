@@ -15,7 +15,7 @@ namespace SelroTro.DostawyZwroty
         /// Loads the document the window was opened on. A new delivery gets its document only
         /// when the first position is added (UtworzDokument).
         /// </summary>
-        private void FmPrzyjecieTowaru_Shown(object sender, EventArgs e)
+        private void FmDostawa_Shown(object sender, EventArgs e)
         {
             if (_dokSpId != 0)
             {
@@ -77,7 +77,7 @@ namespace SelroTro.DostawyZwroty
             pBraki.Visible = _dokumentDostawy.DokBraki_id != 0;
             pPZ.Visible = _dokumentDostawy.Status == 'W';
             WypelnijListePozycji();
-            CheckIf_btConfirmInbound_CanBeVisible();
+            UpdateInboundButtons();
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace SelroTro.DostawyZwroty
             btUsun.Enabled = edycja && wybrana && !_czyDokumentPwM;
             btUsunWszystko.Enabled = edycja && pozycje && !_czyDokumentPwM;
             btOtworzArtykul.Enabled = wybrana;
-            toolStripDropDownButton1.Enabled = pozycje;
+            btExport.Enabled = pozycje;
             btMarzaLiniowa.Enabled = edycja && pozycje;
             btRozniceDostaw.Enabled = dokument;
             btHistoria.Enabled = dokument;

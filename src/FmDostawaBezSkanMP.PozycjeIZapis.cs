@@ -27,10 +27,10 @@ namespace SelroTro.DostawyZwroty
         private ContainerListViewItem ZbudujWiersz(CLPozycjaDostawy pozDost, ContainerListViewItem it)
             {
             var inboundSupply = GetCommentAndAction(pozDost);
-            var KursyExportowe = KursExportowy.ZwrocKursyExportowe();
-            // Export rate for the document currency; the cast assumes the currency number exists
+            var kursyExportowe = KursExportowy.ZwrocKursyExportowe();
+            // Export rate for the document currency; the lookup assumes the currency number exists
             // in the table.
-            var kurs = (decimal) KursyExportowe[_dokumentDostawy.Nr_Waluty];
+            var kurs = kursyExportowe[_dokumentDostawy.Nr_Waluty];
 
             if (it == null)
                 it = clvPozycje.Items.Add("");
@@ -64,26 +64,26 @@ namespace SelroTro.DostawyZwroty
                 pozDost.Artykul.PodstawowaCenaZbytu = pozDost.UstalonaCenaZbytu;
                 }
 
-            decimal MakrokSrednia, Marza;
-            MakrokSrednia = Marza = 0;
+            decimal odchylenie, marza;
+            odchylenie = marza = 0;
 
 
             decimal kursDetaliczny = KursDetaliczny.ZwrocKursyDetaliczne()[pozDost.Artykul.WalutaZbytu];
 
-            decimal przePrze = 1;
+            decimal przelicznik = 1;
             // obliczenie przelicznika prefiksu
-            if (!PrzelicznikiPrefiks.ZwrocPrzelicznikPrefiks().TryGetValue(pozDost.Artykul.Prefiks, out przePrze))
-                przePrze = 1;
+            if (!PrzelicznikiPrefiks.ZwrocPrzelicznikPrefiks().TryGetValue(pozDost.Artykul.Prefiks, out przelicznik))
+                przelicznik = 1;
             if (pozDost.CenaNetto != decimal.Zero)
-                MakrokSrednia = (pozDost.CenaNetto*kurs - pozDost.Artykul.CenaBazowa) / (pozDost.CenaNetto*kurs) * 100;
+                odchylenie = (pozDost.CenaNetto*kurs - pozDost.Artykul.CenaBazowa) / (pozDost.CenaNetto*kurs) * 100;
             if (pozDost.Artykul.PodstawowaCenaZbytu != decimal.Zero && !pozDost.ObliczanieOdCenyBazowej)
-                Marza = (pozDost.Artykul.PodstawowaCenaZbytu*kursDetaliczny* przePrze - pozDost.CenaNetto*_dokumentDostawy.Kurs) / (pozDost.Artykul.PodstawowaCenaZbytu*kursDetaliczny* przePrze) * 100;
+                marza = (pozDost.Artykul.PodstawowaCenaZbytu*kursDetaliczny* przelicznik - pozDost.CenaNetto*_dokumentDostawy.Kurs) / (pozDost.Artykul.PodstawowaCenaZbytu*kursDetaliczny* przelicznik) * 100;
             if (pozDost.UstalonaCenaBazowa != decimal.Zero && pozDost.ObliczanieOdCenyBazowej)
-                    Marza = (pozDost.Artykul.PodstawowaCenaZbytu*kursDetaliczny* przePrze - pozDost.UstalonaCenaBazowa*_dokumentDostawy.Kurs) / (pozDost.Artykul.PodstawowaCenaZbytu*kursDetaliczny* przePrze) * 100;
+                    marza = (pozDost.Artykul.PodstawowaCenaZbytu*kursDetaliczny* przelicznik - pozDost.UstalonaCenaBazowa*_dokumentDostawy.Kurs) / (pozDost.Artykul.PodstawowaCenaZbytu*kursDetaliczny* przelicznik) * 100;
 
-            it.SubItems[(int)KolumnyDostawyZwroty.Odchylenie].Text = MakrokSrednia.ToString("##0.00");
-            it.SubItems[(int)KolumnyDostawyZwroty.Marza].Text = Marza.ToString("##0.00");
-            if (Marza < decimal.Zero)
+            it.SubItems[(int)KolumnyDostawyZwroty.Odchylenie].Text = odchylenie.ToString("##0.00");
+            it.SubItems[(int)KolumnyDostawyZwroty.Marza].Text = marza.ToString("##0.00");
+            if (marza < decimal.Zero)
                 {
                 it.SubItems[(int)KolumnyDostawyZwroty.Marza].ForeColor = Color.Red;
                 // The flag is only ever set here, never cleared, so one negative-margin row keeps
@@ -125,12 +125,12 @@ namespace SelroTro.DostawyZwroty
             if (pozDost.NumerPZ != "")
                 it.ForeColor = Color.Brown;
 
-            UstawCheckeBox(it);
+            UstawCheckBox(it);
 
             it.SubItems[(int)KolumnyDostawyZwroty.Lokalizacja].Text = pozDost.Artykul.Magazyny[pozDost.Artykul.NrMagazynu].Lokalizacja;
             return it;
             }
-        private void UstawCheckeBox(ContainerListViewItem lvi)
+        private void UstawCheckBox(ContainerListViewItem lvi)
             {
             CLPozycjaDostawy pozDost = lvi.Tag as CLPozycjaDostawy;
             // Rows already on a receipt, estimate rows ('K') and rows whose delivered quantity
@@ -176,7 +176,7 @@ namespace SelroTro.DostawyZwroty
             // Returns false with no message when the supplier has no online service or it is
             // inactive; the menu is cleared only after this check.
             if (Kontrahent.DostawcaOnLine == null || !Kontrahent.DostawcaOnLine.Aktywny) { return false; }
-            contextMenuStrip1.Items.Clear();
+            cmsPozycja.Items.Clear();
             EndpointsInboundManager endpointsInbound = new EndpointsInboundManager(Kontrahent.Kontr_id, CLOgolne.AktualnieWybranaFilia);
             if (!string.IsNullOrEmpty(endpointsInbound.GetEndpointData().BasicURLAddress))
                 {
@@ -220,7 +220,7 @@ namespace SelroTro.DostawyZwroty
             }
         private void ActivateAddCommentAndCommandButton()
             {
-            contextMenuStrip1.Items.AddRange(new ToolStripItem[]
+            cmsPozycja.Items.AddRange(new ToolStripItem[]
                            {
                            cmiDodajKomentarzIAkcje,
                            });
@@ -345,7 +345,7 @@ namespace SelroTro.DostawyZwroty
                 btArtykul_Click(null, null);
 
             UstawUprawnienia();
-            CheckIf_btConfirmInbound_CanBeVisible();
+            UpdateInboundButtons();
             }
         private void DodajArtykul(CLArtykul art, CLArtykul reg, decimal iloscDok, decimal iloscDost, decimal cena, decimal cenaReg, decimal cenaZbytu, decimal cenaBazowa, bool cenaOdBazowej = false)
             {
@@ -412,7 +412,7 @@ namespace SelroTro.DostawyZwroty
                 clvPozycje.Sort(true);
             }
 
-        private void clvPozycjePrzyjete_DoubleClick(object sender, EventArgs e)
+        private void clvPozycje_DoubleClick(object sender, EventArgs e)
             {
             btEdytuj_Click(null, null);
             }
@@ -524,7 +524,7 @@ namespace SelroTro.DostawyZwroty
                 {
                 // The first row whose delivered quantity is below the ordered one stops the check,
                 // so the document is not closed.
-                if ((decimal)item.SubItems[(int)KolumnyDostawyZwroty.IloscDost].Text.ToDecimal() < item.SubItems[(int)KolumnyDostawyZwroty.IloscDok].Text.ToDecimal())
+                if (item.SubItems[(int)KolumnyDostawyZwroty.IloscDost].Text.ToDecimal() < item.SubItems[(int)KolumnyDostawyZwroty.IloscDok].Text.ToDecimal())
                     {
                     sprawdzonoWszystko = false;
                     break;

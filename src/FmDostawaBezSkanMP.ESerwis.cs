@@ -23,13 +23,13 @@ namespace SelroTro.DostawyZwroty
 {
     public partial class FmDostawaBezSkanMP : System.Windows.Forms.Form
     {
-		#region CS_IfConfirmInboudCanBeVisible
+		#region UpdateInboundButtons
 
 		/// <summary>
 		/// Sets the send-quantities and confirm-delivery buttons from the validation status. An
 		/// empty list returns early and leaves both buttons as they were.
 		/// </summary>
-		private void CheckIf_btConfirmInbound_CanBeVisible()
+		private void UpdateInboundButtons()
 		{
 			if (clvPozycje.Items.Count == 0)
 				return;
@@ -47,22 +47,22 @@ namespace SelroTro.DostawyZwroty
 
 			if (result == ValidationResult.NoConfirmPostionsInbound)
 			{
-				tsBtPotwiedzDostawe.Enabled = true;
+				tsBtPotwierdzDostawe.Enabled = true;
 				tsBtPrzeslijIlosci.Enabled = false;
 			}
 			else if(result == ValidationResult.NoConfirmedAndNoInbound)
 			{
-				tsBtPotwiedzDostawe.Enabled = false;
+				tsBtPotwierdzDostawe.Enabled = false;
 				tsBtPrzeslijIlosci.Enabled = true;
 			}
 			else if (result == ValidationResult.IsConfirmedAndPositionsInbound)
 			{
-				tsBtPotwiedzDostawe.Enabled = false;
+				tsBtPotwierdzDostawe.Enabled = false;
 				tsBtPrzeslijIlosci.Enabled = false;
 			}
 			else
 			{
-				tsBtPotwiedzDostawe.Enabled = true;
+				tsBtPotwierdzDostawe.Enabled = true;
 				tsBtPrzeslijIlosci.Enabled = false;
 			}
 		}
@@ -101,10 +101,8 @@ namespace SelroTro.DostawyZwroty
 		private void UpdateCommentAndActionOnScreen(TableInput input)
 		{
 			ContainerListViewItem i = clvPozycje.SelectedItems[0];
-			// Columns 17 and 18 hold the comment and the action, so the selected row needs at
-			// least 19 sub-items.
-			i.SubItems[17].Text = input.Comments;
-			i.SubItems[18].Text = DiffActionLabel.DiffActionPL(input.Action);
+			i.SubItems[(int)KolumnyDostawyZwroty.Komentarz].Text = input.Comments;
+			i.SubItems[(int)KolumnyDostawyZwroty.Akcja].Text = DiffActionLabel.DiffActionPL(input.Action);
 		}
 		#endregion
 
@@ -136,11 +134,11 @@ namespace SelroTro.DostawyZwroty
 			}
 
 			// Button states are refreshed whatever the upload result was.
-			CheckIf_btConfirmInbound_CanBeVisible();
+			UpdateInboundButtons();
 		}
 
 
-		private void tsBtPotwiedzDostawe_Click(object sender, EventArgs e)
+		private void tsBtPotwierdzDostawe_Click(object sender, EventArgs e)
 		{
 			if (!ActivateOnlineInbound())
 				return;
@@ -176,7 +174,7 @@ namespace SelroTro.DostawyZwroty
 			}
 
 			// Reached only after a successful confirmation.
-			tsBtPotwiedzDostawe.Enabled = false;
+			tsBtPotwierdzDostawe.Enabled = false;
 		}
 
 		#endregion

@@ -1,6 +1,4 @@
-using System.IO.Ports;
 using System.Windows.Forms;
-using System.Xml.XPath;
 
 namespace SelroTro.DostawyZwroty
 {

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace SelroTro.DostawyZwroty.Tests
 {
-    /// <summary>The delivery window's import, export, margin, differences, status and history (D9-D14).</summary>
+    /// <summary>The delivery window's import, export, margin, differences, status and history.</summary>
     public class DostawaImportTests : TestOknaDostawy
     {
         private readonly string _katalog = Path.Combine(Path.GetTempPath(), "dostawy-testy-" + Guid.NewGuid().ToString("N"));
@@ -40,7 +40,7 @@ namespace SelroTro.DostawyZwroty.Tests
         private static Action<Form> Przycisk(string nazwa) => f => Okna.Kliknij(f, nazwa);
 
         [Fact]
-        public void D9_SimpleImportAddsKnownLines_WritesRejectedOnes_AndCanCreateAnUnknownArticle()
+        public void SimpleImportAddsKnownLines_WritesRejectedOnes_AndCanCreateAnUnknownArticle()
         {
             string plik = Plik("dost.csv", "PREFIKS;INDEKS;ILOŚĆ;CENA", "AB;1001;2;11,50", "CD;2001;x;1", "XX;USL;1;5", "ZZ;9999;3;4", "CD;2001;1", "CD;2002;1;1");
             Baza.Wiersz("artykuly", "indeks", "2002")["aktywny"] = "N";
@@ -68,7 +68,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D9_ImportRefusesAFileWithUnknownOrMissingColumns()
+        public void ImportRefusesAFileWithUnknownOrMissingColumns()
         {
             var komunikaty = new List<string>();
             Okna.Odpowiedz(Przycisk("btProsty"), Okna.Plik(Plik("a.csv", "PREFIKS;INDEKS;ILOSC;CENA;RABAT", "AB;1001;1;1;0")), Okna.Wynik(DialogResult.OK, komunikaty),
@@ -82,7 +82,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D9_AdvancedImportMapsColumnsAndSupplierSymbols_AndReusesTheMappingNextTime()
+        public void AdvancedImportMapsColumnsAndSupplierSymbols_AndReusesTheMappingNextTime()
         {
             string plik = Plik("fa.csv", "SYMBOL;ILOŚĆ;CENA", "S-77;4;8,00");
             Action<Form> wybierzArtykul = f =>
@@ -139,7 +139,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D10_ExportsPositionsAndSurplusesAsWellFormedCells()
+        public void ExportsPositionsAndSurplusesAsWellFormedCells()
         {
             Okna.Odpowiedz(Okna.Plik(Path.Combine(_katalog, "poz.csv")));
             Okna.Kliknij(_okno, "btExportPoz");
@@ -148,12 +148,12 @@ namespace SelroTro.DostawyZwroty.Tests
 
             CLUzytkownik.Uzytkownik = new CLUzytkownik(2);
             Okna.Odpowiedz(Okna.Plik(Path.Combine(_katalog, "plusy.csv")));
-            Okna.Kliknij(_okno, "btExpotPlusow");
+            Okna.Kliknij(_okno, "btExportPlusow");
             Assert.Equal(new[] { "Prefiks;Indeks;Ilosc", "=\"CD\";=\"2001\";=\"2\"" }, File.ReadAllLines(Path.Combine(_katalog, "plusy.csv"), Encoding.Default));
         }
 
         [Fact]
-        public void D11_LinearMarginSetsTheSalePricesOfEveryPosition()
+        public void LinearMarginSetsTheSalePricesOfEveryPosition()
         {
             Okna.Odpowiedz(f => { Okna.Kontrolka<NumericUpDown>(f, "edMarza").Value = 50; Okna.Kliknij(f, "btOK"); }, Okna.Wynik(DialogResult.Yes));
             Okna.Kliknij(_okno, "btMarzaLiniowa");
@@ -162,7 +162,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D12_DifferencesReportListsShortagesAndSurplusesAndExportsThem()
+        public void DifferencesReportListsShortagesAndSurplusesAndExportsThem()
         {
             string[][] listy = null;
             string plik = Path.Combine(_katalog, "roznice.csv");
@@ -185,7 +185,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D13_MatchingAndNotCheckedSetTheDeliveredQuantities()
+        public void MatchingAndNotCheckedSetTheDeliveredQuantities()
         {
             Okna.Odpowiedz(Okna.Wynik(DialogResult.Yes));
             Okna.Kliknij(_okno, "cmiDostawaZgodna");
@@ -196,7 +196,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D14_ChangeLogListsTheStoredChanges()
+        public void ChangeLogListsTheStoredChanges()
         {
             Okna.Pole<TextBox>(_okno, "edUwagi").Text = "nowe";
             Okna.Kliknij(_okno, "btZapisz");

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace SelroTro.DostawyZwroty.Tests
 {
-    /// <summary>The delivery window's everyday jobs (D1-D8), opened as the start opens it.</summary>
+    /// <summary>The delivery window's everyday jobs, opened as the start opens it.</summary>
     public class DostawaTests : TestOknaDostawy
     {
         private CLDokumentDostawy Dokument => Okna.Pole<CLDokumentDostawy>(_okno, "_dokumentDostawy");
@@ -32,7 +32,7 @@ namespace SelroTro.DostawyZwroty.Tests
         };
 
         [Fact]
-        public void D1_OpensTheDeliveryWithHeaderRowsAndTotals_AndOnTheArticlesPosition()
+        public void OpensTheDeliveryWithHeaderRowsAndTotals_AndOnTheArticlesPosition()
         {
             Otworz("200");
             Assert.Equal(21, Pozycje.Columns.Count);
@@ -53,7 +53,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D2_ChoosingTheSupplierSetsTitleCurrencyPaymentAndVatExport()
+        public void ChoosingTheSupplierSetsTitleCurrencyPaymentAndVatExport()
         {
             Otworz();
             Okna.Odpowiedz(Wybierz("EUROPARTS"));
@@ -66,7 +66,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D3_AddingAnArticleCreatesTheDocumentAndAddsARow()
+        public void AddingAnArticleCreatesTheDocumentAndAddsARow()
         {
             Otworz("200");
             Okna.Odpowiedz(Wybierz("CD"), Pozycja(5, 5, "7,50"));
@@ -85,7 +85,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D3_AHalfCentOfVatIsRoundedAlikeInTheDialogTheRowAndTheTotals()
+        public void AHalfCentOfVatIsRoundedAlikeInTheDialogTheRowAndTheTotals()
         {
             Otworz();
             string[] wartosci = null;
@@ -104,7 +104,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D3_D4_MarginsFromTheBasePriceAndOfTheCoreDepositWithoutANewBasePrice()
+        public void MarginsFromTheBasePriceAndOfTheCoreDepositWithoutANewBasePrice()
         {
             Baza.Dodaj("ustawienia", "klucz", "PrzeliczDetalDostawa", "wartosc", "T");
             Otworz("200");
@@ -144,7 +144,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D4_EditingAPositionChangesItsRowAndTheTotals()
+        public void EditingAPositionChangesItsRowAndTheTotals()
         {
             Otworz("200");
             var wartosci = new List<string>();
@@ -166,7 +166,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D5_DeletesTheSelectedPositionAfterTheQuestion_AndAllPositions()
+        public void DeletesTheSelectedPositionAfterTheQuestion_AndAllPositions()
         {
             Otworz("200");
             Okna.KliknijWiersz(Pozycje, 1, true);
@@ -187,7 +187,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D6_OpensTheArticleCardOnTheSelectedArticle()
+        public void OpensTheArticleCardOnTheSelectedArticle()
         {
             Otworz("200");
             Pozycje.Items[1].Selected = true;
@@ -202,7 +202,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D7_SaveRefusesABadHeader_SavesAGoodOne_AndAnEmptyNewDocumentIsDeleted()
+        public void SaveRefusesABadHeader_SavesAGoodOne_AndAnEmptyNewDocumentIsDeleted()
         {
             Otworz("200");
             var teksty = new List<string>();
@@ -240,7 +240,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D8_CurrencyPaymentVatExportAndTheInvoiceNumberCheck()
+        public void CurrencyPaymentVatExportAndTheInvoiceNumberCheck()
         {
             Otworz("200");
             Okna.Pole<ComboBox>(_okno, "cBWaluta").SelectedValue = 2;

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace SelroTro.DostawyZwroty.Tests
 {
-    /// <summary>The delivery window's e-service jobs (D20-D23) against the e-service stand-in.</summary>
+    /// <summary>The delivery window's e-service jobs against the e-service stand-in.</summary>
     public class EserwisTests : TestOknaDostawy
     {
         public EserwisTests() { Otworz("200"); }
@@ -26,7 +26,7 @@ namespace SelroTro.DostawyZwroty.Tests
         private static string Akcja(int poz_id) => Baza.Wiersz("historia_przyjec", "poz_id", poz_id)?["akcja"].ToString();
 
         [Fact]
-        public void D20_CommentAndActionOfALineAreStoredAndShown()
+        public void CommentAndActionOfALineAreStoredAndShown()
         {
             Pozycje.Items[1].Selected = true;
             Okna.Odpowiedz(Komentarz("brak 1 szt.", DiffAction.DOSLANIE));
@@ -41,7 +41,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D20_AMismatchedLineNeedsAnActionAndEveryLineAComment()
+        public void AMismatchedLineNeedsAnActionAndEveryLineAComment()
         {
             Pozycje.Items[1].Selected = true;
             Okna.Odpowiedz(f =>
@@ -56,7 +56,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D21_ShortageListTakesACommentAndActionForEachMismatchedLine()
+        public void ShortageListTakesACommentAndActionForEachMismatchedLine()
         {
             Okna.Odpowiedz(f =>
             {
@@ -79,7 +79,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D22_D23_QuantitiesAreSentThenTheDeliveryIsConfirmed()
+        public void QuantitiesAreSentThenTheDeliveryIsConfirmed()
         {
             Pozycje.Items[1].Selected = true;
             Okna.Odpowiedz(Komentarz("bez zmian", DiffAction.STD));
@@ -94,26 +94,26 @@ namespace SelroTro.DostawyZwroty.Tests
             Okna.Kliknij(_okno, "tsBtPrzeslijIlosci");
             Assert.Equal(new[] { "10", "3", "2" }, Baza.Wiersze("eserwis", "numer_dok", "FV/2026/0101").Select(r => r["ilosc"].ToString()));
             Assert.False(Wlaczone("tsBtPrzeslijIlosci"));
-            Assert.True(Wlaczone("tsBtPotwiedzDostawe"));
+            Assert.True(Wlaczone("tsBtPotwierdzDostawe"));
 
-            Okna.Kliknij(_okno, "tsBtPotwiedzDostawe");
-            Assert.False(Wlaczone("tsBtPotwiedzDostawe"));
+            Okna.Kliknij(_okno, "tsBtPotwierdzDostawe");
+            Assert.False(Wlaczone("tsBtPotwierdzDostawe"));
             Assert.All(Baza.Wiersze("eserwis", "numer_dok", "FV/2026/0101"), r => Assert.Equal("T", r["potwierdzony"]));
             Assert.All(new[] { 1, 2, 3 }, p => Assert.Equal("T", Baza.Wiersz("historia_przyjec", "poz_id", p)["potwierdzony"]));
 
             var okno = Okna.Pokaz(Program.OknoDostawy(new[] { "dostawa", "200" }));
             Okna.Odpowiedz(Okna.Wynik(DialogResult.OK, _komunikaty));
-            Okna.Kliknij(okno, "tsBtPotwiedzDostawe");
+            Okna.Kliknij(okno, "tsBtPotwierdzDostawe");
             okno.Dispose();
             Assert.Equal("Nie udało się zgłosić dostawy poprawnie.", _komunikaty.Last());
 
             okno = Okna.Pokaz(Program.OknoDostawy(new[] { "dostawa", "201" }));
             Okna.Kliknij(okno, "tsBtPrzeslijIlosci");
-            Okna.Kliknij(okno, "tsBtPotwiedzDostawe");
+            Okna.Kliknij(okno, "tsBtPotwierdzDostawe");
             okno.Dispose();
             Assert.Equal("PZ/2/2026", Baza.Wiersz("historia_przyjec", "poz_id", 4)?["numer_dok"]);
             okno = Okna.Pokaz(Program.OknoDostawy(new[] { "dostawa", "201" }));
-            Assert.False(Wlaczone("tsBtPotwiedzDostawe", okno) || Wlaczone("tsBtPrzeslijIlosci", okno));
+            Assert.False(Wlaczone("tsBtPotwierdzDostawe", okno) || Wlaczone("tsBtPrzeslijIlosci", okno));
             okno.Dispose();
         }
 

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace SelroTro.DostawyZwroty.Tests
 {
-    /// <summary>PZ receipts, the warehouse check and receiving during checking (D17-D19).</summary>
+    /// <summary>PZ receipts, the warehouse check and receiving during checking.</summary>
     public class PZTests : TestOknaDostawy
     {
         private static Action<Form> Tak => Okna.Wynik(DialogResult.Yes);
@@ -20,7 +20,7 @@ namespace SelroTro.DostawyZwroty.Tests
             Baza.Wiersze("magazyny_art", "art_id", art_id).First(m => m["nr_magazynu"].ToInt() == magazyn)["stan"].ToDecimal();
 
         [Fact]
-        public void D18_PartialPZReceivesTheCheckedRows_FinalPZTheRestAndClosesTheDelivery()
+        public void PartialPZReceivesTheCheckedRows_FinalPZTheRestAndClosesTheDelivery()
         {
             Otworz("200");
             Pozycje.Items[0].CheckBoxState = CheckState.Checked;
@@ -41,7 +41,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D18_NegativeMarginNeedsTheDCMRight_AndACashPZNeedsTheCashInTheDesk()
+        public void NegativeMarginNeedsTheDCMRight_AndACashPZNeedsTheCashInTheDesk()
         {
             Otworz("200");
             Pozycje.Items[1].Selected = true;
@@ -75,7 +75,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D18_PwMDocumentReceivesIntoItsTargetWarehouse()
+        public void PwMDocumentReceivesIntoItsTargetWarehouse()
         {
             Otworz("203", "pwm");
             Assert.Equal("Magazyn zwrotów", Okna.Pole<Label>(_okno, "lbMagazynDocelowy").Text);
@@ -86,7 +86,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D19_WarehouseCheckMakesTheFinalPZ_AndItsUndoRemovesTheMark()
+        public void WarehouseCheckMakesTheFinalPZ_AndItsUndoRemovesTheMark()
         {
             Otworz("200");
             Okna.Odpowiedz(Tak, Szczegoly);
@@ -112,7 +112,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D17_ReceivingDuringCheckingMakesThePZAndLeavesTheDeliveryOpen()
+        public void ReceivingDuringCheckingMakesThePZAndLeavesTheDeliveryOpen()
         {
             Otworz("200", "sprawdzanie");
             Okna.Odpowiedz(Tak, Szczegoly);

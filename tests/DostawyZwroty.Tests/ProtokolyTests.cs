@@ -10,7 +10,7 @@ using Xunit;
 
 namespace SelroTro.DostawyZwroty.Tests
 {
-    /// <summary>The return protocols window (R1-R3) against the e-service stand-in.</summary>
+    /// <summary>The return protocols window against the e-service stand-in.</summary>
     public class ProtokolyTests : IDisposable
     {
         private FmProtokolyZwrotow _okno;
@@ -31,7 +31,7 @@ namespace SelroTro.DostawyZwroty.Tests
             .Select(i => i.SubItems[3].Text + " " + i.SubItems[6].Text).ToArray();
 
         [Fact]
-        public void R1_OpeningSyncsTheStatuses_AndWithoutAccessDataListsWhatIsStored()
+        public void OpeningSyncsTheStatuses_AndWithoutAccessDataListsWhatIsStored()
         {
             Otworz();
             Assert.Equal(new[] { "1001 Przyjęta przez dostawcę", "1002 Zgłoszona" }, Wiersze("clvReturnPositions").OrderBy(w => w));
@@ -48,7 +48,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void R2_R3_CreatesAProtocolOfTheCheckedRows_AndSavesItsPdf()
+        public void CreatesAProtocolOfTheCheckedRows_AndSavesItsPdf()
         {
             Otworz();
             Okna.Kliknij(_okno, "btCheckAll");

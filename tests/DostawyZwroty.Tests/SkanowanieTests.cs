@@ -11,7 +11,7 @@ using Xunit;
 
 namespace SelroTro.DostawyZwroty.Tests
 {
-    /// <summary>Barcode scanning and labels in the delivery window (D15, D16).</summary>
+    /// <summary>Barcode scanning and labels in the delivery window.</summary>
     public class SkanowanieTests : TestOknaDostawy
     {
         public SkanowanieTests() { Otworz("200"); }
@@ -23,7 +23,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D15_CheckModeCountsAKnownCode_RefusesABadChecksum_AndLinksAnUnknownCode()
+        public void CheckModeCountsAKnownCode_RefusesABadChecksum_AndLinksAnUnknownCode()
         {
             Okna.Kliknij(_okno, "btSkanuj");
             Assert.True(Okna.Pole<Panel>(_okno, "pSkan").Visible);
@@ -65,7 +65,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void D15_AddModeAddsTheScannedArticleAsANewPosition()
+        public void AddModeAddsTheScannedArticleAsANewPosition()
         {
             Okna.Kliknij(_okno, "btDodajSkan");
             Okna.Pole<NumericUpDown>(_okno, "edIloscSkan").Value = 2;
@@ -76,7 +76,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
     
         [Fact]
-        public void D16_LabelsArePrintedForTheCheckedPositionsInTheChosenCount()
+        public void LabelsArePrintedForTheCheckedPositionsInTheChosenCount()
         {
             // The PDF queue (cups-pdf) writes each printed job to its own file in ~/PDF.
             string katalog = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace SelroTro.DostawyZwroty.Tests
 {
-    /// <summary>Return import and source deliveries (R4, R5) and the correction-file classes (L4, L5).</summary>
+    /// <summary>Return import and source deliveries and the correction-file classes.</summary>
     public class ZwrotyTests : IDisposable
     {
         private readonly string _katalog = Path.Combine(Path.GetTempPath(), "zwroty-testy-" + Guid.NewGuid().ToString("N"));
@@ -39,7 +39,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void R4_ReturnImportChecksEachLine_SpreadsOverChosenDeliveries_AndExportsBothLists()
+        public void ReturnImportChecksEachLine_SpreadsOverChosenDeliveries_AndExportsBothLists()
         {
             var dok = new CLDokumentWZZwrotu(10);
             var okno = Okna.Pokaz(new FmImportDostawaZwrot(10, dok, false));
@@ -67,7 +67,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void R5_TheReturnLineTakesTheChosenSourceDelivery()
+        public void TheReturnLineTakesTheChosenSourceDelivery()
         {
             var okno = Program.OknoPozycjiZwrotu(10, 3);
             Okna.Odpowiedz(f =>
@@ -88,7 +88,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void L4_OnlyACorrectionFileWithTheNamedHeaderIsValid()
+        public void OnlyACorrectionFileWithTheNamedHeaderIsValid()
         {
             var win1250 = Encoding.GetEncoding(1250);
             var naglowek = "Prefiks;Indeks;Ilość przed;Ilość po;Ilość skorygowana;Cena;Nazwa;Nr faktury";
@@ -99,7 +99,7 @@ namespace SelroTro.DostawyZwroty.Tests
         }
 
         [Fact]
-        public void L5_CorrectionsAreMatchedToReturnLinesByPrefixIndexAndInvoice()
+        public void CorrectionsAreMatchedToReturnLinesByPrefixIndexAndInvoice()
         {
             var dok = new CLDokumentWZZwrotu(10);
             var zwd = new ZWDostawa();

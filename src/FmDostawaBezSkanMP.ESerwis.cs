@@ -34,7 +34,7 @@ namespace SelroTro.DostawyZwroty
 			if (clvPozycje.Items.Count == 0)
 				return;
 
-			var tableInput = _utilityService.GetSimpleListOftableInput(clvPozycje);
+			var tableInput = _utilityService.GetSimpleListOfTableInput(clvPozycje);
 
 			// The first row's PZ number is used for every position in the list.
 			CLPozycjaDostawy pzPozycja = clvPozycje.Items[0].Tag as CLPozycjaDostawy;

@@ -57,16 +57,16 @@ namespace SelroTro.DostawyZwroty
 
 			if (!String.IsNullOrEmpty(rozmiar))
 			{
-				decimal szerokoscStr;
-				if (!decimal.TryParse(rozmiar.Split('|')[0], out szerokoscStr))
-					szerokoscStr = 60;
+				decimal szerokosc;
+				if (!decimal.TryParse(rozmiar.Split('|')[0], out szerokosc))
+					szerokosc = 60;
 
-				decimal wyskoscStr;
-				if (!decimal.TryParse(rozmiar.Split('|')[1], out wyskoscStr))
-					wyskoscStr = 40;
+				decimal wysokosc;
+				if (!decimal.TryParse(rozmiar.Split('|')[1], out wysokosc))
+					wysokosc = 40;
 
-				edSzer.Value = szerokoscStr;
-				edWys.Value = wyskoscStr;
+				edSzer.Value = szerokosc;
+				edWys.Value = wysokosc;
 			}
 
 			var drukarka = CLConfig.OdczytajWartosc("drukEtykiet");

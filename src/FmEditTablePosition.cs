@@ -54,7 +54,7 @@ namespace SelroTro.DostawyZwroty
             var akcja = (DiffAction)cbAkcja.SelectedValue;
             if (!WindowsUtility.CheckIfAllFieldWereFilled(edKomentarz.Text, akcja, _input))
             {
-                OnScreenMessages.WarningAboutCommentAndActionLeak();
+                OnScreenMessages.WarningAboutCommentAndActionLack();
                 return;
             }
             WindowsUtility.SetDataIntoObject(_input, edKomentarz.Text, akcja);

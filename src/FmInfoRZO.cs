@@ -47,7 +47,7 @@ namespace SelroTro.DostawyZwroty {
                 int specjalnaInt = daneRZ[2].ToInt();
                 string uwagi = daneRZ[3];
                 string user = daneRZ[4];
-                decimal iloac = daneRZ[5].ToDecimal();
+                decimal ilosc = daneRZ[5].ToDecimal();
 
                 // The decimal is truncated to long ticks (100 ns units from 0001-01-01) and
                 // formatted in the current culture.
@@ -63,11 +63,11 @@ namespace SelroTro.DostawyZwroty {
                 listViewItem.SubItems[(int)RZColumnOrder.SPECJALNA].Text = oznSpec;
                 listViewItem.SubItems[(int)RZColumnOrder.KONTRAHENT].Text = kontrahent;
                 listViewItem.SubItems[(int)RZColumnOrder.DATA].Text = data;
-                listViewItem.SubItems[(int)RZColumnOrder.ILOSC].Text = iloac.ToString();
+                listViewItem.SubItems[(int)RZColumnOrder.ILOSC].Text = ilosc.ToString();
                 listViewItem.SubItems[(int)RZColumnOrder.UWAGI].Text = uwagi;
                 listViewItem.SubItems[(int)RZColumnOrder.USER].Text = user;
 
-                schowek += oznSpec + ";" + kontrahent + ";" + data + ";" + iloac + ";" + uwagi + ";" + user + "\n";
+                schowek += oznSpec + ";" + kontrahent + ";" + data + ";" + ilosc + ";" + uwagi + ";" + user + "\n";
             }
         }
 

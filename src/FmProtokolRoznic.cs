@@ -72,30 +72,21 @@ namespace SelroTro.DostawyZwroty
             danePlusyInne = new DataTable("Plusy Inne");
             daneRoznice = new DataTable("Rozbieżności");
             dsEksport = new DataSet("Protokół rozbieżności " + numer_pzd);
-            var dataTable1 = daneBraki;
-            var typDanychExport = TypDanychExport.Excel;
-            var str1 = typDanychExport.ToString();
-            dataTable1.Prefix = str1;
+            daneBraki.Prefix = TypDanychExport.Excel.ToString();
             daneBraki.Columns.Add("Prefiks", typeof(string));
             daneBraki.Columns.Add("Indeks", typeof(string));
             daneBraki.Columns.Add("Ilość", typeof(decimal));
             daneBraki.Columns.Add("Ilość brak", typeof(decimal));
             daneBraki.Columns.Add("Numer faktury", typeof(string));
             daneBraki.Columns.Add("Numer PZ", typeof(string));
-            var dataTable2 = danePlusy;
-            typDanychExport = TypDanychExport.Excel;
-            var str2 = typDanychExport.ToString();
-            dataTable2.Prefix = str2;
+            danePlusy.Prefix = TypDanychExport.Excel.ToString();
             danePlusy.Columns.Add("Prefiks", typeof(string));
             danePlusy.Columns.Add("Indeks", typeof(string));
             danePlusy.Columns.Add("Ilość", typeof(decimal));
             danePlusy.Columns.Add("Ilość plus", typeof(decimal));
             danePlusy.Columns.Add("Numer faktury", typeof(string));
             danePlusy.Columns.Add("Numer PZ", typeof(string));
-            var dataTable3 = daneRoznice;
-            typDanychExport = TypDanychExport.Excel;
-            var str3 = typDanychExport.ToString();
-            dataTable3.Prefix = str3;
+            daneRoznice.Prefix = TypDanychExport.Excel.ToString();
             daneRoznice.Columns.Add("Dostawca", typeof(string));
             daneRoznice.Columns.Add("Data rozładunku", typeof(string));
             daneRoznice.Columns.Add("Numer faktury", typeof(string));
@@ -103,71 +94,68 @@ namespace SelroTro.DostawyZwroty
             daneRoznice.Columns.Add("Plus", typeof(decimal));
             daneRoznice.Columns.Add("Referenca", typeof(string));
             daneRoznice.Columns.Add("Minus", typeof(decimal));
-            var dataTable4 = danePlusyInne;
-            typDanychExport = TypDanychExport.Excel;
-            var str4 = typDanychExport.ToString();
-            dataTable4.Prefix = str4;
+            danePlusyInne.Prefix = TypDanychExport.Excel.ToString();
             danePlusyInne.Columns.Add("Opis", typeof(string));
             danePlusyInne.Columns.Add("Ilość", typeof(decimal));
             ZWDostawa zwDostawa = new ZWDostawa();
-            DataTable dataTable5 = zwDostawa.ZwrocBrakiWDostawie(doksp_id);
-            DataTable dataTable6 = zwDostawa.ZwrocPlusyWDostawie(doksp_id);
-            DataTable dataTable7 = zwDostawa.ZwrocPlusyWDostawieInne(doksp_id);
+            DataTable braki = zwDostawa.ZwrocBrakiWDostawie(doksp_id);
+            DataTable plusy = zwDostawa.ZwrocPlusyWDostawie(doksp_id);
+            DataTable plusyInne = zwDostawa.ZwrocPlusyWDostawieInne(doksp_id);
             clvPlusy.BeginUpdate();
-            foreach (DataRow row in dataTable6.Rows)
+            foreach (DataRow row in plusy.Rows)
             {
-                ContainerListViewItem containerListViewItem = clvPlusy.Items.Add("");
-                containerListViewItem.SubItems[0].Text = row["prefiks"].ToString();
-                containerListViewItem.SubItems[1].Text = row["indeks"].ToString();
+                var item = clvPlusy.Items.Add("");
+                item.SubItems[0].Text = row["prefiks"].ToString();
+                item.SubItems[1].Text = row["indeks"].ToString();
                 // Surplus is delivered minus document quantity, e.g. ilosc_w_dostawie 12 and ilosc
                 // 10 give 2.
-                Decimal num = row["ilosc_w_dostawie"].ToDecimal() - row["ilosc"].ToDecimal();
-                containerListViewItem.SubItems[2].Text = row["ilosc"].ToString();
-                containerListViewItem.SubItems[3].Text = num.ToString();
-                containerListViewItem.SubItems[4].Text = row["tirpaleta"].ToString();
+                Decimal plus = row["ilosc_w_dostawie"].ToDecimal() - row["ilosc"].ToDecimal();
+                item.SubItems[2].Text = row["ilosc"].ToString();
+                item.SubItems[3].Text = plus.ToString();
+                item.SubItems[4].Text = row["tirpaleta"].ToString();
                 // The second-warehouse stock is only shown on screen. danePlusy has no column for
                 // it, so the export leaves it out.
-                containerListViewItem.SubItems[5].Text = row["stan_mag2"].ToString();
+                item.SubItems[5].Text = row["stan_mag2"].ToString();
                 DataRow dataRow = danePlusy.NewRow();
                 dataRow["Prefiks"] = row["prefiks"].ToString();
                 dataRow["Indeks"] = row["indeks"].ToString();
                 // The text is stored in a decimal column, so DataRow converts it and throws if the
                 // text is not numeric.
                 dataRow["Ilość"] = row["ilosc"].ToString();
-                dataRow["Ilość plus"] = num;
+                dataRow["Ilość plus"] = plus;
                 dataRow["Numer faktury"] = row["NR_FAKT_DOSTAWCY"].ToString();
                 dataRow["Numer PZ"] = row["numer"].ToString();
                 danePlusy.Rows.Add(dataRow);
             }
             clvPlusy.EndUpdate();
             clvBraki.BeginUpdate();
-            foreach (DataRow row in dataTable5.Rows)
+            foreach (DataRow row in braki.Rows)
             {
-                ContainerListViewItem containerListViewItem = clvBraki.Items.Add("");
-                containerListViewItem.SubItems[0].Text = row["prefiks"].ToString();
-                containerListViewItem.SubItems[1].Text = row["indeks"].ToString();
+                var item = clvBraki.Items.Add("");
+                item.SubItems[0].Text = row["prefiks"].ToString();
+                item.SubItems[1].Text = row["indeks"].ToString();
                 // The subtraction runs the other way here, document minus delivered: ilosc 10 and
                 // ilosc_w_dostawie 7 give a shortage of 3.
-                Decimal num = row["ilosc"].ToDecimal() - row["ilosc_w_dostawie"].ToDecimal();
-                containerListViewItem.SubItems[2].Text = row["ilosc"].ToString();
-                containerListViewItem.SubItems[3].Text = num.ToString();
-                containerListViewItem.SubItems[4].Text = row["tirpaleta"].ToString();
+                Decimal brak = row["ilosc"].ToDecimal() - row["ilosc_w_dostawie"].ToDecimal();
+                item.SubItems[2].Text = row["ilosc"].ToString();
+                item.SubItems[3].Text = brak.ToString();
+                item.SubItems[4].Text = row["tirpaleta"].ToString();
                 DataRow dataRow = daneBraki.NewRow();
                 dataRow["Prefiks"] = row["prefiks"].ToString();
                 dataRow["Indeks"] = row["indeks"].ToString();
                 dataRow["Ilość"] = row["ilosc"].ToString();
-                dataRow["Ilość brak"] = num;
+                dataRow["Ilość brak"] = brak;
                 dataRow["Numer faktury"] = row["NR_FAKT_DOSTAWCY"].ToString();
                 dataRow["Numer PZ"] = row["numer"].ToString();
                 daneBraki.Rows.Add(dataRow);
             }
             clvBraki.EndUpdate();
             clvPlusyInne.BeginUpdate();
-            foreach (DataRow row in dataTable7.Rows)
+            foreach (DataRow row in plusyInne.Rows)
             {
-                ContainerListViewItem containerListViewItem = clvPlusyInne.Items.Add("");
-                containerListViewItem.SubItems[0].Text = row["opis"].ToString();
-                containerListViewItem.SubItems[1].Text = row["ilosc"].ToString();
+                var item = clvPlusyInne.Items.Add("");
+                item.SubItems[0].Text = row["opis"].ToString();
+                item.SubItems[1].Text = row["ilosc"].ToString();
                 DataRow dataRow = danePlusyInne.NewRow();
                 dataRow["Opis"] = row["opis"].ToString();
                 // The raw value is copied, so a DBNull quantity stays an empty cell instead of

@@ -156,7 +156,7 @@ namespace SelroTro.DostawyZwroty
                 gbDaneRegeneracji.Enabled = true;
             }
             PrzypiszTeksty();
-            UstawParametryobiektowFormatki();
+            UstawParametryObiektowFormatki();
             // These locks come after the kind-specific setup so they also apply to fields enabled
             // there.
             if (PZ_Czesciowa)
@@ -205,7 +205,7 @@ namespace SelroTro.DostawyZwroty
         /// <summary>
         /// Quantities allow two decimal places.
         /// </summary>
-        private void UstawParametryobiektowFormatki()
+        private void UstawParametryObiektowFormatki()
         {
             int iloscCyfr = 2;
             edIloscDok.DecimalPlaces = iloscCyfr;
@@ -489,7 +489,7 @@ namespace SelroTro.DostawyZwroty
 
             decimal cenaSugerowana = decimal.Parse(edCenaZbytuNt.Text);
             decimal kurs = KursDetaliczny.ZwrocKursyDetaliczne()[artykul.WalutaZbytu];
-            decimal kurs2 = Kurs;
+            decimal kursDokumentu = Kurs;
             decimal przelicznikPrefiksu;
             // A prefix missing from the multiplier map counts as multiplier 1.
             if (!PrzelicznikiPrefiks.ZwrocPrzelicznikPrefiks().TryGetValue(artykul.Prefiks, out przelicznikPrefiksu)) { przelicznikPrefiksu = 1; }
@@ -514,7 +514,7 @@ namespace SelroTro.DostawyZwroty
                 {
                     // Markup path, not rounded here. For example purchase 10.00, 25%, all rates 1
                     // give 1.25 × 10.00 = 12.50.
-                    nowaCena = ((marza / 100) + 1) * (cena * kurs2) / (kurs * przelicznikPrefiksu);
+                    nowaCena = ((marza / 100) + 1) * (cena * kursDokumentu) / (kurs * przelicznikPrefiksu);
                 }
                 else
                 {
@@ -539,7 +539,7 @@ namespace SelroTro.DostawyZwroty
                     {
                         // Markup back from the prices, as a percentage of cost. For example sale
                         // 12.50 and cost 10.00 give 25.00. The cost must be non-zero to divide.
-                        decimal marzaProc = ((cenaSugerowana * kurs * przelicznikPrefiksu - cena * kurs2) / (cena * kurs2)) * 100;
+                        decimal marzaProc = ((cenaSugerowana * kurs * przelicznikPrefiksu - cena * kursDokumentu) / (cena * kursDokumentu)) * 100;
                         edMarzaNarzut.Text = marzaProc.ToString("##0.00");
                     }
                 }
@@ -943,7 +943,7 @@ namespace SelroTro.DostawyZwroty
 
             decimal cenaSugerowana = decimal.Parse(edRegCenaZbytuNetto.Text);
             decimal kurs = KursDetaliczny.ZwrocKursyDetaliczne()[regeneracja.WalutaZbytu];
-            decimal kurs2 = Kurs;
+            decimal kursDokumentu = Kurs;
             decimal przelicznikPrefiksu;
             if (!PrzelicznikiPrefiks.ZwrocPrzelicznikPrefiks().TryGetValue(artykul.Prefiks, out przelicznikPrefiksu)) { przelicznikPrefiksu = 1; }
 
@@ -951,7 +951,7 @@ namespace SelroTro.DostawyZwroty
             {
                 if (cenaSugerowana != 0)
                 {
-                    decimal narzutProc = ((cenaSugerowana * kurs * przelicznikPrefiksu - cena * kurs2) / (cenaSugerowana * kurs * przelicznikPrefiksu)) * 100;
+                    decimal narzutProc = ((cenaSugerowana * kurs * przelicznikPrefiksu - cena * kursDokumentu) / (cenaSugerowana * kurs * przelicznikPrefiksu)) * 100;
                     edRegMarza.Text = narzutProc.ToString("##0.00");
                 }
             }
@@ -959,7 +959,7 @@ namespace SelroTro.DostawyZwroty
             {
                 if (cena != 0)
                 {
-                    decimal marzaProc = ((cenaSugerowana * kurs * przelicznikPrefiksu - cena * kurs2) / (cena * kurs2)) * 100;
+                    decimal marzaProc = ((cenaSugerowana * kurs * przelicznikPrefiksu - cena * kursDokumentu) / (cena * kursDokumentu)) * 100;
                     edRegMarza.Text = marzaProc.ToString("##0.00");
                 }
             }
@@ -982,7 +982,7 @@ namespace SelroTro.DostawyZwroty
             decimal.TryParse(edRegCenaZbytuNetto.Text, out cenaSugerowana);
 
             decimal kurs = KursDetaliczny.ZwrocKursyDetaliczne()[regeneracja.WalutaZbytu];
-            decimal kurs2 = Kurs;
+            decimal kursDokumentu = Kurs;
             decimal przelicznikPrefiksu;
             if (!PrzelicznikiPrefiks.ZwrocPrzelicznikPrefiks().TryGetValue(artykul.Prefiks, out przelicznikPrefiksu)) { przelicznikPrefiksu = 1; }
 
@@ -990,7 +990,7 @@ namespace SelroTro.DostawyZwroty
             {
                 if (cenaSugerowana != 0)
                 {
-                    decimal narzutProc = ((cenaSugerowana * kurs * przelicznikPrefiksu - cenaZakup * kurs2) / (cenaSugerowana * przelicznikPrefiksu * kurs)) * 100;
+                    decimal narzutProc = ((cenaSugerowana * kurs * przelicznikPrefiksu - cenaZakup * kursDokumentu) / (cenaSugerowana * przelicznikPrefiksu * kurs)) * 100;
                     edRegMarza.Text = narzutProc.ToString("##0.00");
                 }
             }
@@ -998,7 +998,7 @@ namespace SelroTro.DostawyZwroty
             {
                 if (cenaZakup != 0)
                 {
-                    decimal marzaProc = ((cenaSugerowana * kurs * przelicznikPrefiksu - cenaZakup * kurs2) / (cenaZakup * kurs2)) * 100;
+                    decimal marzaProc = ((cenaSugerowana * kurs * przelicznikPrefiksu - cenaZakup * kursDokumentu) / (cenaZakup * kursDokumentu)) * 100;
                     edRegMarza.Text = marzaProc.ToString("##0.00");
                 }
             }
@@ -1133,8 +1133,8 @@ namespace SelroTro.DostawyZwroty
             decimal cenaZakupuReg = 0;
             if (art.Regeneracja_id != 0)
             {
-                CLArtykul a = CLArtykul.ZwrocArtykul(art.Regeneracja_id, 0, Ogolne.CLOgolne.WalutaDomyslna, true, art.NrMagazynu);
-                cenaZakupuReg = a.Magazyny[a.NrMagazynu].CenaZakupuOstatnia;
+                CLArtykul artReg = CLArtykul.ZwrocArtykul(art.Regeneracja_id, 0, Ogolne.CLOgolne.WalutaDomyslna, true, art.NrMagazynu);
+                cenaZakupuReg = artReg.Magazyny[artReg.NrMagazynu].CenaZakupuOstatnia;
             }
 
             // The last purchase price is divided by Kurs to express it in the document currency.
@@ -1150,7 +1150,7 @@ namespace SelroTro.DostawyZwroty
             if (art.Rodzaj == 'R') { cenaZakup = 0; }
 
             Dictionary<int, decimal> slownikKursow = new Dictionary<int, decimal>();
-            var ws = new Zwrotnica.ZWSlowniki();
+            var zwSlowniki = new Zwrotnica.ZWSlowniki();
             if (ListaTabKursow == null)
             {
                 edCenaZakupu.Text = cenaZakup.ToString("### ### ##0.00");
@@ -1160,7 +1160,7 @@ namespace SelroTro.DostawyZwroty
             {
                 foreach (var tabK in ListaTabKursow)
                 {
-                    var slownik = ws.ZwrocKursyWalut(tabK);
+                    var slownik = zwSlowniki.ZwrocKursyWalut(tabK);
                     StworzSlownik(slownik);
                 }
                 // The combo must hold at least one item before index 0 is selected, otherwise
@@ -1216,12 +1216,12 @@ namespace SelroTro.DostawyZwroty
             Dictionary<string, string> slownik = new Dictionary<string, string>();
             if (pozycja is CLPozycjaDostawy)
             {
-                CLPozycjaDostawy plDostawy = pozycja as CLPozycjaDostawy;
+                CLPozycjaDostawy pozDostawy = pozycja as CLPozycjaDostawy;
 
-                slownik["ilosc"] = plDostawy.IloscZDokumentu.ToString();
-                slownik["ilosc_w_dostawie"] = plDostawy.IloscWDostawie.ToString();
-                slownik["cena"] = plDostawy.CenaNetto.ToString();
-                slownik["nr_stawki_vat"] = plDostawy.Stawka_vat_nr.ToString();
+                slownik["ilosc"] = pozDostawy.IloscZDokumentu.ToString();
+                slownik["ilosc_w_dostawie"] = pozDostawy.IloscWDostawie.ToString();
+                slownik["cena"] = pozDostawy.CenaNetto.ToString();
+                slownik["nr_stawki_vat"] = pozDostawy.Stawka_vat_nr.ToString();
             }
             return slownik;
         }

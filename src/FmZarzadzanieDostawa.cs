@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using static SelroTro.DostawyZwroty.ManageInboundSupply.Models.ColumnsName;
 
 namespace SelroTro.DostawyZwroty
 {
@@ -49,7 +50,7 @@ namespace SelroTro.DostawyZwroty
         {
             return this._tableInputs;
         }
-        private void UdpateView()
+        private void UpdateView()
         {
             _tableManage.FillTable(_tableInputs, clvPositions, _positionList);
         }
@@ -74,7 +75,7 @@ namespace SelroTro.DostawyZwroty
             }
             else
             {
-                OnScreenMessages.WarningAboutCommentAndActionLeak();
+                OnScreenMessages.WarningAboutCommentAndActionLack();
                 Close();
             }
         }
@@ -97,14 +98,14 @@ namespace SelroTro.DostawyZwroty
                     // Each selected row must match exactly one entry by Index (column 3), Prefix
                     // (column 2) and OrdinalNumber (column 0); SingleOrDefault throws when more
                     // than one matches.
-                    var tableInputToChange = _tableInputs.Where(w => w.Index == item.SubItems[3].Text && w.Prefix == item.SubItems[2].Text && w.OrdinalNumber == Convert.ToInt32(item.SubItems[0].Text)).SingleOrDefault();
+                    var tableInputToChange = _tableInputs.Where(w => w.Index == item.SubItems[(int)KolumnyDostawyZwroty.Indeks].Text && w.Prefix == item.SubItems[(int)KolumnyDostawyZwroty.Prefiks].Text && w.OrdinalNumber == Convert.ToInt32(item.SubItems[(int)KolumnyDostawyZwroty.Lp].Text)).SingleOrDefault();
                     tableInputToChange.Comments = editedTableInput.Comments;
                     tableInputToChange.Action = editedTableInput.Action;
                 }
 
                 // The rows are rebuilt from _tableInputs, so the view shows the new values only
                 // after this refill.
-                UdpateView();
+                UpdateView();
             }
             else
                 OnScreenMessages.ShowInformationMessageAboutSelectedItems();

@@ -50,9 +50,9 @@ namespace SelroTro.DostawyZwroty.ManageInboundSupply
             return _service.ConfirmDeliveryInExternalService(document); 
         }
         
-        public bool CheckIfAllPositionsWereInbound(List<int> docNumber)
+        public bool CheckIfAllPositionsWereInbound(List<int> positions)
         {
-            return _utility.CheckIfAllPositionsWereInbound(docNumber);
+            return _utility.CheckIfAllPositionsWereInbound(positions);
         }
     }
 }

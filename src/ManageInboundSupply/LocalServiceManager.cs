@@ -40,7 +40,7 @@ namespace SelroTro.DostawyZwroty.ManageInboundSupply
             return _inbound.IsDocumentConfirmed(documentNumber);
         }
         
-        public InboundSupply GetSinglePostionByPositionID(InboundSupply doc)
+        public InboundSupply GetSinglePositionByPositionID(InboundSupply doc)
         {
             return _inbound.GetSinglePostionByPositionID(doc);
         }

@@ -5,6 +5,7 @@ using SelroTro.Ogolne;
 using SelroTro.UslugiZewnetrzne.InboundWebApi.Models;
 using System.Collections.Generic;
 using System.Linq;
+using static SelroTro.DostawyZwroty.ManageInboundSupply.Models.ColumnsName;
 
 namespace SelroTro.DostawyZwroty.ManageInboundSupply
 {
@@ -64,19 +65,19 @@ namespace SelroTro.DostawyZwroty.ManageInboundSupply
             #region Settings
 
             // Equal minimum and maximum keep the ordinal column at a fixed 50 pixels.
-            c[0].MinimumWidth = 50;
-            c[0].MaximumWidth = 50;
+            c[(int)KolumnyDostawyZwroty.Lp].MinimumWidth = 50;
+            c[(int)KolumnyDostawyZwroty.Lp].MaximumWidth = 50;
 
             // Quantity columns sort as numbers and the ordinal as an integer, so 10 sorts after 9
             // rather than after 1.
-            c[0].SortDataType = Komponenty.TreeList.SortDataType.Integer;
-            c[2].SortDataType = Komponenty.TreeList.SortDataType.String;
-            c[3].SortDataType = Komponenty.TreeList.SortDataType.String;
-            c[1].SortDataType = Komponenty.TreeList.SortDataType.String;
-            c[4].SortDataType = Komponenty.TreeList.SortDataType.Number;
-            c[5].SortDataType = Komponenty.TreeList.SortDataType.Number;
-            c[6].SortDataType = Komponenty.TreeList.SortDataType.String;
-            c[7].SortDataType = Komponenty.TreeList.SortDataType.String;
+            c[(int)KolumnyDostawyZwroty.Lp].SortDataType = Komponenty.TreeList.SortDataType.Integer;
+            c[(int)KolumnyDostawyZwroty.Prefiks].SortDataType = Komponenty.TreeList.SortDataType.String;
+            c[(int)KolumnyDostawyZwroty.Indeks].SortDataType = Komponenty.TreeList.SortDataType.String;
+            c[(int)KolumnyDostawyZwroty.Nazwa].SortDataType = Komponenty.TreeList.SortDataType.String;
+            c[(int)KolumnyDostawyZwroty.IloscDok].SortDataType = Komponenty.TreeList.SortDataType.Number;
+            c[(int)KolumnyDostawyZwroty.IloscDost].SortDataType = Komponenty.TreeList.SortDataType.Number;
+            c[(int)KolumnyDostawyZwroty.Komentarz].SortDataType = Komponenty.TreeList.SortDataType.String;
+            c[(int)KolumnyDostawyZwroty.Akcja].SortDataType = Komponenty.TreeList.SortDataType.String;
 
             #endregion Settings
         }
@@ -96,23 +97,23 @@ namespace SelroTro.DostawyZwroty.ManageInboundSupply
             }
         }
 
-        private ContainerListViewItem AddRow(ContainerListView clv, TableInput data, CLPozycjaDostawy Position)
+        private ContainerListViewItem AddRow(ContainerListView clv, TableInput data, CLPozycjaDostawy position)
         {
             // The row's Tag keeps the matched delivery position. GetSelectedPositionAsTableInput
             // later reads Lp and NumerPZ from it.
             ContainerListViewItem li = clv.Items.Add("");
-            li.Tag = Position;
+            li.Tag = position;
             li.Id = data.Id; // not visible in GUI
-            li.SubItems[0].Text = data.OrdinalNumber.ToString();
-            li.SubItems[1].Text = data.Name;
-            li.SubItems[2].Text = data.Prefix;
-            li.SubItems[3].Text = data.Index;
-            li.SubItems[4].Text = data.DocQty.ToString();
-            li.SubItems[5].Text = data.Qty.ToString();
-            li.SubItems[6].Text = data.Comments;
-            // The action is shown as its label text, and ConvertDataIntoManagableList turns that
+            li.SubItems[(int)KolumnyDostawyZwroty.Lp].Text = data.OrdinalNumber.ToString();
+            li.SubItems[(int)KolumnyDostawyZwroty.Nazwa].Text = data.Name;
+            li.SubItems[(int)KolumnyDostawyZwroty.Prefiks].Text = data.Prefix;
+            li.SubItems[(int)KolumnyDostawyZwroty.Indeks].Text = data.Index;
+            li.SubItems[(int)KolumnyDostawyZwroty.IloscDok].Text = data.DocQty.ToString();
+            li.SubItems[(int)KolumnyDostawyZwroty.IloscDost].Text = data.Qty.ToString();
+            li.SubItems[(int)KolumnyDostawyZwroty.Komentarz].Text = data.Comments;
+            // The action is shown as its label text, and ConvertDataIntoManageableList turns that
             // text back into a DiffAction with GetDiffAction.
-            li.SubItems[7].Text = MotoDB.InboundManagement.Models.DiffActionLabel.DiffActionPL(data.Action).ToString();
+            li.SubItems[(int)KolumnyDostawyZwroty.Akcja].Text = MotoDB.InboundManagement.Models.DiffActionLabel.DiffActionPL(data.Action);
 
             return li;
         }

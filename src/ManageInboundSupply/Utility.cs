@@ -33,7 +33,7 @@ namespace SelroTro.DostawyZwroty.ManageInboundSupply
         /// throws KeyNotFoundException. Only the PZ number column is optional and becomes an empty
         /// string when absent. Quantities that fail to parse become 0.
         /// </summary>
-        public List<TableInput> ConvertDataIntoManagableList(ContainerListView clv, IDictionary<string, int> dictionary)
+        public List<TableInput> ConvertDataIntoManageableList(ContainerListView clv, IDictionary<string, int> dictionary)
         {
             var list = new List<TableInput>();
 
@@ -96,7 +96,7 @@ namespace SelroTro.DostawyZwroty.ManageInboundSupply
 
                 if (item.Action == DiffAction.STD)
                 {
-                    Helpers.OnScreenMessages.WarningAboutCommentAndActionLeak();
+                    Helpers.OnScreenMessages.WarningAboutCommentAndActionLack();
                     return null;
                 }
             }
@@ -196,7 +196,7 @@ namespace SelroTro.DostawyZwroty.ManageInboundSupply
         public TableInput GetSelectedPositionAsTableInput(ContainerListView clv)
         {
             var columnDict = GetPositionsDictionary(clv);
-            var tables = ConvertDataIntoManagableList(clv, columnDict);
+            var tables = ConvertDataIntoManageableList(clv, columnDict);
 
             var id = (clv.SelectedItems[0].Tag as CLPozycjaDostawy).Lp;
             var tab = tables.FirstOrDefault(f => f.OrdinalNumber == id);
@@ -207,7 +207,7 @@ namespace SelroTro.DostawyZwroty.ManageInboundSupply
         public List<TableInput> GetAllPositionsAsTableInputList(ContainerListView clv)
         {
             var columnDict = GetPositionsDictionary(clv);
-            return ConvertDataIntoManagableList(clv, columnDict);
+            return ConvertDataIntoManageableList(clv, columnDict);
         }
 
         /// <summary>
@@ -252,10 +252,10 @@ namespace SelroTro.DostawyZwroty.ManageInboundSupply
             return true;
         }
 
-        public List<TableInput> GetSimpleListOftableInput(ContainerListView clv)
+        public List<TableInput> GetSimpleListOfTableInput(ContainerListView clv)
         {
             var dict = GetPositionsDictionary(clv);
-            var list = ConvertDataIntoManagableList(clv, dict);
+            var list = ConvertDataIntoManageableList(clv, dict);
 
             return list;
         }
@@ -266,7 +266,7 @@ namespace SelroTro.DostawyZwroty.ManageInboundSupply
         /// </summary>
         private List<TableInput> GetInboundedPositionsFromDB(ContainerListView clv)
         {
-            var list = GetSimpleListOftableInput(clv);
+            var list = GetSimpleListOfTableInput(clv);
             if (list == null || list.Count == 0)
             {
                 throw new ArgumentNullException("lista przyjętych z formularza dostawy jest pusta");

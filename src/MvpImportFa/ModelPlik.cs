@@ -180,13 +180,13 @@ namespace SelroTro.DostawyZwroty.MvpImportFa
                 // prefix and index columns appended to a file without them.
                 if (pole.PoleOrg == "SYMBOL" || pole.PolePb == "SYMBOL")
                 {
-                    string symbol = (string)wiersz[pole.PoleOrg].ToString();
+                    string symbol = wiersz[pole.PoleOrg].ToString();
                     var dane = zwd.ZwrocArtykulNaPodstawieSymbolu(kontrId, symbol);
                     if (dane != null && modelPlik.PolaZPliku[modelPlik.PolaZPliku.Count - 1].WyborArtykulu)
                     {
-                        var tablicaliniidanych = dane.Split('|');
-                        var prefiks = tablicaliniidanych[0];
-                        var indeks = tablicaliniidanych[1];
+                        var daneArtykulu = dane.Split('|');
+                        var prefiks = daneArtykulu[0];
+                        var indeks = daneArtykulu[1];
                         wiersz[modelPlik.PolaZPliku.Count - 2] = prefiks;
                         wiersz[modelPlik.PolaZPliku.Count - 1] = indeks;
                     }

@@ -16,6 +16,6 @@ namespace SelroTro.DostawyZwroty.ManageInboundSupply.Contracts
       /// <summary>
       /// Despite the name, the list holds position IDs, not document numbers.
       /// </summary>
-      bool CheckIfAllPositionsWereInbound(List<int> docNumber);
+      bool CheckIfAllPositionsWereInbound(List<int> positions);
     }
 }

@@ -17,7 +17,7 @@ namespace SelroTro.DostawyZwroty.ManageInboundSupply.Contracts
         /// </summary>
         void UpdateHistory(InboundSupply doc);
 
-        InboundSupply GetSinglePostionByPositionID(InboundSupply doc);
+        InboundSupply GetSinglePositionByPositionID(InboundSupply doc);
 
         /// <summary>
         /// Returns only those requested positions that already have a receipt record.

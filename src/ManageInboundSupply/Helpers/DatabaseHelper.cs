@@ -25,7 +25,7 @@ namespace SelroTro.DostawyZwroty.ManageInboundSupply.Helpers
         public void PerformDatabaseAction(Utility utility, TableInput userInput)
         {
             //lista pozycji z DB dla wybranej
-            var result = _localServiceManager.GetSinglePostionByPositionID(utility.ConvertTableInputIntoInboundSupply(userInput));
+            var result = _localServiceManager.GetSinglePositionByPositionID(utility.ConvertTableInputIntoInboundSupply(userInput));
 
             if (result.ItemsToSaves.Count == 0)
             {
@@ -60,9 +60,9 @@ namespace SelroTro.DostawyZwroty.ManageInboundSupply.Helpers
         /// <summary>
         /// Lines with a quantity mismatch and no comment or no action set.
         /// </summary>
-        public List<TableInput> ReturnPostionsWhichNeedToBeUpdated(Komponenty.TreeList.ContainerListView clv)
+        public List<TableInput> ReturnPositionsWhichNeedToBeUpdated(Komponenty.TreeList.ContainerListView clv)
         {
-            var table = _utilityService.GetSimpleListOftableInput(clv);
+            var table = _utilityService.GetSimpleListOfTableInput(clv);
             return _utilityService.ReturnInvalidPositions(table);
         }
     }

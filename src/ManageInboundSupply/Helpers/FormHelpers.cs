@@ -5,6 +5,7 @@ using SelroTro.DostawyZwroty.ManageInboundSupply.Contracts;
 using SelroTro.Komponenty.TreeList;
 using SelroTro.MotoDB.InboundManagement.Models;
 using SelroTro.UslugiZewnetrzne.InboundWebApi.Models;
+using static SelroTro.DostawyZwroty.ManageInboundSupply.Models.ColumnsName;
 
 namespace SelroTro.DostawyZwroty.ManageInboundSupply.Helpers
 {
@@ -21,12 +22,12 @@ namespace SelroTro.DostawyZwroty.ManageInboundSupply.Helpers
 			{
 				inputs.Add(new TableInput
 				{
-					OrdinalNumber = ConvertToInt(item.SubItems[0].Text),
-					Name = item.SubItems[1].Text,
-					Prefix = item.SubItems[2].Text,
-					Index = item.SubItems[3].Text,
-					DocQty = ConverToDecimal(item.SubItems[4].Text),
-					Qty = ConverToDecimal(item.SubItems[5].Text)
+					OrdinalNumber = ConvertToInt(item.SubItems[(int)KolumnyDostawyZwroty.Lp].Text),
+					Name = item.SubItems[(int)KolumnyDostawyZwroty.Nazwa].Text,
+					Prefix = item.SubItems[(int)KolumnyDostawyZwroty.Prefiks].Text,
+					Index = item.SubItems[(int)KolumnyDostawyZwroty.Indeks].Text,
+					DocQty = ConvertToDouble(item.SubItems[(int)KolumnyDostawyZwroty.IloscDok].Text),
+					Qty = ConvertToDouble(item.SubItems[(int)KolumnyDostawyZwroty.IloscDost].Text)
 				});
 			}
 			// Only rows where the counted quantity differs from the document quantity are
@@ -49,7 +50,7 @@ namespace SelroTro.DostawyZwroty.ManageInboundSupply.Helpers
 			return false;
 		}
 
-		private double ConverToDecimal(string text)
+		private double ConvertToDouble(string text)
 		{
 			double result;
 			double.TryParse(text, out result);

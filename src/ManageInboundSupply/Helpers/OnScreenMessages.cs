@@ -27,7 +27,7 @@ namespace SelroTro.DostawyZwroty.ManageInboundSupply.Helpers
 		{
 			_teksty.Informacja("Podczas zgłaszania pozycji wystąpił błąd " + error);
 		}
-		public static void WarningAboutCommentAndActionLeak()
+		public static void WarningAboutCommentAndActionLack()
 		{
 			_teksty.Uwaga("Nie wszystkie wymagane pozycje otrzymały komentarz i status.");
 		}

@@ -34,7 +34,7 @@ namespace SelroTro.DostawyZwroty.ManageInboundSupply.Validation
 
         public List<TableInput> GetPosition(ContainerListView clvPosition)
         {
-            return _utilityService.GetSimpleListOftableInput(clvPosition);
+            return _utilityService.GetSimpleListOfTableInput(clvPosition);
         }
 
         public List<TableInput> GetPositionToEdit(ContainerListView clvPosition)

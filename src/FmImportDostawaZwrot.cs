@@ -186,7 +186,7 @@ namespace SelroTro.DostawyZwroty {
             artykul.Magazyny = new Dictionary<int, CLDaneMagazynowe>();
 
             ZWArtykul dbArt = new ZWArtykul();
-            var dataM = dbArt.ZaladujDaneMagazynowe(int.Parse(artykul.Art_id.ToString()));
+            var dataM = dbArt.ZaladujDaneMagazynowe(artykul.Art_id);
 
             CLDaneMagazynowe dM;
             for (var i = 1; i <= dataM.Length; i++) {

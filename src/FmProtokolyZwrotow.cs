@@ -470,7 +470,7 @@ namespace SelroTro.DostawyZwroty
                     //Zwiększenie liczby utworzonych dokumentów
                     utworzoneDokumenty++;
                     //Zapisanie pdfa na dysk
-                    SavePDfToFile(response.ProtocolPdf.ToString());
+                    SavePdfToFile(response.ProtocolPdf.ToString());
                 }
 
             }
@@ -481,7 +481,7 @@ namespace SelroTro.DostawyZwroty
         /// A null path means the dialog was cancelled. Convert.FromBase64String throws
         /// FormatException when the text is not valid Base64.
         /// </summary>
-        private void SavePDfToFile(string base64Pdf)
+        private void SavePdfToFile(string base64Pdf)
         {
             string fullPath = new CLKomunikaty().GetFullPathToSaveFile("Pliki PDF (*.pdf)|*.pdf");
             if (fullPath != null)
@@ -525,10 +525,10 @@ namespace SelroTro.DostawyZwroty
             foreach (var statusMessage in CreateProtocolDetailedResponse.StatusesWithMeanings)
             {
                 int currentStatus = statusMessage.StatusCode;
-                int occurencesOfStatus = detailedResponses.Count(p => Convert.ToInt32(p.AddItemStatus) == currentStatus);
-                if (occurencesOfStatus > 0)
+                int occurrencesOfStatus = detailedResponses.Count(p => Convert.ToInt32(p.AddItemStatus) == currentStatus);
+                if (occurrencesOfStatus > 0)
                 {
-                    statusesWithAmountOfOccurrences.Add(Convert.ToInt32(currentStatus), occurencesOfStatus);
+                    statusesWithAmountOfOccurrences.Add(Convert.ToInt32(currentStatus), occurrencesOfStatus);
                 }
             }
 

@@ -47,12 +47,12 @@ namespace SelroTro.DostawyZwroty.Utilities
 			var result = new List<CLDelivererCorrection>();
 			foreach (var el in cld)
 			{
-				var existinPosition = TryGetExistingPosition(el);
-				if (existinPosition == null)
+				var existingPositions = TryGetExistingPosition(el);
+				if (existingPositions == null)
 				{
 					continue;
 				}
-				if (!IsPositionsTheSame(existinPosition, el))
+				if (!IsPositionsTheSame(existingPositions, el))
 				{
 					result.Add(el);
 				}
@@ -67,13 +67,13 @@ namespace SelroTro.DostawyZwroty.Utilities
 						w.InvoiceNumber == el.InvoiceNumber).ToList();
 		}
 
-		private bool IsPositionsTheSame(List<CLDelivererCorrection> existinPosition, CLDelivererCorrection el)
+		private bool IsPositionsTheSame(List<CLDelivererCorrection> existingPositions, CLDelivererCorrection el)
 		{
 			// Accepted positions with the same prefix, index and invoice are summed, e.g.
 			// quantities 2 and 3 match a correction quantity of -5 or 5.
-			if (Math.Abs(el.QuantityCorrected) == existinPosition.Sum(s => s.QuantityCorrected))
+			if (Math.Abs(el.QuantityCorrected) == existingPositions.Sum(s => s.QuantityCorrected))
 			{
-				return el.Price == existinPosition.Sum(s => s.Price);
+				return el.Price == existingPositions.Sum(s => s.Price);
 			}
 			return false;
 		}

@@ -218,8 +218,7 @@ namespace SelroTro.DostawyZwroty
 			{
 				_teksty.Blad(702);
 			}
-            // Negative coordinates are clamped to zero; this likely affects where the window
-            // position is saved.
+            // Negative coordinates are clamped to zero.
             if (Top <= 0)
             {
                 Top = 0;

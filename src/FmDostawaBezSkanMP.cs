@@ -277,9 +277,9 @@ namespace SelroTro.DostawyZwroty
     }
 
     /// <summary>
-    /// This constructor also opens a document, and stores art_id in UstawNaPozycji. Judging by that
-    /// name, the id picks the item row to select. Unlike the other document constructor, it takes
-    /// no PwM or checking flags, so the mode is always EDYCJA_PELNA.
+    /// This constructor also opens a document, and stores art_id in UstawNaPozycji, which picks the
+    /// item row to select. Unlike the other document constructor, it takes no PwM or checking
+    /// flags, so the mode is always EDYCJA_PELNA.
     /// </summary>
     public FmDostawaBezSkanMP(int dokId, int art_id, bool komis)
     {
